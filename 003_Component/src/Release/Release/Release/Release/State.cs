@@ -1,0 +1,10 @@
+namespace Bid.Component
+{
+    public enum State
+    {
+        Normal      = 0,
+        Focused     = 1,
+        LostFocused = 2,
+        MouseEnter  = 3
+    }
+}

@@ -1,0 +1,8 @@
+namespace Bid.Common.Helper
+{
+    public enum QDType
+    {
+        TYBZ = 1,
+        SLBZ = 2
+    }
+}
