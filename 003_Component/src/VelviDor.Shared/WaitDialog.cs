@@ -174,7 +174,7 @@ namespace Bid.Component.Progress
             this.pnlTitle = new System.Windows.Forms.Panel();
             this.pbxWait = new System.Windows.Forms.PictureBox();
             this.pnlMain = new System.Windows.Forms.Panel();
-            this.btnOK = new Bid.Component.Progress.ImageButton();
+            this.btnOK = new Bid.Component.ImageButton();
             this.lblMessage = new Bid.Component.Progress.WrapLabel(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.pbxWait)).BeginInit();
             this.pnlMain.SuspendLayout();

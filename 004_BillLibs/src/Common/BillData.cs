@@ -517,7 +517,7 @@ namespace Bid.Common.Data
             ht.Add(0, root);
 
             Data.Rules.BillStructNode pNode = root;
-            DataRow[] rows = dt.Select("lvl=0", "");//首级清单序号为空.//
+            DataRow[] rows = dt.Select("", OrderCode_FIELD);//首级清单序号为空.//
             foreach (DataRow row in rows)
             {
                 if (row.RowState == DataRowState.Deleted)
@@ -586,7 +586,7 @@ namespace Bid.Common.Data
             tp.Add(0, root);
 
             Bid.Common.Data.Rules.BillStructNode pNode = root;
-            DataRow[] rows = bt.Select("Type=0", "");//首级清单序号为空.//
+            DataRow[] rows = bt.Select("", OrderCode_FIELD);//首级清单序号为空.//
             foreach (DataRow r in rows)
             {
                 if (r.RowState == DataRowState.Deleted)
@@ -2745,7 +2745,7 @@ namespace Bid.Common.Data
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return Libs.do_UnZipStr(this.XmlData);
+                return Libs.do_ZipStr(this.XmlData);
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
@@ -2778,7 +2778,7 @@ namespace Bid.Common.Data
             {
                 return;
             }
-            DataRow[] drs = bd.BillTable.Select("lvl=0", "");
+            DataRow[] drs = bd.BillTable.Select(Units_FIELD + "='" + HNTMB_ATTRIB + "'", "");
             if (drs.Length == 0)
             {
                 if (bd.PageTable.Rows.Count == 0)

@@ -87,11 +87,11 @@ namespace Bid.Common.Data {
         }
 
         private bool IsPercentTag(string a) {
-            return TagContains(ResourceStrings.StringLiterals.GetString(0), a) ||
-                TagContains(ResourceStrings.StringLiterals.GetString(10), a) ||
-                TagContains(ResourceStrings.StringLiterals.GetString(20), a) ||
-                TagContains(ResourceStrings.StringLiterals.GetString(30), a) ||
-                TagContains(ResourceStrings.StringLiterals.GetString(40), a);
+            return TagContains(TAG_Percent, a) ||
+                TagContains(TAG_PercentRG, a) ||
+                TagContains(TAG_PercentCL, a) ||
+                TagContains(TAG_PercentJX, a) ||
+                TagContains(TAG_PercentCLAll, a);
         }
 
         private void InitPrecision() {
@@ -195,7 +195,7 @@ namespace Bid.Common.Data {
             int j;
             for (j = 0; j < items.Count; j++) {
                 item = items[j];
-                if (TagContains(ResourceStrings.StringLiterals.GetString(0), item.Tag)) {
+                if (TagContains(TAG_Percent, item.Tag)) {
                     switch (item.SubType) {
                         case EnumClass.SubDataTypes.Labor:
                             item.Price = rgTotal / 100;
@@ -211,19 +211,19 @@ namespace Bid.Common.Data {
                     }
                     continue;
                 }
-                if (TagContains(ResourceStrings.StringLiterals.GetString(10), item.Tag)) {
+                if (TagContains(TAG_PercentRG, item.Tag)) {
                     item.Price = rgTotal / 100;
                     continue;
                 }
-                if (TagContains(ResourceStrings.StringLiterals.GetString(20), item.Tag)) {
+                if (TagContains(TAG_PercentCL, item.Tag)) {
                     item.Price = clTotal / 100;
                     continue;
                 }
-                if (TagContains(ResourceStrings.StringLiterals.GetString(30), item.Tag)) {
+                if (TagContains(TAG_PercentJX, item.Tag)) {
                     item.Price = jxTotal / 100;
                     continue;
                 }
-                if (TagContains(ResourceStrings.StringLiterals.GetString(40), item.Tag)) {
+                if (TagContains(TAG_PercentCLAll, item.Tag)) {
                     item.Price = (rgTotal + clTotal + zcTotal + sbTotal + jxTotal) / 100;
                     continue;
                 }

@@ -1,0 +1,39 @@
+using System.Data;
+using Bid.Common.Data;
+using Bid.Common.Helper;
+using Bid.Utils;
+using Xunit;
+
+namespace Bid.Tests
+{
+    public class BillDataTests
+    {
+        [Fact]
+        public void ZipXmlData_RoundTripKeepsBills()
+        {
+            BillData bd = new BillData();
+            bd.InitNewBill(30);
+            DataRow r = bd.BillTable.NewRow();
+            r[BillData.PageID_FIELD] = bd.PageTable.Rows[0][BillData.PageID_FIELD];
+            r[BillData.Code_FIELD] = "010101001001";
+            r[BillData.BillName_FIELD] = "平整场地";
+            bd.BillTable.Rows.Add(r);
+
+            BillData copy = new BillData();
+            copy.ZipXmlData = bd.ZipXmlData;
+
+            DataRow[] rows = copy.BillTable.Select("Code='010101001001'");
+            Assert.Equal("平整场地", rows[0][BillData.BillName_FIELD]);
+            Assert.Equal(bd.BillTable.Rows.Count, copy.BillTable.Rows.Count);
+        }
+
+        [Fact]
+        public void ParseStr_EvaluatesArithmeticAndIf()
+        {
+            Assert.Equal(14, Libs.ParseStr("2+3*4"));
+            Assert.Equal(6, Libs.ParseStr("if(2>0,2,1)*if(2>0,3,1)"));
+            Assert.Equal(-1.5, Libs.ParseStr("-(1+2)/2"));
+            Assert.Throws<System.FormatException>(() => Libs.ParseStr("2+"));
+        }
+    }
+}
