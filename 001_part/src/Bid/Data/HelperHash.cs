@@ -9,13 +9,6 @@ using Bid.Common.Helper;
 
 namespace Bid.Bidder.Data
 {
-    public enum HashType
-    {
-        SHA256,
-        SHA1,
-        MD5
-
-    }
     public static class HelperHash
     {
         /// <summary>

@@ -73,7 +73,7 @@ namespace Bid.Bidder.UC
             // 
             // ImgliBase
             // 
-            this.ImgliBase.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ImgliBase.ImageStream")));
+            this.ImgliBase.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
             this.ImgliBase.TransparentColor = System.Drawing.Color.Transparent;
             this.ImgliBase.Images.SetKeyName(0, "DieDMrMS.bmp");
             this.ImgliBase.Images.SetKeyName(1, "Fees_Leaf.bmp");

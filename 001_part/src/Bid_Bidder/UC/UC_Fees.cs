@@ -6,9 +6,7 @@ using Bid.Common.Helper;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
-using Bid.Bidder.UF;
 using DevExpress.XtraTreeList;
-using Bid.Bidder.UF.Base;
 using DevExpress.XtraTreeList.Nodes;
 
 namespace Bid.Bidder.UC

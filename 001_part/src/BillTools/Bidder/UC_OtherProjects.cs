@@ -15,14 +15,11 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 using System.Xml;
 using System.IO;
 using Bid.Common.Helper;
-using DevExpress.XtraVerticalGrid.Rows;
 
 using Bid.Bidder.Data;
 using Bid.Bidder.FileHelper;
@@ -180,7 +177,7 @@ namespace Bid.Bidder.UC
             // 
             // iList
             // 
-            this.iList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("iList.ImageStream")));
+            this.iList.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
             this.iList.TransparentColor = System.Drawing.Color.Transparent;
             this.iList.Images.SetKeyName(0, "");
             this.iList.Images.SetKeyName(1, "");

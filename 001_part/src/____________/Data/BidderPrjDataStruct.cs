@@ -2,10 +2,10 @@ using System;
 using System.Data;
 using System.Collections;
 using System.Collections.Generic;
-using Helper = Bid.Common.Helper;
 
 namespace Bid.Bidder.Data
 {
+	using Helper = Bid.Common.Helper;
 
 	#region 人材机数据结构
 	

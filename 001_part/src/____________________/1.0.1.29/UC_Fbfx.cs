@@ -464,7 +464,7 @@ namespace Bid.Bidder.UC
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("g8Fvv2rHqqtevEX6ixffewCg4a")));
+            this.imageList1.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "g8Fvv2rHqqtevEX6ixffewCg5x");
             this.imageList1.Images.SetKeyName(1, "g8Fvv2rHqqtevEX6ixffewCg6v");

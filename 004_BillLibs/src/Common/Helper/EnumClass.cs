@@ -26,7 +26,24 @@ namespace Bid.Common.Helper
             PrjSum,
             Fees,
             Taxes,
-            Sbqd
+            Sbqd,
+            //清单校验程序的树和节点类型
+            BidderFileCheck,
+            Csxm,
+            Qtxm,
+            Sblx,
+            Err,
+            MaterialFees,
+            Unit,
+            BuildProject,
+            ZSProject,
+            SBProject,
+            BaseInfo,
+            RCJ,
+            Sbsj,
+            FeeRate,
+            OtherItem,
+            SingleProject
         }
 
         /// <summary>

@@ -1,8 +1,5 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Braletor.Common.Interfaces;
-using Braletor.Common.Logging;
-using Bid.Bidder.DataModel;
 
 namespace Bid.Bidder.Helper
 {

@@ -1,0 +1,382 @@
+// DevExpress 界面库的替代实现：表格基于 Windows Forms 的 DataGridView，按视图的列显示数据源。
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid
+{
+    public class ViewCollection : CollectionBase
+    {
+        public BaseView this[int index] { get { return (BaseView)List[index]; } }
+        public void AddRange(BaseView[] views) { foreach (BaseView v in views) List.Add(v); }
+    }
+
+    public class GridControl : UserControl, ISupportInitialize
+    {
+        internal readonly DataGridView Grid = new DataGridView();
+        private object m_DataSource;
+        private string m_DataMember = "";
+        private BaseView m_MainView;
+        public readonly ViewCollection ViewCollection = new ViewCollection();
+        public readonly RepositoryItemCollection RepositoryItems = new RepositoryItemCollection();
+        public PersistentRepository ExternalRepository;
+
+        public GridControl()
+        {
+            Grid.Dock = DockStyle.Fill;
+            Grid.AutoGenerateColumns = false;
+            Grid.AllowUserToAddRows = false;
+            Grid.AllowUserToDeleteRows = false;
+            Grid.RowHeadersWidth = 24;
+            Grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            Grid.BackgroundColor = SystemColors.Window;
+            Controls.Add(Grid);
+        }
+
+        public ViewCollection Views { get { return ViewCollection; } }
+
+        public BaseView MainView
+        {
+            get { return m_MainView; }
+            set { m_MainView = value; if (value != null) value.GridControl = this; }
+        }
+
+        public BaseView DefaultView { get { return m_MainView; } }
+
+        public object DataSource
+        {
+            get { return m_DataSource; }
+            set { m_DataSource = value; Bind(); }
+        }
+
+        public string DataMember
+        {
+            get { return m_DataMember; }
+            set { m_DataMember = value ?? ""; Bind(); }
+        }
+
+        public override BindingContext BindingContext
+        {
+            get { return base.BindingContext; }
+            set { base.BindingContext = value; Grid.BindingContext = value; }
+        }
+
+        //结束当前单元格的编辑并提交到数据源
+        public bool EndEdit()
+        {
+            bool ok = Grid.EndEdit();
+            if (Grid.DataSource != null && BindingContext != null)
+                BindingContext[Grid.DataSource, Grid.DataMember].EndCurrentEdit();
+            return ok;
+        }
+
+        internal void Bind()
+        {
+            Grid.DataSource = null;
+            if (m_MainView != null)
+                m_MainView.BuildColumns();
+            Grid.DataMember = m_DataMember;
+            Grid.DataSource = m_DataSource;
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { Bind(); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class FormatInfo
+    {
+        public string FormatString = "";
+        public DevExpress.Utils.FormatType FormatType;
+    }
+
+    public class OptionsColumn
+    {
+        public bool AllowEdit = true, AllowSort = true, ReadOnly, AllowFocus = true, AllowMove = true;
+    }
+
+    public class GridColumn : Component
+    {
+        internal GridView View;
+        private bool m_Visible;
+        private int m_VisibleIndex = -1;
+        private string m_Caption = "";
+        public string FieldName = "";
+        public string Name = "";
+        public int Width = 75;
+        public int MinWidth = 20;
+        public RepositoryItem ColumnEdit;
+        public readonly FormatInfo DisplayFormat = new FormatInfo();
+        public readonly OptionsColumn OptionsColumn = new OptionsColumn();
+        public readonly AppearanceObject AppearanceHeader = new AppearanceObject();
+        public readonly AppearanceObject AppearanceCell = new AppearanceObject();
+
+        public string Caption
+        {
+            get { return m_Caption; }
+            set { m_Caption = value; Changed(); }
+        }
+
+        public bool Visible
+        {
+            get { return m_Visible; }
+            set { m_Visible = value; if (value && m_VisibleIndex < 0) m_VisibleIndex = 0; Changed(); }
+        }
+
+        public int VisibleIndex
+        {
+            get { return m_VisibleIndex; }
+            set { m_VisibleIndex = value; m_Visible = value >= 0; Changed(); }
+        }
+
+        private void Changed()
+        {
+            if (View != null && View.GridControl != null && View.GridControl.Grid.DataSource != null)
+                View.GridControl.Bind();
+        }
+
+        //按列的编辑器和显示格式取显示文本
+        internal string GetDisplayText(object value)
+        {
+            if (ColumnEdit != null)
+                return ColumnEdit.GetDisplayText(value);
+            if (DisplayFormat.FormatString != "" && value is IFormattable)
+                return ((IFormattable)value).ToString(DisplayFormat.FormatString.Trim('{', '}').Replace("0:", ""), null);
+            return value == null ? "" : value.ToString();
+        }
+    }
+
+    public class GridColumnCollection : CollectionBase
+    {
+        internal GridView View;
+        public GridColumn this[int index] { get { return (GridColumn)List[index]; } }
+        public GridColumn this[string fieldName]
+        {
+            get
+            {
+                foreach (GridColumn c in List)
+                    if (c.FieldName == fieldName || c.Name == fieldName) return c;
+                return null;
+            }
+        }
+        public int Add(GridColumn column) { column.View = View; return List.Add(column); }
+        public void AddRange(GridColumn[] columns) { foreach (GridColumn c in columns) Add(c); }
+    }
+
+    public class GridColumnSortInfo
+    {
+        public readonly GridColumn Column;
+        public readonly DevExpress.Data.ColumnSortOrder SortOrder;
+        public GridColumnSortInfo(GridColumn column, DevExpress.Data.ColumnSortOrder sortOrder) { Column = column; SortOrder = sortOrder; }
+    }
+
+    public class GridColumnSortInfoCollection : CollectionBase
+    {
+        public void AddRange(GridColumnSortInfo[] infos) { foreach (GridColumnSortInfo i in infos) List.Add(i); }
+    }
+}
+
+namespace DevExpress.Data
+{
+    public enum ColumnSortOrder { None, Ascending, Descending }
+}
+
+namespace DevExpress.Utils
+{
+    public enum FormatType { None, Numeric, DateTime, Custom }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class FocusedRowChangedEventArgs : EventArgs
+    {
+        public readonly int PrevFocusedRowHandle, FocusedRowHandle;
+        public FocusedRowChangedEventArgs(int prev, int focused) { PrevFocusedRowHandle = prev; FocusedRowHandle = focused; }
+    }
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public readonly int RowHandle;
+        public readonly GridColumn Column;
+        public readonly object Value;
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+    }
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class RowCellCustomDrawEventArgs : EventArgs
+    {
+        public readonly int RowHandle;
+        public readonly GridColumn Column;
+        public readonly AppearanceObject Appearance = new AppearanceObject();
+        public readonly object CellValue;
+        public string DisplayText;
+        public bool Handled;
+        public RowCellCustomDrawEventArgs(int rowHandle, GridColumn column, object value, string text) { RowHandle = rowHandle; Column = column; CellValue = value; DisplayText = text; }
+    }
+    public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
+
+    public class BaseView : Component, ISupportInitialize
+    {
+        private GridControl m_GridControl;
+        public string Name = "";
+
+        public GridControl GridControl
+        {
+            get { return m_GridControl; }
+            set
+            {
+                if (m_GridControl == value) return;
+                m_GridControl = value;
+                if (value != null) { Attach(value.Grid); if (value.MainView == null) value.MainView = this; }
+            }
+        }
+
+        internal virtual void Attach(DataGridView grid) { }
+        internal virtual void BuildColumns() { }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+
+    public class GridOptionsView { public bool ShowGroupPanel = true, ShowDetailButtons = true, ShowGroupExpandCollapseButtons = true, ShowIndicator = true, ColumnAutoWidth = true; }
+    public class GridOptionsCustomization { public bool AllowFilter = true, AllowSort = true, AllowGroup = true; }
+    public class GridViewAppearances
+    {
+        public readonly AppearanceObject EvenRow = new AppearanceObject(), OddRow = new AppearanceObject();
+    }
+
+    public class GridView : BaseView
+    {
+        private DataGridView m_Grid;
+        private int m_FocusedRowHandle = -1;
+        public readonly GridColumnCollection Columns;
+        public readonly GridColumnSortInfoCollection SortInfo = new GridColumnSortInfoCollection();
+        public readonly GridOptionsView OptionsView = new GridOptionsView();
+        public readonly GridOptionsCustomization OptionsCustomization = new GridOptionsCustomization();
+        public readonly GridViewAppearances Appearance = new GridViewAppearances();
+        public DrawFocusRectStyle FocusRectStyle = DrawFocusRectStyle.CellFocus;
+        public string VertScrollTipFieldName = "";
+        public RepositoryItem DefaultEdit;
+
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event CancelEventHandler ShowingEditor;
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+        public event EventHandler Click;
+
+        public GridView() { Columns = new GridColumnCollection { View = this }; }
+
+        internal override void Attach(DataGridView grid)
+        {
+            m_Grid = grid;
+            grid.CurrentCellChanged += delegate
+            {
+                int handle = grid.CurrentCell == null ? -1 : grid.CurrentCell.RowIndex;
+                if (handle == m_FocusedRowHandle) return;
+                int prev = m_FocusedRowHandle;
+                m_FocusedRowHandle = handle;
+                if (FocusedRowChanged != null) FocusedRowChanged(this, new FocusedRowChangedEventArgs(prev, handle));
+            };
+            grid.CellBeginEdit += delegate (object s, DataGridViewCellCancelEventArgs e)
+            {
+                CancelEventArgs ce = new CancelEventArgs();
+                if (ShowingEditor != null) ShowingEditor(this, ce);
+                e.Cancel = ce.Cancel;
+            };
+            grid.CellValueChanged += delegate (object s, DataGridViewCellEventArgs e)
+            {
+                if (e.RowIndex >= 0 && CellValueChanged != null)
+                    CellValueChanged(this, new CellValueChangedEventArgs(e.RowIndex, (GridColumn)grid.Columns[e.ColumnIndex].Tag, grid[e.ColumnIndex, e.RowIndex].Value));
+            };
+            grid.CellFormatting += delegate (object s, DataGridViewCellFormattingEventArgs e)
+            {
+                if (e.RowIndex < 0) return;
+                GridColumn col = (GridColumn)grid.Columns[e.ColumnIndex].Tag;
+                RowCellCustomDrawEventArgs ce = new RowCellCustomDrawEventArgs(e.RowIndex, col, e.Value, col.GetDisplayText(e.Value));
+                if (CustomDrawCell != null) CustomDrawCell(this, ce);
+                e.Value = ce.Handled ? "" : ce.DisplayText;
+                e.FormattingApplied = true;
+                AppearanceObject row = e.RowIndex % 2 == 0 ? Appearance.EvenRow : Appearance.OddRow;
+                Color back = ce.Appearance.BackColor != Color.Empty ? ce.Appearance.BackColor : row.BackColor;
+                if (back != Color.Empty) e.CellStyle.BackColor = back;
+                if (ce.Appearance.ForeColor != Color.Empty) e.CellStyle.ForeColor = ce.Appearance.ForeColor;
+            };
+            grid.Click += delegate (object s, EventArgs e) { if (Click != null) Click(this, e); };
+            grid.AllowUserToOrderColumns = false;
+        }
+
+        //按可见列及其顺序生成表格列
+        internal override void BuildColumns()
+        {
+            if (m_Grid == null) return;
+            m_Grid.Columns.Clear();
+            System.Collections.Generic.List<GridColumn> cols = new System.Collections.Generic.List<GridColumn>();
+            foreach (GridColumn c in Columns)
+                if (c.Visible) cols.Add(c);
+            cols.Sort((a, b) => a.VisibleIndex - b.VisibleIndex);
+            foreach (GridColumn c in cols)
+            {
+                DataGridViewTextBoxColumn dc = new DataGridViewTextBoxColumn();
+                dc.Name = c.Name == "" ? c.FieldName : c.Name;
+                dc.DataPropertyName = c.FieldName;
+                dc.HeaderText = c.Caption == "" ? c.FieldName : c.Caption;
+                dc.Width = Math.Max(c.Width, c.MinWidth);
+                dc.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
+                dc.SortMode = OptionsCustomization.AllowSort && c.OptionsColumn.AllowSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+                if (c.AppearanceHeader.Options.UseTextOptions)
+                    dc.HeaderCell.Style.Alignment = c.AppearanceHeader.TextOptions.ToAlignment();
+                dc.Tag = c;
+                m_Grid.Columns.Add(dc);
+            }
+        }
+
+        public int FocusedRowHandle
+        {
+            get { return m_Grid == null || m_Grid.CurrentCell == null ? -1 : m_Grid.CurrentCell.RowIndex; }
+            set
+            {
+                if (m_Grid != null && value >= 0 && value < m_Grid.Rows.Count && m_Grid.Columns.Count > 0)
+                    m_Grid.CurrentCell = m_Grid[Math.Max(0, m_Grid.CurrentCell == null ? 0 : m_Grid.CurrentCell.ColumnIndex), value];
+            }
+        }
+
+        public GridColumn FocusedColumn
+        {
+            get { return m_Grid == null || m_Grid.CurrentCell == null ? null : (GridColumn)m_Grid.Columns[m_Grid.CurrentCell.ColumnIndex].Tag; }
+        }
+
+        public int RowCount { get { return m_Grid == null ? 0 : m_Grid.Rows.Count; } }
+
+        public DataRow GetDataRow(int rowHandle)
+        {
+            if (m_Grid == null || rowHandle < 0 || rowHandle >= m_Grid.Rows.Count) return null;
+            DataRowView v = m_Grid.Rows[rowHandle].DataBoundItem as DataRowView;
+            return v == null ? null : v.Row;
+        }
+
+        public int[] GetSelectedRows()
+        {
+            if (m_Grid == null) return new int[0];
+            ArrayList rows = new ArrayList();
+            foreach (DataGridViewRow r in m_Grid.SelectedRows) rows.Add(r.Index);
+            if (rows.Count == 0 && m_Grid.CurrentCell != null) rows.Add(m_Grid.CurrentCell.RowIndex);
+            rows.Sort();
+            return (int[])rows.ToArray(typeof(int));
+        }
+    }
+}
