@@ -40,6 +40,7 @@ namespace DevExpress.XtraTreeList
         private object m_DataSource;
         private string m_DataMember = "";
         private TreeListNode m_Focused;
+        private DataView m_View;
         private bool m_Filling;
         public readonly TreeListColumnCollection Columns;
         public readonly TreeListNodes Nodes = new TreeListNodes();
@@ -77,7 +78,10 @@ namespace DevExpress.XtraTreeList
             {
                 if (m_Filling || e.RowIndex < 0) return;
                 TreeListColumn col = (TreeListColumn)m_Grid.Columns[e.ColumnIndex].Tag;
-                if (col.FieldName != "") m_Visible[e.RowIndex].Row[col.FieldName] = m_Grid[e.ColumnIndex, e.RowIndex].Value;
+                if (col.FieldName == "") return;
+                m_Filling = true;
+                try { m_Visible[e.RowIndex].Row[col.FieldName] = m_Grid[e.ColumnIndex, e.RowIndex].Value; }
+                finally { m_Filling = false; }
             };
             Controls.Add(m_Grid);
         }
@@ -92,6 +96,13 @@ namespace DevExpress.XtraTreeList
         {
             get { return m_DataMember; }
             set { m_DataMember = value ?? ""; RefreshDataSource(); }
+        }
+
+        //数据源的行变化时重建节点
+        private void View_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (!m_Filling)
+                RefreshDataSource();
         }
 
         public TreeListNode FocusedNode
@@ -137,8 +148,12 @@ namespace DevExpress.XtraTreeList
             Nodes.Clear();
             m_Focused = null;
             DataView view = GetView();
+            if (m_View != null)
+                m_View.ListChanged -= View_ListChanged;
+            m_View = view;
             if (view != null)
             {
+                view.ListChanged += View_ListChanged;
                 bool hasKey = view.Table.Columns.Contains(KeyFieldName);
                 bool hasParent = view.Table.Columns.Contains(ParentFieldName);
                 Dictionary<string, TreeListNode> byKey = new Dictionary<string, TreeListNode>();

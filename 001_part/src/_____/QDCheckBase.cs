@@ -35,10 +35,10 @@ namespace Bid.Bidder.FileHelper
             string[] CleanTagsSeid = { "zgjsnd", "zgrgs", "zgrgzj", "ljzg", "jldzj", "jlds", "zghj",
                                     "zfy", "bzfy" };
 
-            BidderFileOpr.FileClean(zb, "工程量清单", CleanTags, CleanTagsSeid);
-            BidderFileOpr.FileClean(tb, "工程量清单", CleanTags, CleanTagsSeid);
-            string[] zbLines = System.IO.File.ReadAllLines(BidderFileOpr.dstPathTemp + @"\zb-qd.txt");
-            string[] tbLines = System.IO.File.ReadAllLines(BidderFileOpr.dstPathTemp + @"\tb-qd.txt");
+            BidderFileOpr.FileClean(zb, "zb-qd.txt", CleanTags, CleanTagsSeid);
+            BidderFileOpr.FileClean(tb, "tb-qd.txt", CleanTags, CleanTagsSeid);
+            string[] zbLines = System.IO.File.ReadAllLines(Path.Combine(BidderFileOpr.dstPathTemp, "zb-qd.txt"));
+            string[] tbLines = System.IO.File.ReadAllLines(Path.Combine(BidderFileOpr.dstPathTemp, "tb-qd.txt"));
 
             string[] diffLines = Bid.Bidder.Helper.Common.GetNewItems(zbLines, tbLines);
             if (diffLines.LongCount() > 0)
@@ -852,7 +852,7 @@ namespace Bid.Bidder.FileHelper
 
             try
             {
-                string newFilePath = System.Environment.GetEnvironmentVariable("TEMP") + @"\" + DateTime.Now.ToString("yyyyMMdd") + @"gcqdnewTemp.xml";
+                string newFilePath = Path.Combine(Path.GetTempPath(), DateTime.Now.ToString("yyyyMMdd") + @"gcqdnewTemp.xml");
                 if (System.IO.File.Exists(newFilePath))
                 {
                     System.IO.File.Delete(newFilePath);
@@ -861,7 +861,7 @@ namespace Bid.Bidder.FileHelper
                 //创建新的文件
                 System.IO.File.CreateText(newFilePath).Close();
 
-                rd = new StreamReader(zb, Encoding.GetEncoding("gb2312"));
+                rd = new StreamReader(zb, Encoding.UTF8);
                 wr = new StreamWriter(newFilePath, false, Encoding.GetEncoding("gb2312"));
 
                 reader = new XmlTextReader(rd);

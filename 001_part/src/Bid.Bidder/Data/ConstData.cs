@@ -14,7 +14,7 @@ namespace Bid.Bidder.Data
         public class Constants
         {
             public const string Extension = ".xml";
-            public const string CodeType = "GB2312";
+            public const string CodeType = "utf-8";
         }
     }
 }

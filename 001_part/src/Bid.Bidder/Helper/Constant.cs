@@ -6,7 +6,7 @@ namespace Bid.Bidder.Helper
     public class Constant
     {
         //清单文件的编码
-        public const string GetCodePage = "GB2312";
+        public const string GetCodePage = "utf-8";
         //临时目录的环境变量
         public const string TempPathEnvironment = "Temp";
         //临时文件名中的时间格式

@@ -34,10 +34,10 @@ namespace Bid.Bidder.FileHelper {
             BidderFileOpr.FileClean(tb, "tmp2.xml", oldStr, replaceStr);
 
             //源文件
-            string[] tmp1 = File.ReadAllLines(BidderFileOpr.dstPathTemp + "ZB\\ZBSIGNTMP.xml");
+            string[] tmp1 = File.ReadAllLines(Path.Combine(BidderFileOpr.dstPathTemp, "tmp1.xml"));
 
             //校核文件
-            string[] tmp2 = File.ReadAllLines(BidderFileOpr.dstPathTemp + "TB\\TBSIGNTMP.xml");
+            string[] tmp2 = File.ReadAllLines(Path.Combine(BidderFileOpr.dstPathTemp, "tmp2.xml"));
 
             //比较2个文件
             string[] tmp3 = Bid.Bidder.Helper.Common.GetNewItems(tmp1, tmp2);

@@ -333,11 +333,11 @@ namespace Bid.Bidder.Data
 				return flag;
 			}
 			DataRow dr = pd.PrjInfoTable.Rows[0];
-			mRootNode.Code = dr["ProjectNumber"].ToString();
-			mRootNode.Name = dr["ProjectName"].ToString();
+			mRootNode.Code = dr[BidderPrjData.PrjCode_FIELD].ToString();
+			mRootNode.Name = dr[BidderPrjData.PrjName_FIELD].ToString();
 			mRootNode.Total = 0;
 			mRootNode.NodeType = BidderPrjDataType.Project;
-			mRootNode.ID = dr["BillIdx"].ToString();
+			mRootNode.ID = dr[BidderPrjData.PrjID_FIELD].ToString();
 			if (pd.SingleNodeTable.Rows.Count > 0)			//将单项节点是否存在电子签名文件记录
 			{
 				mRootNode.HasDtxm = true;
@@ -371,10 +371,10 @@ namespace Bid.Bidder.Data
 			{
 				BidderPrjDataNode bddn = new BidderPrjDataNode();
 				bddn.NodeType = BidderPrjDataType.SingleNode;
-				bddn.ID = dr["BillIdx"].ToString();
+				bddn.ID = dr[BidderPrjData.SnID_FIELD].ToString();
 				bddn.ParentCode = "";
-				bddn.Code = dr["SingleCode"].ToString();
-				bddn.Name = dr["SingleName"].ToString();
+				bddn.Code = dr[BidderPrjData.SnCode_FIELD].ToString();
+				bddn.Name = dr[BidderPrjData.SnName_FIELD].ToString();
 				bddn.Total = 0;
 				bddn.DtxmCount = 1;
 				node.Nodes.Add(bddn);
@@ -382,9 +382,9 @@ namespace Bid.Bidder.Data
 				{
 					BidderPrjDataNode bddn2 = new BidderPrjDataNode();
 					bddn2.NodeType = BidderPrjDataType.SingleNode;
-					bddn2.ID = dr["BillIdx"].ToString();
+					bddn2.ID = dr[BidderPrjData.SnID_FIELD].ToString();
 					bddn2.ParentCode = "";
-					bddn2.Code = dr["SingleCode"].ToString();
+					bddn2.Code = dr[BidderPrjData.SnCode_FIELD].ToString();
 					bddn2.Name = "预留";
 					bddn2.Total = 0;
 					bddn.Nodes.Add(bddn2);
@@ -400,13 +400,13 @@ namespace Bid.Bidder.Data
 		{
 			foreach (DataRow dr in pd.UnitNodeTable.Rows)
 			{
-				if (dr["SingleCode"].ToString() == sUnitCode)
+				if (dr[BidderPrjData.UnSingleCode_FIELD].ToString() == sUnitCode)
 				{
 					BidderPrjDataNode bddn = new BidderPrjDataNode();
-					bddn.ID = dr["UnitCode"].ToString();
+					bddn.ID = dr[BidderPrjData.UnCode_FIELD].ToString();
 					bddn.ParentCode = sUnitCode;
-					bddn.Code = dr["UnitCode"].ToString();
-					bddn.Name = dr["UnitName"].ToString();
+					bddn.Code = dr[BidderPrjData.UnCode_FIELD].ToString();
+					bddn.Name = dr[BidderPrjData.UnName_FIELD].ToString();
 					bddn.Total = 0;
 					bddn.NodeType = BidderPrjDataType.UnitNode;
 					node.Nodes.Add(bddn);
@@ -476,14 +476,14 @@ namespace Bid.Bidder.Data
 				node.Nodes.Add(bddn2);
 				foreach (DataRow dr in pd.CsPEngNodeTable.Rows)
 				{
-					if (dr["SingleCode"].ToString() == UnitCode && dr["UnitCode"].ToString() == PEngCode)
+					if (dr[BidderPrjData.PnSingleCode_FIELD].ToString() == UnitCode && dr[BidderPrjData.PnUnitCode_FIELD].ToString() == PEngCode)
 					{
 						BidderPrjDataNode bddn3 = new BidderPrjDataNode();
-						bddn3.ID = dr["BillIdx"].ToString();
+						bddn3.ID = dr[BidderPrjData.PnID_FIELD].ToString();
 						bddn3.ParentCode = PEngCode;
-						bddn3.Code = dr["TablePngUrl"].ToString();
-						bddn3.Name = dr["PngName"].ToString();
-						bddn3.Type = dr["PngType"].ToString();
+						bddn3.Code = dr[BidderPrjData.PnCode_FIELD].ToString();
+						bddn3.Name = dr[BidderPrjData.PnName_FIELD].ToString();
+						bddn3.Type = dr[BidderPrjData.PnType_FIELD].ToString();
 						bddn3.Total = 0;
 						bddn3.DataFileName = UnitCode + "_" + PEngCode + "_" + bddn3.Code + ".qmdt";
 						bddn3.NodeType = BidderPrjDataType.PEngNode;
@@ -495,14 +495,14 @@ namespace Bid.Bidder.Data
 			{
 				foreach (DataRow dr in pd.PEngNodeTable.Rows)
 				{
-					if (dr["SingleCode"].ToString() == UnitCode && dr["UnitCode"].ToString() == PEngCode)
+					if (dr[BidderPrjData.PnSingleCode_FIELD].ToString() == UnitCode && dr[BidderPrjData.PnUnitCode_FIELD].ToString() == PEngCode)
 					{
 						BidderPrjDataNode bddn = new BidderPrjDataNode();
-						bddn.ID = dr["BillIdx"].ToString();
+						bddn.ID = dr[BidderPrjData.PnID_FIELD].ToString();
 						bddn.ParentCode = PEngCode;
-						bddn.Code = dr["TablePngUrl"].ToString();
-						bddn.Name = dr["PngName"].ToString();
-						bddn.Type = dr["PngType"].ToString();
+						bddn.Code = dr[BidderPrjData.PnCode_FIELD].ToString();
+						bddn.Name = dr[BidderPrjData.PnName_FIELD].ToString();
+						bddn.Type = dr[BidderPrjData.PnType_FIELD].ToString();
 						bddn.Total = 0;
 						bddn.DataFileName = UnitCode + "_" + PEngCode + "_" + bddn.Code + ".qmtb";
 						bddn.NodeType = BidderPrjDataType.PEngNode;

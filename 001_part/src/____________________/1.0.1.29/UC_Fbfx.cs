@@ -441,7 +441,7 @@ namespace Bid.Bidder.UC
             this.panelControl1.Controls.Add(this.tvBill);
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Left;
             this.panelControl1.Location = new System.Drawing.Point(0, 0);
-            this.panelControl1.Name = "g8Fvv2rHqqtevEX6ixffewCg1X";
+            this.panelControl1.Name = "panelControl1";
             this.panelControl1.Size = new System.Drawing.Size(215, 614);
             this.panelControl1.TabIndex = 5;
             // 
@@ -449,12 +449,12 @@ namespace Bid.Bidder.UC
             // 
             this.tvBill.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tvBill.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.tvBill.Font = new System.Drawing.Font("g8Fvv2rHqqtevEX6ixffewCg2H", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.tvBill.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.tvBill.HideSelection = false;
             this.tvBill.ImageIndex = 0;
             this.tvBill.ImageList = this.imageList1;
             this.tvBill.Location = new System.Drawing.Point(2, 2);
-            this.tvBill.Name = "g8Fvv2rHqqtevEX6ixffewCg3Q";
+            this.tvBill.Name = "tvBill";
             this.tvBill.SelectedImageIndex = 0;
             this.tvBill.Size = new System.Drawing.Size(211, 610);
             this.tvBill.TabIndex = 4;
@@ -466,14 +466,14 @@ namespace Bid.Bidder.UC
             // 
             this.imageList1.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList1.Images.SetKeyName(0, "g8Fvv2rHqqtevEX6ixffewCg5x");
-            this.imageList1.Images.SetKeyName(1, "g8Fvv2rHqqtevEX6ixffewCg6v");
+            this.imageList1.Images.SetKeyName(0, "folder.bmp");
+            this.imageList1.Images.SetKeyName(1, "bill.bmp");
             // 
             // tcBill
             // 
             this.tcBill.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tcBill.Location = new System.Drawing.Point(215, 0);
-            this.tcBill.Name = "g8Fvv2rHqqtevEX6ixffewCg7A";
+            this.tcBill.Name = "tcBill";
             this.tcBill.SelectedTabPage = this.tpBill;
             this.tcBill.ShowTabHeader = DevExpress.Utils.DefaultBoolean.False;
             this.tcBill.Size = new System.Drawing.Size(1004, 614);
@@ -486,9 +486,9 @@ namespace Bid.Bidder.UC
             this.tpBill.Controls.Add(this.panelControl2);
             this.tpBill.Controls.Add(this.splitterControl2);
             this.tpBill.Controls.Add(this.pnlButtom);
-            this.tpBill.Name = "g8Fvv2rHqqtevEX6ixffewCg8G";
+            this.tpBill.Name = "tpBill";
             this.tpBill.Size = new System.Drawing.Size(998, 608);
-            this.tpBill.Text = "g8Fvv2rHqqtevEX6ixffewCg9l";
+            this.tpBill.Text = "分部分项工程量清单";
             // 
             // panelControl2
             // 
@@ -498,7 +498,7 @@ namespace Bid.Bidder.UC
             this.panelControl2.Controls.Add(this.gcTzNr);
             this.panelControl2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelControl2.Location = new System.Drawing.Point(0, 0);
-            this.panelControl2.Name = "g8Fvv2rHqqtevEX6ixffewCg10";
+            this.panelControl2.Name = "panelControl2";
             this.panelControl2.Size = new System.Drawing.Size(998, 417);
             this.panelControl2.TabIndex = 21;
             // 
@@ -516,9 +516,9 @@ namespace Bid.Bidder.UC
             this.treeListColumn16});
             this.tlZJCS.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlZJCS.ExternalRepository = this.persistentRepository1;
-            this.tlZJCS.KeyFieldName = "g8Fvv2rHqqtevEX6ixffewCg11d";
+            this.tlZJCS.KeyFieldName = "GUID";
             this.tlZJCS.Location = new System.Drawing.Point(2, 2);
-            this.tlZJCS.Name = "g8Fvv2rHqqtevEX6ixffewCg12O";
+            this.tlZJCS.Name = "tlZJCS";
             this.tlZJCS.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.repositoryItemSpinEdit2});
             this.tlZJCS.Size = new System.Drawing.Size(746, 413);
@@ -531,9 +531,9 @@ namespace Bid.Bidder.UC
             this.treeListColumn8.AppearanceHeader.Options.UseTextOptions = true;
             this.treeListColumn8.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.treeListColumn8.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            this.treeListColumn8.Caption = "g8Fvv2rHqqtevEX6ixffewCg13t";
-            this.treeListColumn8.FieldName = "g8Fvv2rHqqtevEX6ixffewCg14Y";
-            this.treeListColumn8.Name = "g8Fvv2rHqqtevEX6ixffewCg15G";
+            this.treeListColumn8.Caption = "编号";
+            this.treeListColumn8.FieldName = "ZJID";
+            this.treeListColumn8.Name = "treeListColumn8";
             this.treeListColumn8.OptionsColumn.AllowSort = false;
             this.treeListColumn8.Visible = true;
             this.treeListColumn8.VisibleIndex = 0;
@@ -541,9 +541,9 @@ namespace Bid.Bidder.UC
             // 
             // treeListColumn9
             // 
-            this.treeListColumn9.Caption = "g8Fvv2rHqqtevEX6ixffewCg16E";
-            this.treeListColumn9.FieldName = "g8Fvv2rHqqtevEX6ixffewCg17s";
-            this.treeListColumn9.Name = "g8Fvv2rHqqtevEX6ixffewCg18a";
+            this.treeListColumn9.Caption = "类型";
+            this.treeListColumn9.FieldName = "LOCTYPE";
+            this.treeListColumn9.Name = "treeListColumn9";
             this.treeListColumn9.Visible = true;
             this.treeListColumn9.VisibleIndex = 1;
             this.treeListColumn9.Width = 101;
@@ -553,9 +553,9 @@ namespace Bid.Bidder.UC
             this.treeListColumn10.AppearanceHeader.Options.UseTextOptions = true;
             this.treeListColumn10.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.treeListColumn10.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            this.treeListColumn10.Caption = "g8Fvv2rHqqtevEX6ixffewCg19W";
-            this.treeListColumn10.FieldName = "g8Fvv2rHqqtevEX6ixffewCg20A";
-            this.treeListColumn10.Name = "g8Fvv2rHqqtevEX6ixffewCg21R";
+            this.treeListColumn10.Caption = "项目名称";
+            this.treeListColumn10.FieldName = "LOCTEXT";
+            this.treeListColumn10.Name = "treeListColumn10";
             this.treeListColumn10.OptionsColumn.AllowSort = false;
             this.treeListColumn10.Visible = true;
             this.treeListColumn10.VisibleIndex = 2;
@@ -563,9 +563,9 @@ namespace Bid.Bidder.UC
             // 
             // treeListColumn11
             // 
-            this.treeListColumn11.Caption = "g8Fvv2rHqqtevEX6ixffewCg22M";
-            this.treeListColumn11.FieldName = "g8Fvv2rHqqtevEX6ixffewCg23f";
-            this.treeListColumn11.Name = "g8Fvv2rHqqtevEX6ixffewCg23f";
+            this.treeListColumn11.Caption = "负值";
+            this.treeListColumn11.FieldName = "NEGATIVE";
+            this.treeListColumn11.Name = "NEGATIVE";
             this.treeListColumn11.Visible = true;
             this.treeListColumn11.VisibleIndex = 3;
             this.treeListColumn11.Width = 72;
@@ -575,9 +575,9 @@ namespace Bid.Bidder.UC
             this.treeListColumn12.AppearanceHeader.Options.UseTextOptions = true;
             this.treeListColumn12.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.treeListColumn12.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            this.treeListColumn12.Caption = "g8Fvv2rHqqtevEX6ixffewCg25C";
-            this.treeListColumn12.FieldName = "g8Fvv2rHqqtevEX6ixffewCg26u";
-            this.treeListColumn12.Name = "g8Fvv2rHqqtevEX6ixffewCg27z";
+            this.treeListColumn12.Caption = "单位";
+            this.treeListColumn12.FieldName = "UNITTYPE";
+            this.treeListColumn12.Name = "treeListColumn12";
             this.treeListColumn12.OptionsColumn.AllowSort = false;
             this.treeListColumn12.Visible = true;
             this.treeListColumn12.VisibleIndex = 4;
@@ -588,9 +588,9 @@ namespace Bid.Bidder.UC
             this.treeListColumn13.AppearanceHeader.Options.UseTextOptions = true;
             this.treeListColumn13.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.treeListColumn13.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            this.treeListColumn13.Caption = "g8Fvv2rHqqtevEX6ixffewCg28k";
-            this.treeListColumn13.FieldName = "g8Fvv2rHqqtevEX6ixffewCg29y";
-            this.treeListColumn13.Name = "g8Fvv2rHqqtevEX6ixffewCg30L";
+            this.treeListColumn13.Caption = "调整单价";
+            this.treeListColumn13.FieldName = "ADJUSTPRICE";
+            this.treeListColumn13.Name = "treeListColumn13";
             this.treeListColumn13.OptionsColumn.AllowSort = false;
             this.treeListColumn13.Visible = true;
             this.treeListColumn13.VisibleIndex = 5;
@@ -601,9 +601,9 @@ namespace Bid.Bidder.UC
             this.treeListColumn14.AppearanceHeader.Options.UseTextOptions = true;
             this.treeListColumn14.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.treeListColumn14.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            this.treeListColumn14.Caption = "g8Fvv2rHqqtevEX6ixffewCg31W";
-            this.treeListColumn14.FieldName = "g8Fvv2rHqqtevEX6ixffewCg32A";
-            this.treeListColumn14.Name = "g8Fvv2rHqqtevEX6ixffewCg33R";
+            this.treeListColumn14.Caption = "金额";
+            this.treeListColumn14.FieldName = "PRICE";
+            this.treeListColumn14.Name = "treeListColumn14";
             this.treeListColumn14.OptionsColumn.AllowSort = false;
             this.treeListColumn14.Visible = true;
             this.treeListColumn14.VisibleIndex = 6;
@@ -611,18 +611,18 @@ namespace Bid.Bidder.UC
             // 
             // treeListColumn15
             // 
-            this.treeListColumn15.Caption = "g8Fvv2rHqqtevEX6ixffewCg34M";
-            this.treeListColumn15.FieldName = "g8Fvv2rHqqtevEX6ixffewCg35G";
-            this.treeListColumn15.Name = "g8Fvv2rHqqtevEX6ixffewCg36t";
+            this.treeListColumn15.Caption = "名称";
+            this.treeListColumn15.FieldName = "NAME";
+            this.treeListColumn15.Name = "treeListColumn15";
             this.treeListColumn15.Visible = true;
             this.treeListColumn15.VisibleIndex = 7;
             this.treeListColumn15.Width = 71;
             // 
             // treeListColumn16
             // 
-            this.treeListColumn16.Caption = "g8Fvv2rHqqtevEX6ixffewCg37e";
-            this.treeListColumn16.FieldName = "g8Fvv2rHqqtevEX6ixffewCg38P";
-            this.treeListColumn16.Name = "g8Fvv2rHqqtevEX6ixffewCg39i";
+            this.treeListColumn16.Caption = "备注";
+            this.treeListColumn16.FieldName = "REMARK";
+            this.treeListColumn16.Name = "treeListColumn16";
             this.treeListColumn16.Visible = true;
             this.treeListColumn16.VisibleIndex = 8;
             // 
@@ -638,51 +638,51 @@ namespace Bid.Bidder.UC
             // 
             // repositoryItemCheckEdit1
             // 
-            this.repositoryItemCheckEdit1.Name = "g8Fvv2rHqqtevEX6ixffewCg41r";
+            this.repositoryItemCheckEdit1.Name = "repositoryItemCheckEdit1";
             // 
             // repositoryItemButtonEdit1
             // 
             this.repositoryItemButtonEdit1.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.repositoryItemButtonEdit1.Name = "g8Fvv2rHqqtevEX6ixffewCg42l";
+            this.repositoryItemButtonEdit1.Name = "repositoryItemButtonEdit1";
             // 
             // repositoryItemButtonEdit2
             // 
             this.repositoryItemButtonEdit2.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.repositoryItemButtonEdit2.Name = "g8Fvv2rHqqtevEX6ixffewCg43V";
+            this.repositoryItemButtonEdit2.Name = "repositoryItemButtonEdit2";
             // 
             // repositoryItemButtonEdit3
             // 
             this.repositoryItemButtonEdit3.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.repositoryItemButtonEdit3.Name = "g8Fvv2rHqqtevEX6ixffewCg44A";
+            this.repositoryItemButtonEdit3.Name = "repositoryItemButtonEdit3";
             // 
             // repositoryItemSpinEdit1
             // 
             this.repositoryItemSpinEdit1.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.repositoryItemSpinEdit1.Name = "g8Fvv2rHqqtevEX6ixffewCg45q";
+            this.repositoryItemSpinEdit1.Name = "repositoryItemSpinEdit1";
             // 
             // repositoryItemImageComboBox1
             // 
             this.repositoryItemImageComboBox1.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.repositoryItemImageComboBox1.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
-            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("g8Fvv2rHqqtevEX6ixffewCg46f", "g8Fvv2rHqqtevEX6ixffewCg47X", -1),
-            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("g8Fvv2rHqqtevEX6ixffewCg48J", "g8Fvv2rHqqtevEX6ixffewCg49B", -1),
-            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("g8Fvv2rHqqtevEX6ixffewCg50w", "g8Fvv2rHqqtevEX6ixffewCg51N", -1),
-            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("g8Fvv2rHqqtevEX6ixffewCg52h", "g8Fvv2rHqqtevEX6ixffewCg53D", -1),
-            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("g8Fvv2rHqqtevEX6ixffewCg54i", "g8Fvv2rHqqtevEX6ixffewCg55T", -1),
-            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("g8Fvv2rHqqtevEX6ixffewCg56y", "g8Fvv2rHqqtevEX6ixffewCg57R", -1)});
-            this.repositoryItemImageComboBox1.Name = "g8Fvv2rHqqtevEX6ixffewCg58v";
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("分部", "0", -1),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("清单项", "1", -1),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("定额项", "2", -1),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("人工项", "3", -1),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("材料项", "4", -1),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("机械项", "5", -1)});
+            this.repositoryItemImageComboBox1.Name = "repositoryItemImageComboBox1";
             // 
             // repositoryItemSpinEdit2
             // 
             this.repositoryItemSpinEdit2.AutoHeight = false;
             this.repositoryItemSpinEdit2.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Close, "", -1, true, false, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, null, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, global::System.String.Empty, null, null, true)});
-            this.repositoryItemSpinEdit2.Name = "g8Fvv2rHqqtevEX6ixffewCg59g";
+            this.repositoryItemSpinEdit2.Name = "repositoryItemSpinEdit2";
             // 
             // tlBill
             // 
@@ -699,9 +699,9 @@ namespace Bid.Bidder.UC
             this.treeListColumn7});
             this.tlBill.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlBill.Location = new System.Drawing.Point(2, 2);
-            this.tlBill.Name = "g8Fvv2rHqqtevEX6ixffewCg60Z";
-            this.tlBill.ParentFieldName = "g8Fvv2rHqqtevEX6ixffewCg61n";
-            this.tlBill.PreviewFieldName = "g8Fvv2rHqqtevEX6ixffewCg62I";
+            this.tlBill.Name = "tlBill";
+            this.tlBill.ParentFieldName = "PARENTID";
+            this.tlBill.PreviewFieldName = "MEMO";
             this.tlBill.PreviewLineCount = 2;
             this.tlBill.Size = new System.Drawing.Size(746, 413);
             this.tlBill.TabIndex = 18;
@@ -713,9 +713,9 @@ namespace Bid.Bidder.UC
             // 
             this.treeListColumn1.AppearanceHeader.Options.UseTextOptions = true;
             this.treeListColumn1.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.treeListColumn1.Caption = "g8Fvv2rHqqtevEX6ixffewCg63H";
-            this.treeListColumn1.FieldName = "g8Fvv2rHqqtevEX6ixffewCg14Y";
-            this.treeListColumn1.Name = "g8Fvv2rHqqtevEX6ixffewCg64v";
+            this.treeListColumn1.Caption = "序号";
+            this.treeListColumn1.FieldName = "ZJID";
+            this.treeListColumn1.Name = "treeListColumn1";
             this.treeListColumn1.OptionsColumn.AllowEdit = false;
             this.treeListColumn1.OptionsColumn.AllowSort = false;
             this.treeListColumn1.Visible = true;
@@ -726,9 +726,9 @@ namespace Bid.Bidder.UC
             // 
             this.treeListColumn2.AppearanceHeader.Options.UseTextOptions = true;
             this.treeListColumn2.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.treeListColumn2.Caption = "g8Fvv2rHqqtevEX6ixffewCg65e";
-            this.treeListColumn2.FieldName = "g8Fvv2rHqqtevEX6ixffewCg17s";
-            this.treeListColumn2.Name = "g8Fvv2rHqqtevEX6ixffewCg66P";
+            this.treeListColumn2.Caption = "项目类型";
+            this.treeListColumn2.FieldName = "LOCTYPE";
+            this.treeListColumn2.Name = "treeListColumn2";
             this.treeListColumn2.OptionsColumn.AllowSort = false;
             this.treeListColumn2.Visible = true;
             this.treeListColumn2.VisibleIndex = 1;
@@ -738,9 +738,9 @@ namespace Bid.Bidder.UC
             // 
             this.treeListColumn3.AppearanceHeader.Options.UseTextOptions = true;
             this.treeListColumn3.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.treeListColumn3.Caption = "g8Fvv2rHqqtevEX6ixffewCg67m";
-            this.treeListColumn3.FieldName = "g8Fvv2rHqqtevEX6ixffewCg20A";
-            this.treeListColumn3.Name = "g8Fvv2rHqqtevEX6ixffewCg68K";
+            this.treeListColumn3.Caption = "项目编码名称";
+            this.treeListColumn3.FieldName = "LOCTEXT";
+            this.treeListColumn3.Name = "treeListColumn3";
             this.treeListColumn3.OptionsColumn.AllowSort = false;
             this.treeListColumn3.Visible = true;
             this.treeListColumn3.VisibleIndex = 2;
@@ -750,9 +750,9 @@ namespace Bid.Bidder.UC
             // 
             this.treeListColumn4.AppearanceHeader.Options.UseTextOptions = true;
             this.treeListColumn4.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.treeListColumn4.Caption = "g8Fvv2rHqqtevEX6ixffewCg69s";
-            this.treeListColumn4.FieldName = "g8Fvv2rHqqtevEX6ixffewCg23f";
-            this.treeListColumn4.Name = "g8Fvv2rHqqtevEX6ixffewCg70B";
+            this.treeListColumn4.Caption = "是否负值";
+            this.treeListColumn4.FieldName = "NEGATIVE";
+            this.treeListColumn4.Name = "treeListColumn4";
             this.treeListColumn4.OptionsColumn.AllowSort = false;
             this.treeListColumn4.Visible = true;
             this.treeListColumn4.VisibleIndex = 3;
@@ -762,9 +762,9 @@ namespace Bid.Bidder.UC
             // 
             this.tlcAmount.AppearanceHeader.Options.UseTextOptions = true;
             this.tlcAmount.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.tlcAmount.Caption = "g8Fvv2rHqqtevEX6ixffewCg71f";
-            this.tlcAmount.FieldName = "g8Fvv2rHqqtevEX6ixffewCg72F";
-            this.tlcAmount.Name = "g8Fvv2rHqqtevEX6ixffewCg73l";
+            this.tlcAmount.Caption = "工程量";
+            this.tlcAmount.FieldName = "QUANTITY";
+            this.tlcAmount.Name = "tlcAmount";
             this.tlcAmount.OptionsColumn.AllowSort = false;
             this.tlcAmount.Visible = true;
             this.tlcAmount.VisibleIndex = 4;
@@ -774,9 +774,9 @@ namespace Bid.Bidder.UC
             // 
             this.tlcPrice.AppearanceHeader.Options.UseTextOptions = true;
             this.tlcPrice.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.tlcPrice.Caption = "g8Fvv2rHqqtevEX6ixffewCg74Q";
-            this.tlcPrice.FieldName = "g8Fvv2rHqqtevEX6ixffewCg75C";
-            this.tlcPrice.Name = "g8Fvv2rHqqtevEX6ixffewCg76n";
+            this.tlcPrice.Caption = "综合单价";
+            this.tlcPrice.FieldName = "UNITPRICE";
+            this.tlcPrice.Name = "tlcPrice";
             this.tlcPrice.OptionsColumn.AllowSort = false;
             this.tlcPrice.Visible = true;
             this.tlcPrice.VisibleIndex = 5;
@@ -786,9 +786,9 @@ namespace Bid.Bidder.UC
             // 
             this.tlcTotal.AppearanceHeader.Options.UseTextOptions = true;
             this.tlcTotal.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.tlcTotal.Caption = "g8Fvv2rHqqtevEX6ixffewCg77O";
-            this.tlcTotal.FieldName = "g8Fvv2rHqqtevEX6ixffewCg32A";
-            this.tlcTotal.Name = "g8Fvv2rHqqtevEX6ixffewCg78z";
+            this.tlcTotal.Caption = "合价";
+            this.tlcTotal.FieldName = "PRICE";
+            this.tlcTotal.Name = "tlcTotal";
             this.tlcTotal.OptionsColumn.AllowSort = false;
             this.tlcTotal.Visible = true;
             this.tlcTotal.VisibleIndex = 6;
@@ -798,9 +798,9 @@ namespace Bid.Bidder.UC
             // 
             this.treeListColumn5.AppearanceHeader.Options.UseTextOptions = true;
             this.treeListColumn5.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.treeListColumn5.Caption = "g8Fvv2rHqqtevEX6ixffewCg79D";
-            this.treeListColumn5.FieldName = "g8Fvv2rHqqtevEX6ixffewCg80x";
-            this.treeListColumn5.Name = "g8Fvv2rHqqtevEX6ixffewCg81Q";
+            this.treeListColumn5.Caption = "计量单位";
+            this.treeListColumn5.FieldName = "BASEUNIT";
+            this.treeListColumn5.Name = "treeListColumn5";
             this.treeListColumn5.OptionsColumn.AllowSort = false;
             this.treeListColumn5.Visible = true;
             this.treeListColumn5.VisibleIndex = 7;
@@ -810,23 +810,23 @@ namespace Bid.Bidder.UC
             // 
             this.treeListColumn6.AppearanceHeader.Options.UseTextOptions = true;
             this.treeListColumn6.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.treeListColumn6.Caption = "g8Fvv2rHqqtevEX6ixffewCg82e";
-            this.treeListColumn6.FieldName = "g8Fvv2rHqqtevEX6ixffewCg35G";
-            this.treeListColumn6.Name = "g8Fvv2rHqqtevEX6ixffewCg83o";
+            this.treeListColumn6.Caption = "工作内容明细";
+            this.treeListColumn6.FieldName = "NAME";
+            this.treeListColumn6.Name = "treeListColumn6";
             this.treeListColumn6.OptionsColumn.AllowSort = false;
             this.treeListColumn6.Width = 120;
             // 
             // treeListColumn7
             // 
-            this.treeListColumn7.Caption = "g8Fvv2rHqqtevEX6ixffewCg84d";
-            this.treeListColumn7.FieldName = "g8Fvv2rHqqtevEX6ixffewCg62I";
-            this.treeListColumn7.Name = "g8Fvv2rHqqtevEX6ixffewCg85O";
+            this.treeListColumn7.Caption = "附注";
+            this.treeListColumn7.FieldName = "MEMO";
+            this.treeListColumn7.Name = "treeListColumn7";
             // 
             // splitterControl1
             // 
             this.splitterControl1.Dock = System.Windows.Forms.DockStyle.Right;
             this.splitterControl1.Location = new System.Drawing.Point(748, 2);
-            this.splitterControl1.Name = "g8Fvv2rHqqtevEX6ixffewCg86h";
+            this.splitterControl1.Name = "splitterControl1";
             this.splitterControl1.Size = new System.Drawing.Size(5, 413);
             this.splitterControl1.TabIndex = 20;
             this.splitterControl1.TabStop = false;
@@ -837,10 +837,10 @@ namespace Bid.Bidder.UC
             this.gcTzNr.Controls.Add(this.gcXMTZ);
             this.gcTzNr.Dock = System.Windows.Forms.DockStyle.Right;
             this.gcTzNr.Location = new System.Drawing.Point(753, 2);
-            this.gcTzNr.Name = "g8Fvv2rHqqtevEX6ixffewCg87p";
+            this.gcTzNr.Name = "gcTzNr";
             this.gcTzNr.Size = new System.Drawing.Size(243, 413);
             this.gcTzNr.TabIndex = 19;
-            this.gcTzNr.Text = "g8Fvv2rHqqtevEX6ixffewCg88X";
+            this.gcTzNr.Text = "项目特征及工作内容";
             this.gcTzNr.Visible = false;
             // 
             // gcGZNR
@@ -849,7 +849,7 @@ namespace Bid.Bidder.UC
             this.gcGZNR.ExternalRepository = this.persistentRepository1;
             this.gcGZNR.Location = new System.Drawing.Point(2, 197);
             this.gcGZNR.MainView = this.gvGZNR;
-            this.gcGZNR.Name = "g8Fvv2rHqqtevEX6ixffewCg89J";
+            this.gcGZNR.Name = "gcGZNR";
             this.gcGZNR.Size = new System.Drawing.Size(239, 214);
             this.gcGZNR.TabIndex = 4;
             this.gcGZNR.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
@@ -870,7 +870,7 @@ namespace Bid.Bidder.UC
             this.colGZNR4,
             this.colGZNR5});
             this.gvGZNR.GridControl = this.gcGZNR;
-            this.gvGZNR.Name = "g8Fvv2rHqqtevEX6ixffewCg90V";
+            this.gvGZNR.Name = "gvGZNR";
             this.gvGZNR.OptionsCustomization.AllowFilter = false;
             this.gvGZNR.OptionsCustomization.AllowSort = false;
             this.gvGZNR.OptionsView.ShowDetailButtons = false;
@@ -881,9 +881,9 @@ namespace Bid.Bidder.UC
             // 
             this.colGZNR1.AppearanceHeader.Options.UseTextOptions = true;
             this.colGZNR1.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colGZNR1.Caption = "g8Fvv2rHqqtevEX6ixffewCg91y";
-            this.colGZNR1.FieldName = "g8Fvv2rHqqtevEX6ixffewCg92m";
-            this.colGZNR1.Name = "g8Fvv2rHqqtevEX6ixffewCg93Z";
+            this.colGZNR1.Caption = "行号";
+            this.colGZNR1.FieldName = "ROWNO";
+            this.colGZNR1.Name = "colGZNR1";
             this.colGZNR1.Visible = true;
             this.colGZNR1.VisibleIndex = 0;
             // 
@@ -891,9 +891,9 @@ namespace Bid.Bidder.UC
             // 
             this.colGZNR2.AppearanceHeader.Options.UseTextOptions = true;
             this.colGZNR2.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colGZNR2.Caption = "g8Fvv2rHqqtevEX6ixffewCg94E";
-            this.colGZNR2.FieldName = "g8Fvv2rHqqtevEX6ixffewCg17s";
-            this.colGZNR2.Name = "g8Fvv2rHqqtevEX6ixffewCg95s";
+            this.colGZNR2.Caption = "类别";
+            this.colGZNR2.FieldName = "LOCTYPE";
+            this.colGZNR2.Name = "colGZNR2";
             this.colGZNR2.Visible = true;
             this.colGZNR2.VisibleIndex = 1;
             // 
@@ -901,9 +901,9 @@ namespace Bid.Bidder.UC
             // 
             this.colGZNR3.AppearanceHeader.Options.UseTextOptions = true;
             this.colGZNR3.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colGZNR3.Caption = "g8Fvv2rHqqtevEX6ixffewCg96a";
-            this.colGZNR3.FieldName = "g8Fvv2rHqqtevEX6ixffewCg20A";
-            this.colGZNR3.Name = "g8Fvv2rHqqtevEX6ixffewCg97P";
+            this.colGZNR3.Caption = "内容";
+            this.colGZNR3.FieldName = "LOCTEXT";
+            this.colGZNR3.Name = "colGZNR3";
             this.colGZNR3.Visible = true;
             this.colGZNR3.VisibleIndex = 2;
             this.colGZNR3.Width = 120;
@@ -912,9 +912,9 @@ namespace Bid.Bidder.UC
             // 
             this.colGZNR4.AppearanceHeader.Options.UseTextOptions = true;
             this.colGZNR4.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colGZNR4.Caption = "g8Fvv2rHqqtevEX6ixffewCg98m";
-            this.colGZNR4.FieldName = "g8Fvv2rHqqtevEX6ixffewCg232k";
-            this.colGZNR4.Name = "g8Fvv2rHqqtevEX6ixffewCg99K";
+            this.colGZNR4.Caption = "编码";
+            this.colGZNR4.FieldName = "CODE";
+            this.colGZNR4.Name = "colGZNR4";
             this.colGZNR4.Visible = true;
             this.colGZNR4.VisibleIndex = 3;
             this.colGZNR4.Width = 90;
@@ -923,9 +923,9 @@ namespace Bid.Bidder.UC
             // 
             this.colGZNR5.AppearanceHeader.Options.UseTextOptions = true;
             this.colGZNR5.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colGZNR5.Caption = "g8Fvv2rHqqtevEX6ixffewCg100y";
-            this.colGZNR5.FieldName = "g8Fvv2rHqqtevEX6ixffewCg23f";
-            this.colGZNR5.Name = "g8Fvv2rHqqtevEX6ixffewCg101R";
+            this.colGZNR5.Caption = "负项";
+            this.colGZNR5.FieldName = "NEGATIVE";
+            this.colGZNR5.Name = "colGZNR5";
             this.colGZNR5.Visible = true;
             this.colGZNR5.VisibleIndex = 4;
             this.colGZNR5.Width = 65;
@@ -936,7 +936,7 @@ namespace Bid.Bidder.UC
             this.gcXMTZ.ExternalRepository = this.persistentRepository1;
             this.gcXMTZ.Location = new System.Drawing.Point(2, 23);
             this.gcXMTZ.MainView = this.gvXMTZ;
-            this.gcXMTZ.Name = "g8Fvv2rHqqtevEX6ixffewCg102i";
+            this.gcXMTZ.Name = "gcXMTZ";
             this.gcXMTZ.Size = new System.Drawing.Size(239, 174);
             this.gcXMTZ.TabIndex = 3;
             this.gcXMTZ.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
@@ -957,7 +957,7 @@ namespace Bid.Bidder.UC
             this.colXMTZ4,
             this.colXMTZ5});
             this.gvXMTZ.GridControl = this.gcXMTZ;
-            this.gvXMTZ.Name = "g8Fvv2rHqqtevEX6ixffewCg103b";
+            this.gvXMTZ.Name = "gvXMTZ";
             this.gvXMTZ.OptionsCustomization.AllowFilter = false;
             this.gvXMTZ.OptionsCustomization.AllowSort = false;
             this.gvXMTZ.OptionsView.ShowDetailButtons = false;
@@ -968,9 +968,9 @@ namespace Bid.Bidder.UC
             // 
             this.colXMTZ1.AppearanceHeader.Options.UseTextOptions = true;
             this.colXMTZ1.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colXMTZ1.Caption = "g8Fvv2rHqqtevEX6ixffewCg91y";
-            this.colXMTZ1.FieldName = "g8Fvv2rHqqtevEX6ixffewCg92m";
-            this.colXMTZ1.Name = "g8Fvv2rHqqtevEX6ixffewCg105A";
+            this.colXMTZ1.Caption = "行号";
+            this.colXMTZ1.FieldName = "ROWNO";
+            this.colXMTZ1.Name = "colXMTZ1";
             this.colXMTZ1.Visible = true;
             this.colXMTZ1.VisibleIndex = 0;
             // 
@@ -978,30 +978,30 @@ namespace Bid.Bidder.UC
             // 
             this.colXMTZ2.AppearanceHeader.Options.UseTextOptions = true;
             this.colXMTZ2.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colXMTZ2.Caption = "g8Fvv2rHqqtevEX6ixffewCg94E";
-            this.colXMTZ2.FieldName = "g8Fvv2rHqqtevEX6ixffewCg17s";
-            this.colXMTZ2.Name = "g8Fvv2rHqqtevEX6ixffewCg107V";
+            this.colXMTZ2.Caption = "类别";
+            this.colXMTZ2.FieldName = "LOCTYPE";
+            this.colXMTZ2.Name = "colXMTZ2";
             this.colXMTZ2.Visible = true;
             this.colXMTZ2.VisibleIndex = 1;
             // 
             // colXMTZ3
             // 
-            this.colXMTZ3.Caption = "g8Fvv2rHqqtevEX6ixffewCg108F";
-            this.colXMTZ3.Name = "g8Fvv2rHqqtevEX6ixffewCg109p";
+            this.colXMTZ3.Caption = "说明";
+            this.colXMTZ3.Name = "colXMTZ3";
             this.colXMTZ3.Visible = true;
             this.colXMTZ3.VisibleIndex = 2;
             // 
             // colXMTZ4
             // 
-            this.colXMTZ4.Caption = "g8Fvv2rHqqtevEX6ixffewCg110g";
-            this.colXMTZ4.Name = "g8Fvv2rHqqtevEX6ixffewCg110g";
+            this.colXMTZ4.Caption = "规格";
+            this.colXMTZ4.Name = "规格";
             this.colXMTZ4.Visible = true;
             this.colXMTZ4.VisibleIndex = 3;
             // 
             // colXMTZ5
             // 
-            this.colXMTZ5.Caption = "g8Fvv2rHqqtevEX6ixffewCg112B";
-            this.colXMTZ5.Name = "g8Fvv2rHqqtevEX6ixffewCg112B";
+            this.colXMTZ5.Caption = "型号";
+            this.colXMTZ5.Name = "型号";
             this.colXMTZ5.Visible = true;
             this.colXMTZ5.VisibleIndex = 4;
             // 
@@ -1009,7 +1009,7 @@ namespace Bid.Bidder.UC
             // 
             this.splitterControl2.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.splitterControl2.Location = new System.Drawing.Point(0, 417);
-            this.splitterControl2.Name = "g8Fvv2rHqqtevEX6ixffewCg114j";
+            this.splitterControl2.Name = "splitterControl2";
             this.splitterControl2.Size = new System.Drawing.Size(998, 5);
             this.splitterControl2.TabIndex = 22;
             this.splitterControl2.TabStop = false;
@@ -1019,7 +1019,7 @@ namespace Bid.Bidder.UC
             this.pnlButtom.Controls.Add(this.pnlGLJ);
             this.pnlButtom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlButtom.Location = new System.Drawing.Point(0, 422);
-            this.pnlButtom.Name = "g8Fvv2rHqqtevEX6ixffewCg115w";
+            this.pnlButtom.Name = "pnlButtom";
             this.pnlButtom.Size = new System.Drawing.Size(998, 186);
             this.pnlButtom.TabIndex = 16;
             // 
@@ -1028,7 +1028,7 @@ namespace Bid.Bidder.UC
             this.pnlGLJ.Controls.Add(this.tabControl1);
             this.pnlGLJ.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlGLJ.Location = new System.Drawing.Point(0, 0);
-            this.pnlGLJ.Name = "g8Fvv2rHqqtevEX6ixffewCg116N";
+            this.pnlGLJ.Name = "pnlGLJ";
             this.pnlGLJ.Size = new System.Drawing.Size(998, 186);
             this.pnlGLJ.TabIndex = 18;
             // 
@@ -1038,7 +1038,7 @@ namespace Bid.Bidder.UC
             this.tabControl1.Controls.Add(this.tabPageDe);
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl1.Location = new System.Drawing.Point(0, 0);
-            this.tabControl1.Name = "g8Fvv2rHqqtevEX6ixffewCg117i";
+            this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
             this.tabControl1.Size = new System.Drawing.Size(998, 186);
             this.tabControl1.TabIndex = 3;
@@ -1049,11 +1049,11 @@ namespace Bid.Bidder.UC
             this.tabPageGLJ.Controls.Add(this.splitterControl3);
             this.tabPageGLJ.Controls.Add(this.gcECFX);
             this.tabPageGLJ.Location = new System.Drawing.Point(4, 22);
-            this.tabPageGLJ.Name = "g8Fvv2rHqqtevEX6ixffewCg118t";
+            this.tabPageGLJ.Name = "tabPageGLJ";
             this.tabPageGLJ.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageGLJ.Size = new System.Drawing.Size(990, 160);
             this.tabPageGLJ.TabIndex = 0;
-            this.tabPageGLJ.Text = "g8Fvv2rHqqtevEX6ixffewCg119e";
+            this.tabPageGLJ.Text = "工料机";
             this.tabPageGLJ.UseVisualStyleBackColor = true;
             // 
             // gcGLJ
@@ -1062,7 +1062,7 @@ namespace Bid.Bidder.UC
             this.gcGLJ.ExternalRepository = this.persistentRepository1;
             this.gcGLJ.Location = new System.Drawing.Point(3, 3);
             this.gcGLJ.MainView = this.gvGLJ;
-            this.gcGLJ.Name = "g8Fvv2rHqqtevEX6ixffewCg120L";
+            this.gcGLJ.Name = "gcGLJ";
             this.gcGLJ.Size = new System.Drawing.Size(575, 154);
             this.gcGLJ.TabIndex = 2;
             this.gcGLJ.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
@@ -1093,7 +1093,7 @@ namespace Bid.Bidder.UC
             this.colGLJ14,
             this.colGLJ15});
             this.gvGLJ.GridControl = this.gcGLJ;
-            this.gvGLJ.Name = "g8Fvv2rHqqtevEX6ixffewCg121y";
+            this.gvGLJ.Name = "gvGLJ";
             this.gvGLJ.OptionsCustomization.AllowFilter = false;
             this.gvGLJ.OptionsCustomization.AllowSort = false;
             this.gvGLJ.OptionsView.ShowDetailButtons = false;
@@ -1105,9 +1105,9 @@ namespace Bid.Bidder.UC
             // 
             this.colGLJ1.AppearanceHeader.Options.UseTextOptions = true;
             this.colGLJ1.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colGLJ1.Caption = "g8Fvv2rHqqtevEX6ixffewCg91y";
-            this.colGLJ1.FieldName = "g8Fvv2rHqqtevEX6ixffewCg92m";
-            this.colGLJ1.Name = "g8Fvv2rHqqtevEX6ixffewCg123Y";
+            this.colGLJ1.Caption = "行号";
+            this.colGLJ1.FieldName = "ROWNO";
+            this.colGLJ1.Name = "colGLJ1";
             this.colGLJ1.Visible = true;
             this.colGLJ1.VisibleIndex = 0;
             // 
@@ -1115,9 +1115,9 @@ namespace Bid.Bidder.UC
             // 
             this.colGLJ2.AppearanceHeader.Options.UseTextOptions = true;
             this.colGLJ2.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colGLJ2.Caption = "g8Fvv2rHqqtevEX6ixffewCg94E";
-            this.colGLJ2.FieldName = "g8Fvv2rHqqtevEX6ixffewCg17s";
-            this.colGLJ2.Name = "g8Fvv2rHqqtevEX6ixffewCg125n";
+            this.colGLJ2.Caption = "类别";
+            this.colGLJ2.FieldName = "LOCTYPE";
+            this.colGLJ2.Name = "colGLJ2";
             this.colGLJ2.Visible = true;
             this.colGLJ2.VisibleIndex = 1;
             // 
@@ -1125,9 +1125,9 @@ namespace Bid.Bidder.UC
             // 
             this.colGLJ3.AppearanceHeader.Options.UseTextOptions = true;
             this.colGLJ3.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colGLJ3.Caption = "g8Fvv2rHqqtevEX6ixffewCg96a";
-            this.colGLJ3.FieldName = "g8Fvv2rHqqtevEX6ixffewCg20A";
-            this.colGLJ3.Name = "g8Fvv2rHqqtevEX6ixffewCg127J";
+            this.colGLJ3.Caption = "内容";
+            this.colGLJ3.FieldName = "LOCTEXT";
+            this.colGLJ3.Name = "colGLJ3";
             this.colGLJ3.Visible = true;
             this.colGLJ3.VisibleIndex = 2;
             this.colGLJ3.Width = 120;
@@ -1136,9 +1136,9 @@ namespace Bid.Bidder.UC
             // 
             this.colGLJ4.AppearanceHeader.Options.UseTextOptions = true;
             this.colGLJ4.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colGLJ4.Caption = "g8Fvv2rHqqtevEX6ixffewCg98m";
-            this.colGLJ4.FieldName = "g8Fvv2rHqqtevEX6ixffewCg232k";
-            this.colGLJ4.Name = "g8Fvv2rHqqtevEX6ixffewCg129h";
+            this.colGLJ4.Caption = "编码";
+            this.colGLJ4.FieldName = "CODE";
+            this.colGLJ4.Name = "colGLJ4";
             this.colGLJ4.Visible = true;
             this.colGLJ4.VisibleIndex = 3;
             this.colGLJ4.Width = 90;
@@ -1147,9 +1147,9 @@ namespace Bid.Bidder.UC
             // 
             this.colGLJ5.AppearanceHeader.Options.UseTextOptions = true;
             this.colGLJ5.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colGLJ5.Caption = "g8Fvv2rHqqtevEX6ixffewCg100y";
-            this.colGLJ5.FieldName = "g8Fvv2rHqqtevEX6ixffewCg23f";
-            this.colGLJ5.Name = "g8Fvv2rHqqtevEX6ixffewCg131y";
+            this.colGLJ5.Caption = "负项";
+            this.colGLJ5.FieldName = "NEGATIVE";
+            this.colGLJ5.Name = "colGLJ5";
             this.colGLJ5.Visible = true;
             this.colGLJ5.VisibleIndex = 4;
             this.colGLJ5.Width = 65;
@@ -1158,9 +1158,9 @@ namespace Bid.Bidder.UC
             // 
             this.colGLJ6.AppearanceHeader.Options.UseTextOptions = true;
             this.colGLJ6.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colGLJ6.Caption = "g8Fvv2rHqqtevEX6ixffewCg132R";
-            this.colGLJ6.FieldName = "g8Fvv2rHqqtevEX6ixffewCg72F";
-            this.colGLJ6.Name = "g8Fvv2rHqqtevEX6ixffewCg133v";
+            this.colGLJ6.Caption = "数量";
+            this.colGLJ6.FieldName = "QUANTITY";
+            this.colGLJ6.Name = "colGLJ6";
             this.colGLJ6.Visible = true;
             this.colGLJ6.VisibleIndex = 5;
             // 
@@ -1168,9 +1168,9 @@ namespace Bid.Bidder.UC
             // 
             this.colGLJRate.AppearanceHeader.Options.UseTextOptions = true;
             this.colGLJRate.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colGLJRate.Caption = "g8Fvv2rHqqtevEX6ixffewCg134B";
-            this.colGLJRate.FieldName = "g8Fvv2rHqqtevEX6ixffewCg29y";
-            this.colGLJRate.Name = "g8Fvv2rHqqtevEX6ixffewCg135r";
+            this.colGLJRate.Caption = "调整系数";
+            this.colGLJRate.FieldName = "ADJUSTPRICE";
+            this.colGLJRate.Name = "colGLJRate";
             this.colGLJRate.Visible = true;
             this.colGLJRate.VisibleIndex = 6;
             // 
@@ -1178,9 +1178,9 @@ namespace Bid.Bidder.UC
             // 
             this.colGLJ8.AppearanceHeader.Options.UseTextOptions = true;
             this.colGLJ8.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colGLJ8.Caption = "g8Fvv2rHqqtevEX6ixffewCg136g";
-            this.colGLJ8.FieldName = "g8Fvv2rHqqtevEX6ixffewCg75C";
-            this.colGLJ8.Name = "g8Fvv2rHqqtevEX6ixffewCg137Q";
+            this.colGLJ8.Caption = "单价";
+            this.colGLJ8.FieldName = "UNITPRICE";
+            this.colGLJ8.Name = "colGLJ8";
             this.colGLJ8.Visible = true;
             this.colGLJ8.VisibleIndex = 7;
             // 
@@ -1188,51 +1188,51 @@ namespace Bid.Bidder.UC
             // 
             this.colGLJ9.AppearanceHeader.Options.UseTextOptions = true;
             this.colGLJ9.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colGLJ9.Caption = "g8Fvv2rHqqtevEX6ixffewCg77O";
-            this.colGLJ9.FieldName = "g8Fvv2rHqqtevEX6ixffewCg32A";
-            this.colGLJ9.Name = "g8Fvv2rHqqtevEX6ixffewCg139L";
+            this.colGLJ9.Caption = "合价";
+            this.colGLJ9.FieldName = "PRICE";
+            this.colGLJ9.Name = "colGLJ9";
             this.colGLJ9.Visible = true;
             this.colGLJ9.VisibleIndex = 8;
             // 
             // colGLJ10
             // 
-            this.colGLJ10.Caption = "g8Fvv2rHqqtevEX6ixffewCg140w";
-            this.colGLJ10.Name = "g8Fvv2rHqqtevEX6ixffewCg140w";
+            this.colGLJ10.Caption = "品牌";
+            this.colGLJ10.Name = "品牌";
             this.colGLJ10.Visible = true;
             this.colGLJ10.VisibleIndex = 9;
             // 
             // colGLJ11
             // 
-            this.colGLJ11.Caption = "g8Fvv2rHqqtevEX6ixffewCg142J";
-            this.colGLJ11.Name = "g8Fvv2rHqqtevEX6ixffewCg142J";
+            this.colGLJ11.Caption = "产地";
+            this.colGLJ11.Name = "产地";
             this.colGLJ11.Visible = true;
             this.colGLJ11.VisibleIndex = 10;
             // 
             // colGLJ12
             // 
-            this.colGLJ12.Caption = "g8Fvv2rHqqtevEX6ixffewCg144v";
-            this.colGLJ12.Name = "g8Fvv2rHqqtevEX6ixffewCg144v";
+            this.colGLJ12.Caption = "供应商";
+            this.colGLJ12.Name = "供应商";
             this.colGLJ12.Visible = true;
             this.colGLJ12.VisibleIndex = 11;
             // 
             // colGLJ13
             // 
-            this.colGLJ13.Caption = "g8Fvv2rHqqtevEX6ixffewCg146N";
-            this.colGLJ13.Name = "g8Fvv2rHqqtevEX6ixffewCg146N";
+            this.colGLJ13.Caption = "暂估价";
+            this.colGLJ13.Name = "暂估价";
             this.colGLJ13.Visible = true;
             this.colGLJ13.VisibleIndex = 12;
             // 
             // colGLJ14
             // 
-            this.colGLJ14.Caption = "g8Fvv2rHqqtevEX6ixffewCg148Z";
-            this.colGLJ14.Name = "g8Fvv2rHqqtevEX6ixffewCg148Z";
+            this.colGLJ14.Caption = "税率";
+            this.colGLJ14.Name = "税率";
             this.colGLJ14.Visible = true;
             this.colGLJ14.VisibleIndex = 13;
             // 
             // colGLJ15
             // 
-            this.colGLJ15.Caption = "g8Fvv2rHqqtevEX6ixffewCg108F";
-            this.colGLJ15.Name = "g8Fvv2rHqqtevEX6ixffewCg108F";
+            this.colGLJ15.Caption = "说明";
+            this.colGLJ15.Name = "说明";
             this.colGLJ15.Visible = true;
             this.colGLJ15.VisibleIndex = 14;
             // 
@@ -1240,7 +1240,7 @@ namespace Bid.Bidder.UC
             // 
             this.splitterControl3.Dock = System.Windows.Forms.DockStyle.Right;
             this.splitterControl3.Location = new System.Drawing.Point(578, 3);
-            this.splitterControl3.Name = "g8Fvv2rHqqtevEX6ixffewCg152D";
+            this.splitterControl3.Name = "splitterControl3";
             this.splitterControl3.Size = new System.Drawing.Size(5, 154);
             this.splitterControl3.TabIndex = 4;
             this.splitterControl3.TabStop = false;
@@ -1251,7 +1251,7 @@ namespace Bid.Bidder.UC
             this.gcECFX.ExternalRepository = this.persistentRepository1;
             this.gcECFX.Location = new System.Drawing.Point(583, 3);
             this.gcECFX.MainView = this.gvECFX;
-            this.gcECFX.Name = "g8Fvv2rHqqtevEX6ixffewCg153q";
+            this.gcECFX.Name = "gcECFX";
             this.gcECFX.Size = new System.Drawing.Size(404, 154);
             this.gcECFX.TabIndex = 3;
             this.gcECFX.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
@@ -1282,7 +1282,7 @@ namespace Bid.Bidder.UC
             this.colECFX14,
             this.colECFX15});
             this.gvECFX.GridControl = this.gcECFX;
-            this.gvECFX.Name = "g8Fvv2rHqqtevEX6ixffewCg154M";
+            this.gvECFX.Name = "gvECFX";
             this.gvECFX.OptionsCustomization.AllowFilter = false;
             this.gvECFX.OptionsCustomization.AllowSort = false;
             this.gvECFX.OptionsView.ShowDetailButtons = false;
@@ -1292,9 +1292,9 @@ namespace Bid.Bidder.UC
             // 
             this.colECFX1.AppearanceHeader.Options.UseTextOptions = true;
             this.colECFX1.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colECFX1.Caption = "g8Fvv2rHqqtevEX6ixffewCg91y";
-            this.colECFX1.FieldName = "g8Fvv2rHqqtevEX6ixffewCg92m";
-            this.colECFX1.Name = "g8Fvv2rHqqtevEX6ixffewCg156k";
+            this.colECFX1.Caption = "行号";
+            this.colECFX1.FieldName = "ROWNO";
+            this.colECFX1.Name = "colECFX1";
             this.colECFX1.Visible = true;
             this.colECFX1.VisibleIndex = 0;
             // 
@@ -1302,9 +1302,9 @@ namespace Bid.Bidder.UC
             // 
             this.colECFX2.AppearanceHeader.Options.UseTextOptions = true;
             this.colECFX2.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colECFX2.Caption = "g8Fvv2rHqqtevEX6ixffewCg94E";
-            this.colECFX2.FieldName = "g8Fvv2rHqqtevEX6ixffewCg17s";
-            this.colECFX2.Name = "g8Fvv2rHqqtevEX6ixffewCg158q";
+            this.colECFX2.Caption = "类别";
+            this.colECFX2.FieldName = "LOCTYPE";
+            this.colECFX2.Name = "colECFX2";
             this.colECFX2.Visible = true;
             this.colECFX2.VisibleIndex = 1;
             // 
@@ -1312,9 +1312,9 @@ namespace Bid.Bidder.UC
             // 
             this.colECFX3.AppearanceHeader.Options.UseTextOptions = true;
             this.colECFX3.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colECFX3.Caption = "g8Fvv2rHqqtevEX6ixffewCg96a";
-            this.colECFX3.FieldName = "g8Fvv2rHqqtevEX6ixffewCg20A";
-            this.colECFX3.Name = "g8Fvv2rHqqtevEX6ixffewCg160Y";
+            this.colECFX3.Caption = "内容";
+            this.colECFX3.FieldName = "LOCTEXT";
+            this.colECFX3.Name = "colECFX3";
             this.colECFX3.Visible = true;
             this.colECFX3.VisibleIndex = 2;
             this.colECFX3.Width = 120;
@@ -1323,9 +1323,9 @@ namespace Bid.Bidder.UC
             // 
             this.colECFX4.AppearanceHeader.Options.UseTextOptions = true;
             this.colECFX4.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colECFX4.Caption = "g8Fvv2rHqqtevEX6ixffewCg98m";
-            this.colECFX4.FieldName = "g8Fvv2rHqqtevEX6ixffewCg232k";
-            this.colECFX4.Name = "g8Fvv2rHqqtevEX6ixffewCg162I";
+            this.colECFX4.Caption = "编码";
+            this.colECFX4.FieldName = "CODE";
+            this.colECFX4.Name = "colECFX4";
             this.colECFX4.Visible = true;
             this.colECFX4.VisibleIndex = 3;
             this.colECFX4.Width = 90;
@@ -1334,9 +1334,9 @@ namespace Bid.Bidder.UC
             // 
             this.colECFX5.AppearanceHeader.Options.UseTextOptions = true;
             this.colECFX5.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colECFX5.Caption = "g8Fvv2rHqqtevEX6ixffewCg100y";
-            this.colECFX5.FieldName = "g8Fvv2rHqqtevEX6ixffewCg23f";
-            this.colECFX5.Name = "g8Fvv2rHqqtevEX6ixffewCg164e";
+            this.colECFX5.Caption = "负项";
+            this.colECFX5.FieldName = "NEGATIVE";
+            this.colECFX5.Name = "colECFX5";
             this.colECFX5.Visible = true;
             this.colECFX5.VisibleIndex = 4;
             this.colECFX5.Width = 65;
@@ -1345,9 +1345,9 @@ namespace Bid.Bidder.UC
             // 
             this.colECFX6.AppearanceHeader.Options.UseTextOptions = true;
             this.colECFX6.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colECFX6.Caption = "g8Fvv2rHqqtevEX6ixffewCg132R";
-            this.colECFX6.FieldName = "g8Fvv2rHqqtevEX6ixffewCg72F";
-            this.colECFX6.Name = "g8Fvv2rHqqtevEX6ixffewCg166y";
+            this.colECFX6.Caption = "数量";
+            this.colECFX6.FieldName = "QUANTITY";
+            this.colECFX6.Name = "colECFX6";
             this.colECFX6.Visible = true;
             this.colECFX6.VisibleIndex = 5;
             // 
@@ -1355,9 +1355,9 @@ namespace Bid.Bidder.UC
             // 
             this.gridColumn35.AppearanceHeader.Options.UseTextOptions = true;
             this.gridColumn35.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gridColumn35.Caption = "g8Fvv2rHqqtevEX6ixffewCg134B";
-            this.gridColumn35.FieldName = "g8Fvv2rHqqtevEX6ixffewCg29y";
-            this.gridColumn35.Name = "g8Fvv2rHqqtevEX6ixffewCg168H";
+            this.gridColumn35.Caption = "调整系数";
+            this.gridColumn35.FieldName = "ADJUSTPRICE";
+            this.gridColumn35.Name = "gridColumn35";
             this.gridColumn35.Visible = true;
             this.gridColumn35.VisibleIndex = 6;
             // 
@@ -1365,9 +1365,9 @@ namespace Bid.Bidder.UC
             // 
             this.colECFX8.AppearanceHeader.Options.UseTextOptions = true;
             this.colECFX8.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colECFX8.Caption = "g8Fvv2rHqqtevEX6ixffewCg136g";
-            this.colECFX8.FieldName = "g8Fvv2rHqqtevEX6ixffewCg75C";
-            this.colECFX8.Name = "g8Fvv2rHqqtevEX6ixffewCg170F";
+            this.colECFX8.Caption = "单价";
+            this.colECFX8.FieldName = "UNITPRICE";
+            this.colECFX8.Name = "colECFX8";
             this.colECFX8.Visible = true;
             this.colECFX8.VisibleIndex = 7;
             // 
@@ -1375,51 +1375,51 @@ namespace Bid.Bidder.UC
             // 
             this.colECFX9.AppearanceHeader.Options.UseTextOptions = true;
             this.colECFX9.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colECFX9.Caption = "g8Fvv2rHqqtevEX6ixffewCg77O";
-            this.colECFX9.FieldName = "g8Fvv2rHqqtevEX6ixffewCg32A";
-            this.colECFX9.Name = "g8Fvv2rHqqtevEX6ixffewCg172g";
+            this.colECFX9.Caption = "合价";
+            this.colECFX9.FieldName = "PRICE";
+            this.colECFX9.Name = "colECFX9";
             this.colECFX9.Visible = true;
             this.colECFX9.VisibleIndex = 8;
             // 
             // colECFX10
             // 
-            this.colECFX10.Caption = "g8Fvv2rHqqtevEX6ixffewCg140w";
-            this.colECFX10.Name = "g8Fvv2rHqqtevEX6ixffewCg174y";
+            this.colECFX10.Caption = "品牌";
+            this.colECFX10.Name = "colECFX10";
             this.colECFX10.Visible = true;
             this.colECFX10.VisibleIndex = 9;
             // 
             // colECFX11
             // 
-            this.colECFX11.Caption = "g8Fvv2rHqqtevEX6ixffewCg142J";
-            this.colECFX11.Name = "g8Fvv2rHqqtevEX6ixffewCg176z";
+            this.colECFX11.Caption = "产地";
+            this.colECFX11.Name = "colECFX11";
             this.colECFX11.Visible = true;
             this.colECFX11.VisibleIndex = 10;
             // 
             // colECFX12
             // 
-            this.colECFX12.Caption = "g8Fvv2rHqqtevEX6ixffewCg144v";
-            this.colECFX12.Name = "g8Fvv2rHqqtevEX6ixffewCg178G";
+            this.colECFX12.Caption = "供应商";
+            this.colECFX12.Name = "colECFX12";
             this.colECFX12.Visible = true;
             this.colECFX12.VisibleIndex = 11;
             // 
             // colECFX13
             // 
-            this.colECFX13.Caption = "g8Fvv2rHqqtevEX6ixffewCg146N";
-            this.colECFX13.Name = "g8Fvv2rHqqtevEX6ixffewCg180R";
+            this.colECFX13.Caption = "暂估价";
+            this.colECFX13.Name = "colECFX13";
             this.colECFX13.Visible = true;
             this.colECFX13.VisibleIndex = 12;
             // 
             // colECFX14
             // 
-            this.colECFX14.Caption = "g8Fvv2rHqqtevEX6ixffewCg148Z";
-            this.colECFX14.Name = "g8Fvv2rHqqtevEX6ixffewCg182X";
+            this.colECFX14.Caption = "税率";
+            this.colECFX14.Name = "colECFX14";
             this.colECFX14.Visible = true;
             this.colECFX14.VisibleIndex = 13;
             // 
             // colECFX15
             // 
-            this.colECFX15.Caption = "g8Fvv2rHqqtevEX6ixffewCg108F";
-            this.colECFX15.Name = "g8Fvv2rHqqtevEX6ixffewCg184v";
+            this.colECFX15.Caption = "说明";
+            this.colECFX15.Name = "colECFX15";
             this.colECFX15.Visible = true;
             this.colECFX15.VisibleIndex = 14;
             // 
@@ -1427,11 +1427,11 @@ namespace Bid.Bidder.UC
             // 
             this.tabPageDe.Controls.Add(this.gcDe);
             this.tabPageDe.Location = new System.Drawing.Point(4, 22);
-            this.tabPageDe.Name = "g8Fvv2rHqqtevEX6ixffewCg185W";
+            this.tabPageDe.Name = "tabPageDe";
             this.tabPageDe.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageDe.Size = new System.Drawing.Size(990, 160);
             this.tabPageDe.TabIndex = 1;
-            this.tabPageDe.Text = "g8Fvv2rHqqtevEX6ixffewCg186A";
+            this.tabPageDe.Text = "定额";
             this.tabPageDe.UseVisualStyleBackColor = true;
             // 
             // gcDe
@@ -1440,7 +1440,7 @@ namespace Bid.Bidder.UC
             this.gcDe.ExternalRepository = this.persistentRepository1;
             this.gcDe.Location = new System.Drawing.Point(3, 3);
             this.gcDe.MainView = this.gvDe;
-            this.gcDe.Name = "g8Fvv2rHqqtevEX6ixffewCg187m";
+            this.gcDe.Name = "gcDe";
             this.gcDe.Size = new System.Drawing.Size(984, 154);
             this.gcDe.TabIndex = 3;
             this.gcDe.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
@@ -1474,7 +1474,7 @@ namespace Bid.Bidder.UC
             this.colDe17,
             this.colDe18});
             this.gvDe.GridControl = this.gcDe;
-            this.gvDe.Name = "g8Fvv2rHqqtevEX6ixffewCg188H";
+            this.gvDe.Name = "gvDe";
             this.gvDe.OptionsCustomization.AllowFilter = false;
             this.gvDe.OptionsCustomization.AllowSort = false;
             this.gvDe.OptionsView.ShowDetailButtons = false;
@@ -1485,9 +1485,9 @@ namespace Bid.Bidder.UC
             // 
             this.colDe1.AppearanceHeader.Options.UseTextOptions = true;
             this.colDe1.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colDe1.Caption = "g8Fvv2rHqqtevEX6ixffewCg91y";
-            this.colDe1.FieldName = "g8Fvv2rHqqtevEX6ixffewCg92m";
-            this.colDe1.Name = "g8Fvv2rHqqtevEX6ixffewCg190p";
+            this.colDe1.Caption = "行号";
+            this.colDe1.FieldName = "ROWNO";
+            this.colDe1.Name = "colDe1";
             this.colDe1.Visible = true;
             this.colDe1.VisibleIndex = 0;
             // 
@@ -1495,9 +1495,9 @@ namespace Bid.Bidder.UC
             // 
             this.colDe2.AppearanceHeader.Options.UseTextOptions = true;
             this.colDe2.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colDe2.Caption = "g8Fvv2rHqqtevEX6ixffewCg94E";
-            this.colDe2.FieldName = "g8Fvv2rHqqtevEX6ixffewCg17s";
-            this.colDe2.Name = "g8Fvv2rHqqtevEX6ixffewCg192P";
+            this.colDe2.Caption = "类别";
+            this.colDe2.FieldName = "LOCTYPE";
+            this.colDe2.Name = "colDe2";
             this.colDe2.Visible = true;
             this.colDe2.VisibleIndex = 1;
             // 
@@ -1505,9 +1505,9 @@ namespace Bid.Bidder.UC
             // 
             this.colDe3.AppearanceHeader.Options.UseTextOptions = true;
             this.colDe3.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colDe3.Caption = "g8Fvv2rHqqtevEX6ixffewCg96a";
-            this.colDe3.FieldName = "g8Fvv2rHqqtevEX6ixffewCg20A";
-            this.colDe3.Name = "g8Fvv2rHqqtevEX6ixffewCg194R";
+            this.colDe3.Caption = "内容";
+            this.colDe3.FieldName = "LOCTEXT";
+            this.colDe3.Name = "colDe3";
             this.colDe3.Visible = true;
             this.colDe3.VisibleIndex = 2;
             this.colDe3.Width = 120;
@@ -1516,9 +1516,9 @@ namespace Bid.Bidder.UC
             // 
             this.colDe4.AppearanceHeader.Options.UseTextOptions = true;
             this.colDe4.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colDe4.Caption = "g8Fvv2rHqqtevEX6ixffewCg98m";
-            this.colDe4.FieldName = "g8Fvv2rHqqtevEX6ixffewCg232k";
-            this.colDe4.Name = "g8Fvv2rHqqtevEX6ixffewCg196t";
+            this.colDe4.Caption = "编码";
+            this.colDe4.FieldName = "CODE";
+            this.colDe4.Name = "colDe4";
             this.colDe4.Visible = true;
             this.colDe4.VisibleIndex = 3;
             this.colDe4.Width = 90;
@@ -1527,9 +1527,9 @@ namespace Bid.Bidder.UC
             // 
             this.colDe5.AppearanceHeader.Options.UseTextOptions = true;
             this.colDe5.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colDe5.Caption = "g8Fvv2rHqqtevEX6ixffewCg100y";
-            this.colDe5.FieldName = "g8Fvv2rHqqtevEX6ixffewCg23f";
-            this.colDe5.Name = "g8Fvv2rHqqtevEX6ixffewCg198m";
+            this.colDe5.Caption = "负项";
+            this.colDe5.FieldName = "NEGATIVE";
+            this.colDe5.Name = "colDe5";
             this.colDe5.Visible = true;
             this.colDe5.VisibleIndex = 4;
             this.colDe5.Width = 65;
@@ -1538,9 +1538,9 @@ namespace Bid.Bidder.UC
             // 
             this.colDe6.AppearanceHeader.Options.UseTextOptions = true;
             this.colDe6.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colDe6.Caption = "g8Fvv2rHqqtevEX6ixffewCg132R";
-            this.colDe6.FieldName = "g8Fvv2rHqqtevEX6ixffewCg72F";
-            this.colDe6.Name = "g8Fvv2rHqqtevEX6ixffewCg200d";
+            this.colDe6.Caption = "数量";
+            this.colDe6.FieldName = "QUANTITY";
+            this.colDe6.Name = "colDe6";
             this.colDe6.Visible = true;
             this.colDe6.VisibleIndex = 5;
             // 
@@ -1548,9 +1548,9 @@ namespace Bid.Bidder.UC
             // 
             this.gridColumn7.AppearanceHeader.Options.UseTextOptions = true;
             this.gridColumn7.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gridColumn7.Caption = "g8Fvv2rHqqtevEX6ixffewCg134B";
-            this.gridColumn7.FieldName = "g8Fvv2rHqqtevEX6ixffewCg29y";
-            this.gridColumn7.Name = "g8Fvv2rHqqtevEX6ixffewCg202g";
+            this.gridColumn7.Caption = "调整系数";
+            this.gridColumn7.FieldName = "ADJUSTPRICE";
+            this.gridColumn7.Name = "gridColumn7";
             this.gridColumn7.Visible = true;
             this.gridColumn7.VisibleIndex = 6;
             // 
@@ -1558,9 +1558,9 @@ namespace Bid.Bidder.UC
             // 
             this.colDe8.AppearanceHeader.Options.UseTextOptions = true;
             this.colDe8.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colDe8.Caption = "g8Fvv2rHqqtevEX6ixffewCg136g";
-            this.colDe8.FieldName = "g8Fvv2rHqqtevEX6ixffewCg75C";
-            this.colDe8.Name = "g8Fvv2rHqqtevEX6ixffewCg204E";
+            this.colDe8.Caption = "单价";
+            this.colDe8.FieldName = "UNITPRICE";
+            this.colDe8.Name = "colDe8";
             this.colDe8.Visible = true;
             this.colDe8.VisibleIndex = 7;
             // 
@@ -1568,72 +1568,72 @@ namespace Bid.Bidder.UC
             // 
             this.colDe9.AppearanceHeader.Options.UseTextOptions = true;
             this.colDe9.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colDe9.Caption = "g8Fvv2rHqqtevEX6ixffewCg77O";
-            this.colDe9.FieldName = "g8Fvv2rHqqtevEX6ixffewCg32A";
-            this.colDe9.Name = "g8Fvv2rHqqtevEX6ixffewCg206n";
+            this.colDe9.Caption = "合价";
+            this.colDe9.FieldName = "PRICE";
+            this.colDe9.Name = "colDe9";
             this.colDe9.Visible = true;
             this.colDe9.VisibleIndex = 8;
             // 
             // colDe10
             // 
-            this.colDe10.Caption = "g8Fvv2rHqqtevEX6ixffewCg207Q";
-            this.colDe10.Name = "g8Fvv2rHqqtevEX6ixffewCg207Q";
+            this.colDe10.Caption = "人工费";
+            this.colDe10.Name = "人工费";
             this.colDe10.Visible = true;
             this.colDe10.VisibleIndex = 9;
             // 
             // colDe11
             // 
-            this.colDe11.Caption = "g8Fvv2rHqqtevEX6ixffewCg209T";
-            this.colDe11.Name = "g8Fvv2rHqqtevEX6ixffewCg209T";
+            this.colDe11.Caption = "材料费";
+            this.colDe11.Name = "材料费";
             this.colDe11.Visible = true;
             this.colDe11.VisibleIndex = 10;
             // 
             // colDe12
             // 
-            this.colDe12.Caption = "g8Fvv2rHqqtevEX6ixffewCg211M";
-            this.colDe12.Name = "g8Fvv2rHqqtevEX6ixffewCg211M";
+            this.colDe12.Caption = "机械费";
+            this.colDe12.Name = "机械费";
             this.colDe12.Visible = true;
             this.colDe12.VisibleIndex = 11;
             // 
             // colDe13
             // 
-            this.colDe13.Caption = "g8Fvv2rHqqtevEX6ixffewCg213v";
-            this.colDe13.Name = "g8Fvv2rHqqtevEX6ixffewCg213v";
+            this.colDe13.Caption = "管理费";
+            this.colDe13.Name = "管理费";
             this.colDe13.Visible = true;
             this.colDe13.VisibleIndex = 12;
             // 
             // colDe14
             // 
-            this.colDe14.Caption = "g8Fvv2rHqqtevEX6ixffewCg215B";
-            this.colDe14.Name = "g8Fvv2rHqqtevEX6ixffewCg215B";
+            this.colDe14.Caption = "利润";
+            this.colDe14.Name = "利润";
             this.colDe14.Visible = true;
             this.colDe14.VisibleIndex = 13;
             // 
             // colDe15
             // 
-            this.colDe15.Caption = "g8Fvv2rHqqtevEX6ixffewCg217r";
-            this.colDe15.Name = "g8Fvv2rHqqtevEX6ixffewCg217r";
+            this.colDe15.Caption = "风险费";
+            this.colDe15.Name = "风险费";
             this.colDe15.Visible = true;
             this.colDe15.VisibleIndex = 14;
             // 
             // colDe16
             // 
-            this.colDe16.Caption = "g8Fvv2rHqqtevEX6ixffewCg219e";
-            this.colDe16.Name = "g8Fvv2rHqqtevEX6ixffewCg219e";
+            this.colDe16.Caption = "主材费";
+            this.colDe16.Name = "主材费";
             this.colDe16.Visible = true;
             this.colDe16.VisibleIndex = 15;
             // 
             // colDe17
             // 
-            this.colDe17.Caption = "g8Fvv2rHqqtevEX6ixffewCg221q";
-            this.colDe17.Name = "g8Fvv2rHqqtevEX6ixffewCg221q";
+            this.colDe17.Caption = "设备费";
+            this.colDe17.Name = "设备费";
             this.colDe17.Visible = true;
             this.colDe17.VisibleIndex = 16;
             // 
             // colDe18
             // 
-            this.colDe18.Caption = "g8Fvv2rHqqtevEX6ixffewCg223D";
-            this.colDe18.Name = "g8Fvv2rHqqtevEX6ixffewCg223D";
+            this.colDe18.Caption = "其他费用";
+            this.colDe18.Name = "其他费用";
             this.colDe18.Visible = true;
             this.colDe18.VisibleIndex = 17;
             // 
@@ -1650,32 +1650,32 @@ namespace Bid.Bidder.UC
             // menuItem1
             // 
             this.menuItem1.Index = 0;
-            this.menuItem1.Text = "g8Fvv2rHqqtevEX6ixffewCg225H";
+            this.menuItem1.Text = "插入";
             // 
             // menuItem2
             // 
             this.menuItem2.Index = 1;
-            this.menuItem2.Text = "g8Fvv2rHqqtevEX6ixffewCg226u";
+            this.menuItem2.Text = "删除";
             // 
             // menuItem3
             // 
             this.menuItem3.Index = 2;
-            this.menuItem3.Text = "g8Fvv2rHqqtevEX6ixffewCg227-";
+            this.menuItem3.Text = "-";
             // 
             // menuItem4
             // 
             this.menuItem4.Index = 3;
-            this.menuItem4.Text = "g8Fvv2rHqqtevEX6ixffewCg228O";
+            this.menuItem4.Text = "上移";
             // 
             // menuItem5
             // 
             this.menuItem5.Index = 4;
-            this.menuItem5.Text = "g8Fvv2rHqqtevEX6ixffewCg229Y";
+            this.menuItem5.Text = "下移";
             // 
             // menuItem6
             // 
             this.menuItem6.Index = 5;
-            this.menuItem6.Text = "g8Fvv2rHqqtevEX6ixffewCg230n";
+            this.menuItem6.Text = "展开全部";
             // 
             // UC_Fbfx
             // 
@@ -1683,7 +1683,7 @@ namespace Bid.Bidder.UC
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.tcBill);
             this.Controls.Add(this.panelControl1);
-            this.Name = "g8Fvv2rHqqtevEX6ixffewCg231L";
+            this.Name = "UC_Fbfx";
             this.Size = new System.Drawing.Size(1219, 614);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             this.panelControl1.ResumeLayout(false);
@@ -1751,18 +1751,18 @@ namespace Bid.Bidder.UC
         public virtual void InitUI_Bill(System.Xml.XmlDocument pdxml, bool isDlbj = false)
         {
             dtBill = new System.Data.DataTable();
-            dtBill.Columns.Add(new System.Data.DataColumn("g8Fvv2rHqqtevEX6ixffewCg14Y", System.Type.GetType("System.String")));
-            dtBill.Columns.Add(new System.Data.DataColumn("g8Fvv2rHqqtevEX6ixffewCg234jc", System.Type.GetType("System.String")));
-            dtBill.Columns.Add(new System.Data.DataColumn("g8Fvv2rHqqtevEX6ixffewCg17s", System.Type.GetType("System.String")));
-            dtBill.Columns.Add(new System.Data.DataColumn("g8Fvv2rHqqtevEX6ixffewCg20A", System.Type.GetType("System.String")));
-            dtBill.Columns.Add(new System.Data.DataColumn("g8Fvv2rHqqtevEX6ixffewCg23f", System.Type.GetType("System.String")));
-            dtBill.Columns.Add(new System.Data.DataColumn("g8Fvv2rHqqtevEX6ixffewCg72F", System.Type.GetType("System.Decimal")));
-            dtBill.Columns.Add(new System.Data.DataColumn("g8Fvv2rHqqtevEX6ixffewCg75C", System.Type.GetType("System.Decimal")));
-            dtBill.Columns.Add(new System.Data.DataColumn("g8Fvv2rHqqtevEX6ixffewCg32A", System.Type.GetType("System.Decimal")));
-            dtBill.Columns.Add(new System.Data.DataColumn("g8Fvv2rHqqtevEX6ixffewCg80x", System.Type.GetType("System.String")));
-            dtBill.Columns.Add(new System.Data.DataColumn("g8Fvv2rHqqtevEX6ixffewCg242jc", System.Type.GetType("System.String")));
-            dtBill.Columns.Add(new System.Data.DataColumn("g8Fvv2rHqqtevEX6ixffewCg35G", System.Type.GetType("System.String")));
-            dtBill.Columns.Add(new System.Data.DataColumn("g8Fvv2rHqqtevEX6ixffewCg244jc", System.Type.GetType("System.String")));
+            dtBill.Columns.Add(new System.Data.DataColumn("ZJID", System.Type.GetType("System.String")));
+            dtBill.Columns.Add(new System.Data.DataColumn("PARENTGUID", System.Type.GetType("System.String")));
+            dtBill.Columns.Add(new System.Data.DataColumn("LOCTYPE", System.Type.GetType("System.String")));
+            dtBill.Columns.Add(new System.Data.DataColumn("LOCTEXT", System.Type.GetType("System.String")));
+            dtBill.Columns.Add(new System.Data.DataColumn("NEGATIVE", System.Type.GetType("System.String")));
+            dtBill.Columns.Add(new System.Data.DataColumn("QUANTITY", System.Type.GetType("System.Decimal")));
+            dtBill.Columns.Add(new System.Data.DataColumn("UNITPRICE", System.Type.GetType("System.Decimal")));
+            dtBill.Columns.Add(new System.Data.DataColumn("PRICE", System.Type.GetType("System.Decimal")));
+            dtBill.Columns.Add(new System.Data.DataColumn("BASEUNIT", System.Type.GetType("System.String")));
+            dtBill.Columns.Add(new System.Data.DataColumn("DATA", System.Type.GetType("System.String")));
+            dtBill.Columns.Add(new System.Data.DataColumn("NAME", System.Type.GetType("System.String")));
+            dtBill.Columns.Add(new System.Data.DataColumn("XMLTEXT", System.Type.GetType("System.String")));
             this.isInited = true;
             this.tlBill.DataMember = "";
             this.tlBill.DataSource = this.dtBill;
@@ -1818,7 +1818,7 @@ namespace Bid.Bidder.UC
             System.Xml.XmlNodeList childNodes = root.ChildNodes;
             foreach (System.Xml.XmlElement element in childNodes)
             {
-                if (element.Name.ToString() == "g8Fvv2rHqqtevEX6ixffewCg249j")
+                if (element.Name.ToString() == "独立报价项目")
                 {
                     AddBillRow(element.ChildNodes, "");
                 }
@@ -1837,12 +1837,12 @@ namespace Bid.Bidder.UC
             {
                 System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
                 doc.XmlResolver = null;
-                doc.Load(Bid.Bidder.FileHelper.BidderFileOpr.dstPath + "g8Fvv2rHqqtevEX6ixffewCg506" + GetDataFileName());
+                doc.Load(System.IO.Path.Combine(Bid.Bidder.FileHelper.BidderFileOpr.dstPath, GetDataFileName()));
                 System.Xml.XmlElement root = doc.DocumentElement;
                 System.Xml.XmlNodeList childNodes = root.ChildNodes;
                 foreach (System.Xml.XmlElement element in childNodes)
                 {
-                    if (element.Name.ToString() == "g8Fvv2rHqqtevEX6ixffewCg250j")
+                    if (element.Name.ToString() == "清单项目")
                     {
                         AddBillRow(element.ChildNodes, "");
                     }
@@ -1860,32 +1860,32 @@ namespace Bid.Bidder.UC
             {
                 value = node.InnerText;
                 outerXml = node.OuterXml;
-                if (node.Name.ToString() == "g8Fvv2rHqqtevEX6ixffewCg63H")
-                    row["g8Fvv2rHqqtevEX6ixffewCg14Y"] = value;
-                if (node.Name.ToString() == "g8Fvv2rHqqtevEX6ixffewCg65e")
-                    row["g8Fvv2rHqqtevEX6ixffewCg17s"] = value;
-                if (node.Name.ToString() == "g8Fvv2rHqqtevEX6ixffewCg67m")
-                    row["g8Fvv2rHqqtevEX6ixffewCg20A"] = value;
-                if (node.Name.ToString() == "g8Fvv2rHqqtevEX6ixffewCg69s")
-                    row["g8Fvv2rHqqtevEX6ixffewCg23f"] = value;
-                if (node.Name.ToString() == "g8Fvv2rHqqtevEX6ixffewCg71f")
-                    row["g8Fvv2rHqqtevEX6ixffewCg72F"] = value;
-                if (node.Name.ToString() == "g8Fvv2rHqqtevEX6ixffewCg74Q")
-                    row["g8Fvv2rHqqtevEX6ixffewCg75C"] = value;
-                if (node.Name.ToString() == "g8Fvv2rHqqtevEX6ixffewCg77O")
-                    row["g8Fvv2rHqqtevEX6ixffewCg32A"] = value;
-                if (node.Name.ToString() == "g8Fvv2rHqqtevEX6ixffewCg79D")
-                    row["g8Fvv2rHqqtevEX6ixffewCg80x"] = value;
-                if (node.Name.ToString() == "g8Fvv2rHqqtevEX6ixffewCg267jc")
-                    row["g8Fvv2rHqqtevEX6ixffewCg242jc"] += outerXml;
-                if (node.Name.ToString() == "g8Fvv2rHqqtevEX6ixffewCg269jc")
-                    row["g8Fvv2rHqqtevEX6ixffewCg35G"] += outerXml;
-                if (node.Name.ToString() == "g8Fvv2rHqqtevEX6ixffewCg271jc")
-                    row["g8Fvv2rHqqtevEX6ixffewCg244jc"] = outerXml;
+                if (node.Name.ToString() == "序号")
+                    row["ZJID"] = value;
+                if (node.Name.ToString() == "项目类型")
+                    row["LOCTYPE"] = value;
+                if (node.Name.ToString() == "项目编码名称")
+                    row["LOCTEXT"] = value;
+                if (node.Name.ToString() == "是否负值")
+                    row["NEGATIVE"] = value;
+                if (node.Name.ToString() == "工程量")
+                    row["QUANTITY"] = value;
+                if (node.Name.ToString() == "综合单价")
+                    row["UNITPRICE"] = value;
+                if (node.Name.ToString() == "合价")
+                    row["PRICE"] = value;
+                if (node.Name.ToString() == "计量单位")
+                    row["BASEUNIT"] = value;
+                if (node.Name.ToString() == "项目特征")
+                    row["DATA"] += outerXml;
+                if (node.Name.ToString() == "工作内容")
+                    row["NAME"] += outerXml;
+                if (node.Name.ToString() == "组价内容")
+                    row["XMLTEXT"] = outerXml;
             }
-            row["g8Fvv2rHqqtevEX6ixffewCg234jc"] = parentCode;
-            row["g8Fvv2rHqqtevEX6ixffewCg242jc"] = "g8Fvv2rHqqtevEX6ixffewCg275" + row["g8Fvv2rHqqtevEX6ixffewCg242jc"].ToString() + "g8Fvv2rHqqtevEX6ixffewCg277CL";
-            row["g8Fvv2rHqqtevEX6ixffewCg35G"] = "g8Fvv2rHqqtevEX6ixffewCg279CL" + row["g8Fvv2rHqqtevEX6ixffewCg35G"].ToString() + "g8Fvv2rHqqtevEX6ixffewCg281CL";
+            row["PARENTGUID"] = parentCode;
+            row["DATA"] = "<DATA>" + row["DATA"].ToString() + "</DATA>";
+            row["NAME"] = "<NAME>" + row["NAME"].ToString() + "</NAME>";
             this.dtBill.Rows.Add(row);
         }
         /// <summary>
@@ -1908,23 +1908,23 @@ namespace Bid.Bidder.UC
             if (e.Node != null)
             {
                 System.Data.DataRowView dataRow = (System.Data.DataRowView)tlBill.GetDataRecordByNode(e.Node);
-                Element2Data(this.gvXMTZ, this.dtDataNodeXMTZ, dataRow["g8Fvv2rHqqtevEX6ixffewCg242jc"].ToString());
-                Element2Data(this.gvGZNR, this.dtDataNodeGZNR, dataRow["g8Fvv2rHqqtevEX6ixffewCg35G"].ToString());
+                Element2Data(this.gvXMTZ, this.dtDataNodeXMTZ, dataRow["DATA"].ToString());
+                Element2Data(this.gvGZNR, this.dtDataNodeGZNR, dataRow["NAME"].ToString());
                 this.SetTzNrData(true, "");
                 string processXml = "";
                 string gljXml = "";
-                if (dataRow["g8Fvv2rHqqtevEX6ixffewCg244jc"].ToString() != "")
+                if (dataRow["XMLTEXT"].ToString() != "")
                 {
                     System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
-                    doc.LoadXml(dataRow["g8Fvv2rHqqtevEX6ixffewCg244jc"].ToString());
+                    doc.LoadXml(dataRow["XMLTEXT"].ToString());
                     System.Xml.XmlElement root = doc.DocumentElement;
                     foreach (System.Xml.XmlElement element in root.ChildNodes)
                     {
-                        if (element.Name.ToString() == "g8Fvv2rHqqtevEX6ixffewCg186A")
+                        if (element.Name.ToString() == "定额")
                         {
                             processXml = element.OuterXml;
                         }
-                        if (element.Name.ToString() == "g8Fvv2rHqqtevEX6ixffewCg119e")
+                        if (element.Name.ToString() == "工料机")
                         {
                             gljXml = element.OuterXml;
                         }
@@ -1968,12 +1968,12 @@ namespace Bid.Bidder.UC
                 dt.Columns.Add(dc);
                 index++;
             }
-            if (root.Name == "g8Fvv2rHqqtevEX6ixffewCg119e")
+            if (root.Name == "工料机")
             {
-                System.Data.DataColumn ecfxColumn = new System.Data.DataColumn("g8Fvv2rHqqtevEX6ixffewCg287jc", System.Type.GetType("System.String"));
+                System.Data.DataColumn ecfxColumn = new System.Data.DataColumn("二次分析", System.Type.GetType("System.String"));
                 dt.Columns.Add(ecfxColumn);
-                gv.Columns[index].Caption = "g8Fvv2rHqqtevEX6ixffewCg287jc";
-                gv.Columns[index].FieldName = "g8Fvv2rHqqtevEX6ixffewCg287jc";
+                gv.Columns[index].Caption = "二次分析";
+                gv.Columns[index].FieldName = "二次分析";
                 gv.Columns[index].Visible = false;
             }
             foreach (System.Xml.XmlElement rowElement in root.ChildNodes)
@@ -1982,7 +1982,7 @@ namespace Bid.Bidder.UC
                 System.Data.DataRow row = dt.NewRow();
                 foreach (System.Xml.XmlElement node in rowElement.ChildNodes)
                 {
-                    if (node.Name == "g8Fvv2rHqqtevEX6ixffewCg287jc")
+                    if (node.Name == "二次分析")
                     {
                         ecfxXml += node.OuterXml;
                     }
@@ -1991,13 +1991,13 @@ namespace Bid.Bidder.UC
                         row[node.Name] = node.InnerText;
                     }
                 }
-                if (root.Name == "g8Fvv2rHqqtevEX6ixffewCg119e")
+                if (root.Name == "工料机")
                 {
                     if (!string.IsNullOrEmpty(ecfxXml))
                     {
-                        ecfxXml = "g8Fvv2rHqqtevEX6ixffewCg293hj" + ecfxXml + "g8Fvv2rHqqtevEX6ixffewCg294Ac";
+                        ecfxXml = "<二次分析列表>" + ecfxXml + "</二次分析列表>";
                     }
-                    row["g8Fvv2rHqqtevEX6ixffewCg287jc"] = ecfxXml;
+                    row["二次分析"] = ecfxXml;
                 }
                 dt.Rows.Add(row);
             }
@@ -2176,7 +2176,7 @@ namespace Bid.Bidder.UC
             if (e.FocusedRowHandle >= 0)
             {
                 System.Data.DataRow row = gvGLJ.GetDataRow(e.FocusedRowHandle);
-                string ecfxXml = row["g8Fvv2rHqqtevEX6ixffewCg287jc"].ToString();
+                string ecfxXml = row["二次分析"].ToString();
                 if (string.IsNullOrEmpty(ecfxXml))
                 {
                     gcECFX.Visible = false;

@@ -38,12 +38,13 @@ namespace Bid.Common.Helper
             BuildProject,
             ZSProject,
             SBProject,
-            BaseInfo,
             RCJ,
             Sbsj,
             FeeRate,
             OtherItem,
-            SingleProject
+            SingleProject,
+            //分部分项的树按基本信息建立，含清单节点
+            BaseInfo = BidderFileCheck
         }
 
         /// <summary>

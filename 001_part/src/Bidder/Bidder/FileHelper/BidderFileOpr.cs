@@ -24,7 +24,7 @@ namespace Bid.Bidder.FileHelper
         //     参数：        FileName-输入	输入文件名
         //     返回值：      操作是否成功
         //     修改状态：    加注释 2009.12.8
-        public static readonly string dstPath = System.Windows.Forms.Application.StartupPath + @"\";  //清单文件的磁盘目录
+        public static readonly string dstPath = Path.Combine(System.Windows.Forms.Application.StartupPath, FileConfig.fileTempPath) + Path.DirectorySeparatorChar;  //清单文件的磁盘目录
         public static readonly string dstPathTemp = dstPath + "temp";
 
         public static bool FileMerge(string srcPath, string dstName)
@@ -474,8 +474,8 @@ namespace Bid.Bidder.FileHelper
         //组合bill文件路径，并确认其位于dstPath目录内
         private static string GetBillFilePath(string dstPath, string sFilePath)
         {
-            string baseDir = Path.GetFullPath(dstPath + @"\");
-            string fullPath = Path.GetFullPath(dstPath + @"\" + sFilePath);
+            string baseDir = Path.GetFullPath(dstPath + Path.DirectorySeparatorChar);
+            string fullPath = Path.GetFullPath(Path.Combine(dstPath, sFilePath));
             if (!fullPath.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase))
             {
                 throw new IOException("文件路径超出目录范围: " + sFilePath);
@@ -643,6 +643,22 @@ namespace Bid.Bidder.FileHelper
                 }
             }
 
+            //措施项目
+            if (DataType == TVDataType.SingleProject)
+            {
+                GetChild = "signCsxmData";
+            }
+            //其他项目
+            if (DataType == TVDataType.OtherItem)
+            {
+                GetChild = "signQtxmData";
+            }
+            //规费、税金
+            if (DataType == TVDataType.FeeRate)
+            {
+                GetChild = "signFeeData";
+            }
+
             #endregion
             
             #region 取节点值
@@ -714,7 +730,7 @@ namespace Bid.Bidder.FileHelper
             string Node = "";
 
             StreamReader sr = new StreamReader(srcName, System.Text.Encoding.GetEncoding("utf-8")); //以只读方式打开一个IO读取流
-            StreamWriter sw = new StreamWriter(dstPathTemp +@"\"+ dstName, false, System.Text.Encoding.GetEncoding("utf-8")); //以新建或打开file指定文件的方式构造一个IO写入流
+            StreamWriter sw = new StreamWriter(Path.Combine(dstPathTemp, dstName), false, System.Text.Encoding.GetEncoding("utf-8")); //以新建或打开file指定文件的方式构造一个IO写入流
             XmlTextReader textReader = new XmlTextReader(sr);//以XML规范读取文本数据
             textReader.XmlResolver = null; //不解析外部实体
             XmlTextWriter textWriter = new XmlTextWriter(sw);//以XML规范写入文本

@@ -79,7 +79,8 @@ namespace Bid.Bidder.Helper
             }
 
             System.Xml.Schema.XmlSchemaSet sc = new System.Xml.Schema.XmlSchemaSet();
-            sc.Add("", System.Xml.XmlReader.Create(xsdPath));
+            using (System.Xml.XmlReader xsdReader = System.Xml.XmlReader.Create(xsdPath))
+                sc.Add("", xsdReader);
             
             System.Xml.Schema.ValidationEventHandler eventHandler = delegate(object sender, System.Xml.Schema.ValidationEventArgs e)
             { 

@@ -63,10 +63,10 @@ namespace Bid.Bidder.GUI
         public void CopyFile(string copyFileName)
         {
             FileInfo fileinfo = new FileInfo(copyFileName);
-            temporaryFile = Application.StartupPath + @"\TempFiles\";
+            temporaryFile = Path.Combine(Application.StartupPath, "TempFiles");
             if (!Directory.Exists(temporaryFile))
                 Directory.CreateDirectory(temporaryFile);
-            temporaryFile = temporaryFile + fileinfo.Name;
+            temporaryFile = Path.Combine(temporaryFile, fileinfo.Name);
             userFileName = fileinfo.Name;
             File.Copy(copyFileName, temporaryFile, true);
         }
@@ -106,7 +106,7 @@ namespace Bid.Bidder.GUI
                 default:
                     if (cboType.SelectedIndex > 0)
                     {
-                        string outPath = Application.StartupPath + @"\TempFiles";
+                        string outPath = Path.Combine(Application.StartupPath, "TempFiles");
                         if (Directory.Exists(outPath))
                         {
                             Directory.Delete(outPath, true);
@@ -155,7 +155,7 @@ namespace Bid.Bidder.GUI
             MethodInvoker callback = null;
             string bjzbPath = "";
             QDCheckBase qdCheck = new QDCheckBase();
-            string temppath = Environment.GetEnvironmentVariable("Temp");
+            string temppath = Path.GetTempPath();
             Assembly asm = Assembly.GetExecutingAssembly();
             String exeName = asm.GetName().Name;
             Stream schemaResourceStream = null;
@@ -289,9 +289,9 @@ namespace Bid.Bidder.GUI
                             Bid.Bidder.Helper.@global.pg.Step("正在获取文件待查主要内容......");
                             BidderFileOpr.FileSplit(TempFileName, BidderFileOpr.dstPath);
 
-                            frmBillFileCheck.m_pd.XmlData = BidderFileOpr.dstPath + "\\f01.xml";
+                            frmBillFileCheck.m_pd.XmlData = Path.Combine(BidderFileOpr.dstPath, FileConfig.nameProject);
                             frmBillFileCheck.doc = new XmlDocument();
-                            frmBillFileCheck.doc.Load(BidderFileOpr.dstPath + "\\f01.xml");
+                            frmBillFileCheck.doc.Load(Path.Combine(BidderFileOpr.dstPath, FileConfig.nameProject));
                         }
                         else
                         {                          
@@ -322,7 +322,7 @@ namespace Bid.Bidder.GUI
             MethodInvoker callback = null;
             string bjzbPath = "";
             QDCheckBase qdCheck = new QDCheckSL();
-            string temppath = Environment.GetEnvironmentVariable("Temp");
+            string temppath = Path.GetTempPath();
             Assembly asm = Assembly.GetExecutingAssembly();
             String exeName = asm.GetName().Name;
             Stream schemaResourceStream = null;
@@ -462,9 +462,9 @@ namespace Bid.Bidder.GUI
                             Bid.Bidder.Helper.@global.pg.Step("正在获取文件待查主要内容......");
                             BidderFileOpr.FileSplit(TempFileName, BidderFileOpr.dstPath);
 
-                            frmBillFileCheck.m_pd.XmlData = BidderFileOpr.dstPath + "\\f01.xml";
+                            frmBillFileCheck.m_pd.XmlData = Path.Combine(BidderFileOpr.dstPath, FileConfig.nameProject);
                             frmBillFileCheck.doc = new XmlDocument();
-                            frmBillFileCheck.doc.Load(BidderFileOpr.dstPath + "\\f01.xml");
+                            frmBillFileCheck.doc.Load(Path.Combine(BidderFileOpr.dstPath, FileConfig.nameProject));
 
                            
                         }
