@@ -174,7 +174,7 @@ namespace Bid.Bidder.UC
                     {
                         XmlDocument xmlDoc = new XmlDocument();
 
-                        xmlDoc.Load(Bid.Bidder.FileHelper.BidderFileOpr.dstPath + "\\" + XMLDataFile_Eng_FileName);
+                        xmlDoc.Load(System.IO.Path.Combine(Bid.Bidder.FileHelper.BidderFileOpr.dstPath, XMLDataFile_Eng_FileName));
 
 
                         XmlElement root = xmlDoc.DocumentElement;

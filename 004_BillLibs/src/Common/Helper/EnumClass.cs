@@ -29,7 +29,7 @@ namespace Bid.Common.Helper
             Sbqd,
             //清单校验程序的树和节点类型
             BidderFileCheck,
-            Csxm,
+            Csxm = BidderFileCheck,
             Qtxm,
             Sblx,
             Err,
@@ -43,7 +43,7 @@ namespace Bid.Common.Helper
             FeeRate,
             OtherItem,
             SingleProject,
-            //分部分项的树按基本信息建立，含清单节点
+            //分部分项、措施项目的树按基本信息建立，含清单节点
             BaseInfo = BidderFileCheck
         }
 
