@@ -7,8 +7,6 @@ namespace Bid.Bidder.Helper
     {
         //清单文件的编码
         public const string GetCodePage = "utf-8";
-        //临时目录的环境变量
-        public const string TempPathEnvironment = "Temp";
         //临时文件名中的时间格式
         public const string XmlNameDataFormat = "yyyyMMddHHmmss";
         public const string XmlNameSuffix = ".xml";

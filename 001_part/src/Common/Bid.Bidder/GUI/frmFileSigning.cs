@@ -67,10 +67,10 @@ namespace Bid.Bidder.GUI
             XmlTextWriter xtwSign = null;
             StreamWriter sw = null;
             StreamWriter swSign = null;
-            string tagSign = "IsSign";
+            string tagSign = "GCListSication";
             if (currentQDType == QDType.SP1)
             {
-                tagSign = "GCListSication";
+                tagSign = "IsSign";
             }
             bool firstSign = false;
             bool isSign = false;
@@ -91,8 +91,8 @@ namespace Bid.Bidder.GUI
                     StreamReader stream = new StreamReader(frmBillFileCheck.temporaryFile, Encoding.GetEncoding(Constant.GetCodePage));
                     xtr = new XmlTextReader(stream);
                     xtr.XmlResolver = null;
-                    string tempD = Environment.GetEnvironmentVariable(Constant.TempPathEnvironment) + "B6C654F70A0C43789E777E930C35F4F5" + DateTime.Now.ToString(Constant.XmlNameDataFormat) + Constant.XmlNameSuffix;
-                    string tempD2 = Environment.GetEnvironmentVariable(Constant.TempPathEnvironment) + "B6C654F70A0C43789E777E930C35F4F5" + DateTime.Now.ToString(Constant.XmlNameDataFormat) + System.IO.Path.GetExtension(frmBillFileCheck.temporaryFile);
+                    string tempD = Path.Combine(Path.GetTempPath(), "B6C654F70A0C43789E777E930C35F4F5" + DateTime.Now.ToString(Constant.XmlNameDataFormat) + Constant.XmlNameSuffix);
+                    string tempD2 = Path.Combine(Path.GetTempPath(), "B6C654F70A0C43789E777E930C35F4F5" + DateTime.Now.ToString(Constant.XmlNameDataFormat) + System.IO.Path.GetExtension(frmBillFileCheck.temporaryFile));
                     if (System.IO.File.Exists(tempD))
                     {
                         System.IO.File.Delete(tempD);
@@ -145,6 +145,10 @@ namespace Bid.Bidder.GUI
                                                 xtwSign.WriteElementString("sn", SN);
                                                 xtwSign.WriteElementString("keyid", DataTime);
                                             }
+                                        }
+                                        else
+                                        {
+                                            Helper.Common.SteXmlWriter(xtr, xtwSign, null);
                                         }
                                 break;
                             case XmlNodeType.Text:
