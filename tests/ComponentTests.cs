@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Bid.Component.Progress;
 using Xunit;
 
@@ -58,6 +60,31 @@ namespace Bid.Tests
 
             RecordingView cancelled = RunTask((task, args) => { args.Cancel = true; });
             Assert.True(cancelled.Cancelled);
+        }
+    
+        [Fact]
+        public void ProgressDialog_CountsToHundredAndClosesItself()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            ProgressDialog dialog = new ProgressDialog();
+            dialog.Show();
+            new BackgroundTask((task, args) =>
+            {
+                for (int i = 1; i <= 4; i++)
+                    task.ReportProgress(i * 25, "第" + i + "步");
+            }, dialog).RunAsync(null);
+
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (dialog.Visible && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+
+            Assert.False(dialog.Visible);
+            UserProcessBar bar = (UserProcessBar)typeof(ProgressDialog).GetField("userProcessBar1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+            Assert.Equal(100, bar.Value);
+            Assert.Equal("文件打开成功，稍后将自动关闭窗口。", dialog.lblMsg.Text);
         }
     }
 }
