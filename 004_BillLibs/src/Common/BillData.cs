@@ -2958,9 +2958,13 @@ namespace Bid.Common.Data
         public static void Main()
         {
             BillData bd = new BillData();
-            bd.WriteXmlSchema("");
+            //颜色列的默认值不能写入结构
+            foreach (DataColumn col in bd.HeadTable.Columns)
+                if (col.DataType == typeof(Color))
+                    col.DefaultValue = DBNull.Value;
+            bd.WriteXmlSchema("BillData.xsd");
             PrjData prj = new PrjData();
-            prj.WriteXmlSchema("");
+            prj.WriteXmlSchema("PrjData.xsd");
         }
 
         //全部重新计算工料机合价及清单单价
@@ -2990,7 +2994,7 @@ namespace Bid.Common.Data
                     int count = ConvertType.Convert2Int(BillRCJ.Compute("Count(" + BillRCJTotal_FIELD + ")", filter));
                     if (count == 0 && r[Price_FIELD] == System.DBNull.Value)
                     {
-                        break;
+                        continue;
                     }
 
                     double rcjSum = ConvertType.Convert2Double(BillRCJ.Compute("Sum(" + BillRCJTotal_FIELD + ")", filter));

@@ -88,9 +88,9 @@ namespace Bid.Common.Helper
                 m = System.Math.Abs(m);
                 p = "负";
             }
-            Num = string.Format("{0:0.00}", m * 100);
+            Num = string.Format("{0:0}", m * 100);
             cC = "零壹贰叁肆伍陆柒捌玖";
-            strDW = "分角整元拾佰仟万拾佰仟亿拾佰仟";
+            strDW = "仟佰拾亿仟佰拾万仟佰拾元角分";
             n = Num.Length;
             if (n > strDW.Length)
             {

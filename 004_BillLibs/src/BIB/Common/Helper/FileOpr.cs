@@ -50,7 +50,7 @@ namespace Bid.Common.Helper
 
                                 if (reader.LocalName == "Bills")
                                 {
-                                    FileMerging1(dstPath, reader, dtxmID, dtgcID, dwgcID, false);
+                                    FileMerging1(srcPath, reader, dtxmID, dtgcID, dwgcID, false);
                                 }
                                 else if (reader.IsEmptyElement)
                                 {
@@ -122,14 +122,14 @@ namespace Bid.Common.Helper
                             }
                         case XmlNodeType.XmlDeclaration:
                             {
-                                writer.WriteString("<?xml version='1.0'?>");
+                                writer.WriteRaw("<?xml version='1.0'?>");
                                 break;
                             }
                         case XmlNodeType.EndElement:
                             {
                                 if (reader.LocalName == "DWGC")
                                 {
-                                    FileMerging2(dstPath, writer, dtxmID, dtgcID, dwgcID);
+                                    FileMerging2(srcPath, writer, dtxmID, dtgcID, dwgcID);
                                     dwgcIDFinded = false;
                                 }
 
@@ -168,6 +168,7 @@ namespace Bid.Common.Helper
             if (Directory.Exists(dstPath))
                 Directory.Delete(dstPath, true);
             Directory.CreateDirectory(dstPath);
+            Directory.CreateDirectory(dstPath + "/Detail");
 
             string dtxmID = "";
             string dwgcID = "";
@@ -276,7 +277,7 @@ namespace Bid.Common.Helper
                             }
                         case XmlNodeType.XmlDeclaration:
                             {
-                                writer.WriteString("<?xml version='1.0'?>");
+                                writer.WriteRaw("<?xml version='1.0'?>");
                                 break;
                             }
                         case XmlNodeType.EndElement:

@@ -25,7 +25,7 @@ namespace FeeDataSets
 			dataColumn1 = columns.Add("BillRowNumType", typeof(int));
 			dataColumn1.DefaultValue = 0;
 			
-			dataColumn1 = columns.Add("BillRowNumType", typeof(string));
+			dataColumn1 = columns.Add("BillRowNum", typeof(string));
 			dataColumn1.DefaultValue = "";
             
             this.Tables.Add(billTable);
