@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using System.ComponentModel.Design;
-using Bid.Business.BusService.PM;
-using Bid.Common.RWFile;
-using Bid.Common.Ctrls.Curr;
 using System.Windows.Forms.Design;
 
 namespace Bid.Common.Ctrls.Components

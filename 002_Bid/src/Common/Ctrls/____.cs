@@ -22,8 +22,6 @@ namespace Bid.Common.Ctrls
 	}
 
     public delegate void CheckStep(string info);
-    public delegate void ComboValueChanged(int changingRow, object newValue);
-    public delegate void ComboboxGetItems(object sender, ArrayList items);
     public delegate void DictionaryEventHandler(object sender, DictionaryEventArgs e);
     public delegate void EnableCellEventHandler(object sender, DataGridEnableEventArgs e);
     public delegate void FormatCellEventHandler(object sender, DataGridFormatCellEventArgs e);

@@ -57,7 +57,7 @@ namespace Bid.Common.DZCL
 
 		public bool LoadData()
 		{
-			string fileName = System.Windows.Forms.Application.StartupPath + @"\约束清单工料机.xml";
+			string fileName = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "约束清单工料机.xml");
 			this.Clear();
 			this.BeginInit();
 			try
@@ -77,7 +77,7 @@ namespace Bid.Common.DZCL
 
 		public bool SaveData()
 		{
-            string fileName = System.Windows.Forms.Application.StartupPath + @"\约束清单工料机.xml";
+            string fileName = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "约束清单工料机.xml");
             this.WriteXml(fileName, XmlWriteMode.DiffGram);
 			return true;
 		}

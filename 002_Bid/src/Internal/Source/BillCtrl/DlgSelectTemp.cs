@@ -77,7 +77,7 @@ namespace Bid.Common.Ctrls
 
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
-                doc.Load(Application.StartupPath + "\\DefaultValues.xml");
+                doc.Load(System.IO.Path.Combine(Application.StartupPath, "DefaultValues.xml"));
 
 				XmlNodeList methods = doc.SelectNodes("RootNode/Method");
 				TreeNode nodeNew;
@@ -173,7 +173,7 @@ namespace Bid.Common.Ctrls
             // 
             this.imageList1.ColorDepth = System.Windows.Forms.ColorDepth.Depth8Bit;
             this.imageList1.ImageSize = new System.Drawing.Size(32, 32);
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.imageList1.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             // 
             // btnOk

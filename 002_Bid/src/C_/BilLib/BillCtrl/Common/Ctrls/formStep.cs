@@ -4,9 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Bid.Common;
-using Bid.Common.DBTable;
-using Bid.Common.MainCtrls;
-using Bid.Common.DlgCtrls;
 
 
 namespace Bid.Common.Ctrls{
