@@ -17,73 +17,10 @@ namespace Bid.Tests
     [Collection("Bidder")]
     public class BidderWindowTests
     {
-        static object Field(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null)
-                    return f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
-        static void Call(object o, string name, params object[] args)
-        {
-            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
-        }
-
-        //模态窗口出现时由 handler 操作它(模拟用户)，消息框记下文字后关闭
-        static List<string> WhileModal(Action run, Func<Form, bool> handler)
-        {
-            List<string> messages = new List<string>();
-            HashSet<Form> done = new HashSet<Form>();
-            Timer timer = new Timer();
-            timer.Interval = 200;
-            timer.Tick += delegate
-            {
-                foreach (Form f in new List<Form>(EnumerateForms()))
-                {
-                    if (!f.Visible || done.Contains(f))
-                        continue;
-                    if (f.GetType().Name.Contains("MessageBox"))
-                    {
-                        done.Add(f);
-                        //Mono 的消息框把文字存在 msgbox_text 中
-                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        messages.Add(text != null ? (string)text.GetValue(f) : AllText(f));
-                        f.Close();
-                    }
-                    else if (handler(f))
-                        done.Add(f);
-                }
-            };
-            timer.Start();
-            try
-            {
-                run();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return messages;
-        }
-
-        static IEnumerable<Form> EnumerateForms()
-        {
-            foreach (Form f in Application.OpenForms)
-                yield return f;
-        }
-
-        static string AllText(Control c)
-        {
-            string s = c.Text;
-            foreach (Control child in c.Controls)
-                s += " " + AllText(child);
-            return s;
-        }
+        static object Field(object o, string name) { return Gui.Field(o, name); }
+        static void Call(object o, string name, params object[] args) { Gui.Call(o, name, args); }
+        static List<string> WhileModal(Action run, Func<Form, bool> handler) { return Gui.WhileModal(run, handler); }
+        static string AllText(Control c) { return Gui.AllText(c); }
 
         //启动主窗口：构造时弹出的校验对话框中选择文件并开始检查
         static frmCheckMain OpenMain(int type, string zb, string tb)

@@ -57,6 +57,12 @@ namespace Bid.Common.Ctrls.Example
                 else
                     Console.WriteLine("施工方法：取消");
             });
+            AddButton(buttons, "清单库", delegate
+            {
+                formBrowse browse = formBrowse.GetInstance();
+                browse.BrowseBillList(0, new PrintOwner(form), "", null);
+                browse.Show();
+            });
             AddButton(buttons, "报表选择", delegate
             {
                 formReportSelect f = new formReportSelect(SamplePrj());
@@ -115,6 +121,22 @@ namespace Bid.Common.Ctrls.Example
                 Console.WriteLine("分行：" + r[BillTable.Columns.SourceText] + " | " + r[BillTable.Columns.Info2] + " | " + r[BillTable.Columns.FeatureInfo2]);
 
             Application.Run(form);
+        }
+
+        //清单库选中清单后把它交给调用方：这里写到控制台
+        class PrintOwner : IBrowseOwner
+        {
+            private readonly Form m_Form;
+            public PrintOwner(Form form) { m_Form = form; }
+            public void BringToFront() { m_Form.BringToFront(); }
+            public int iMethodMode { get; set; }
+            public DataRow UpdateBillByDataRow(DataRow srcRow, string BillCode)
+            {
+                Console.WriteLine("清单库：" + BillCode + " " + srcRow["BillName"] + " " + srcRow["BillUnit"]);
+                foreach (DataRow r in srcRow.GetChildRows("Bill2Cost"))
+                    Console.WriteLine("  特征：" + r["CharacterName"] + "=" + r["CharacterValue"]);
+                return srcRow;
+            }
         }
 
         static void AddButton(Control parent, string text, EventHandler click)

@@ -397,7 +397,7 @@ namespace Bid.Common.Ctrls
 		public SpecialDataAccess()
 		{
 			DirectoryInfo di = new DirectoryInfo(Application.StartupPath);
-			string dataPath = di.Parent.FullName + @"\Data\SpecialData.D1Q";
+			string dataPath = System.IO.Path.Combine(di.Parent.FullName, "Data", "SpecialData.D1Q");
 			string connectStr = "Provider=Microsoft.Jet.Oledb.4.0; Data Source=" + dataPath +";Jet OLEDB:Database Password=DATABASE_PASSWORD_PLACEHOLDER";
 			this.connection = new OleDbConnection(connectStr);
 			this.connection.Open();

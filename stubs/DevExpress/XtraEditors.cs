@@ -10,10 +10,8 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum ImageLocation { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
-    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
 
     public class XtraForm : Form { }
 
@@ -110,8 +108,11 @@ namespace DevExpress.XtraEditors
         public CheckEdit() { Properties.Owner = this; }
     }
 
-    public class ComboBox : System.Windows.Forms.ComboBox
+    public class ComboBox : System.Windows.Forms.ComboBox, ISupportInitialize
     {
+        public void BeginInit() { BeginUpdate(); }
+        public void EndInit() { EndUpdate(); }
+
         public readonly RepositoryItemComboBox Properties = new RepositoryItemComboBox();
         public ComboBox() { Properties.Items.Owner = this; }
     }
@@ -138,6 +139,8 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Controls
 {
+    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, Minus, Plus, OK, Delete, Undo, Redo, Search, Clear }
 
     public class EditorButton
@@ -210,7 +213,11 @@ namespace DevExpress.XtraEditors.Repository
         public virtual string GetDisplayText(object value) { return value == null ? "" : value.ToString(); }
     }
 
-    public class RepositoryItemTextEdit : RepositoryItem { }
+    public class RepositoryItemTextEdit : RepositoryItem
+    {
+        //旧版本通过 Properties 设置编辑器属性
+        public RepositoryItemTextEdit Properties { get { return this; } }
+    }
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
     public class RepositoryItemMemoExEdit : RepositoryItemButtonEdit { }
     public class RepositoryItemProgressBar : RepositoryItem
@@ -242,6 +249,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
         public readonly ComboBoxItemCollection Items = new ComboBoxItemCollection();
+        public new RepositoryItemComboBox Properties { get { return this; } }
     }
 
     public class RepositoryItemImageComboBox : RepositoryItemComboBox

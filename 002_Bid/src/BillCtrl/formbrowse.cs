@@ -381,7 +381,7 @@ namespace Bid.Common.Ctrls
             // 
             this.imageList1.ColorDepth = System.Windows.Forms.ColorDepth.Depth8Bit;
             this.imageList1.ImageSize = new System.Drawing.Size(16, 16);
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.imageList1.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             // 
             // panel6
@@ -1168,7 +1168,7 @@ namespace Bid.Common.Ctrls
         private void simpleButton5_Click(object sender, System.EventArgs e)
         {
             string billName = "";
-            if (formFindBill.FindText(ref billName) && "" != billName)
+            if (formInput.InputText(ref billName, "查找清单") && "" != billName)
             {
                 DataSet ds = da.GetBillListByBillName(DBID, billName);
                 this.Browse(ds);
@@ -1809,7 +1809,7 @@ namespace Bid.Common.Ctrls
             public DA()
             {
                 DirectoryInfo dir = new DirectoryInfo(Application.StartupPath);
-                string dbPath = dir.Parent.FullName + "\\Data\\BillLib.mdb";
+                string dbPath = Path.Combine(dir.Parent.FullName, "Data", "BillLib.mdb");
                 string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dbPath + ";Persist Security Info=False";
                 connection = new OleDbConnection(connectionString);
                 connection.Open();
