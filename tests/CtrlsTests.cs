@@ -5,7 +5,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using Bid.Common.Ctrls;
 using Bid.Common.Ctrls.Print;
+using Bid.Common;
 using Bid.Common.Data;
+using Bid.Common.DZCL;
 using Bid.Common.Helper;
 using Xunit;
 
@@ -106,6 +108,21 @@ namespace Bid.Tests
             Assert.Equal("浇筑养护/单位:m3", lines[0][BillTable.Columns.Info2]);
             Assert.Equal("C30", lines[0][BillTable.Columns.FeatureInfo2]);
             Assert.Equal("1", lines[0]["ID"]);
+        }
+    
+        [Fact]
+        public void DZCLData_AddsOrUpdatesMaterialAndReadsItBack()
+        {
+            DZCLData data = new DZCLData();
+            string code = "DZ" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            data.Add(new RCJInfoParam(code, "钢筋", "HRB400", "t", "材", 4200, 1, true));
+            data.Add(new RCJInfoParam(code, "钢筋", "HRB400", "t", "材", 4350, 1, true));
+
+            //程序目录中的 约束清单工料机.xml 重新读出
+            DataRow[] rows = new DZCLData().DZCLTable.Select("Code = '" + code + "'");
+            Assert.Single(rows);
+            Assert.Equal(4350.0, (double)rows[0][DZCLData.Price_FIELD]);
+            Assert.True((bool)rows[0][DZCLData.bFixedPrice_FIELD]);
         }
     }
 }
