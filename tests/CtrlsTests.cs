@@ -124,5 +124,23 @@ namespace Bid.Tests
             Assert.Equal(4350.0, (double)rows[0][DZCLData.Price_FIELD]);
             Assert.True((bool)rows[0][DZCLData.bFixedPrice_FIELD]);
         }
+    
+        [Fact]
+        public void StringPrintDocument_PrintsAllLinesOverPages()
+        {
+            string[] lines = new string[130];
+            for (int i = 0; i < lines.Length; i++)
+                lines[i] = "第" + (i + 1) + "行";
+            Bid.Common.Ctrls.Print.StringPrintDocument doc = new Bid.Common.Ctrls.Print.StringPrintDocument(string.Join("\n", lines));
+            System.Drawing.Printing.PreviewPrintController preview = new System.Drawing.Printing.PreviewPrintController();
+            doc.PrintController = preview;
+
+            doc.Print();
+
+            //A4 纵向、12 号字：每页约 50 行
+            int pages = preview.GetPreviewPageInfo().Length;
+            Assert.InRange(pages, 2, 4);
+            Assert.Equal(130, (int)typeof(Bid.Common.Ctrls.Print.StringPrintDocument).GetField("noPrinted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(doc));
+        }
     }
 }
