@@ -105,41 +105,16 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowEdit = true, AllowSort = true, ReadOnly, AllowFocus = true, AllowMove = true;
     }
 
-    public class GridColumn : Component
+    public class GridColumn : ColumnBase
     {
         internal GridView View;
-        private bool m_Visible;
-        private int m_VisibleIndex = -1;
-        private string m_Caption = "";
-        public string FieldName = "";
-        public string Name = "";
-        public int Width = 75;
-        public int MinWidth = 20;
-        public RepositoryItem ColumnEdit;
         public readonly FormatInfo DisplayFormat = new FormatInfo();
         public readonly OptionsColumn OptionsColumn = new OptionsColumn();
-        public readonly AppearanceObject AppearanceHeader = new AppearanceObject();
-        public readonly AppearanceObject AppearanceCell = new AppearanceObject();
 
-        public string Caption
-        {
-            get { return m_Caption; }
-            set { m_Caption = value; Changed(); }
-        }
+        internal override bool Editable { get { return OptionsColumn.AllowEdit && !OptionsColumn.ReadOnly; } }
+        internal override bool Sortable { get { return OptionsColumn.AllowSort; } }
 
-        public bool Visible
-        {
-            get { return m_Visible; }
-            set { m_Visible = value; if (value && m_VisibleIndex < 0) m_VisibleIndex = 0; Changed(); }
-        }
-
-        public int VisibleIndex
-        {
-            get { return m_VisibleIndex; }
-            set { m_VisibleIndex = value; m_Visible = value >= 0; Changed(); }
-        }
-
-        private void Changed()
+        protected override void Changed()
         {
             if (View != null && View.GridControl != null && View.GridControl.Grid.DataSource != null)
                 View.GridControl.Bind();
@@ -324,25 +299,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal override void BuildColumns()
         {
             if (m_Grid == null) return;
-            m_Grid.Columns.Clear();
-            System.Collections.Generic.List<GridColumn> cols = new System.Collections.Generic.List<GridColumn>();
-            foreach (GridColumn c in Columns)
-                if (c.Visible) cols.Add(c);
-            cols.Sort((a, b) => a.VisibleIndex - b.VisibleIndex);
-            foreach (GridColumn c in cols)
-            {
-                DataGridViewTextBoxColumn dc = new DataGridViewTextBoxColumn();
-                dc.Name = c.Name == "" ? c.FieldName : c.Name;
-                dc.DataPropertyName = c.FieldName;
-                dc.HeaderText = c.Caption == "" ? c.FieldName : c.Caption;
-                dc.Width = Math.Max(c.Width, c.MinWidth);
-                dc.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
-                dc.SortMode = OptionsCustomization.AllowSort && c.OptionsColumn.AllowSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
-                if (c.AppearanceHeader.Options.UseTextOptions)
-                    dc.HeaderCell.Style.Alignment = c.AppearanceHeader.TextOptions.ToAlignment();
-                dc.Tag = c;
-                m_Grid.Columns.Add(dc);
-            }
+            ColumnBase.FillColumns(m_Grid, Columns, OptionsCustomization.AllowSort);
         }
 
         public int FocusedRowHandle

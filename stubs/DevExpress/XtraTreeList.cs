@@ -185,24 +185,7 @@ namespace DevExpress.XtraTreeList
 
         internal void BuildColumns()
         {
-            m_Grid.Columns.Clear();
-            List<TreeListColumn> cols = new List<TreeListColumn>();
-            foreach (TreeListColumn c in Columns)
-                if (c.Visible) cols.Add(c);
-            cols.Sort((a, b) => a.VisibleIndex - b.VisibleIndex);
-            foreach (TreeListColumn c in cols)
-            {
-                DataGridViewTextBoxColumn dc = new DataGridViewTextBoxColumn();
-                dc.Name = c.Name == "" ? c.FieldName : c.Name;
-                dc.HeaderText = c.Caption == "" ? c.FieldName : c.Caption;
-                dc.Width = c.Width;
-                dc.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
-                dc.SortMode = DataGridViewColumnSortMode.NotSortable;
-                if (c.AppearanceHeader.Options.UseTextOptions)
-                    dc.HeaderCell.Style.Alignment = c.AppearanceHeader.TextOptions.ToAlignment();
-                dc.Tag = c;
-                m_Grid.Columns.Add(dc);
-            }
+            ColumnBase.FillColumns(m_Grid, Columns, false);
             if (OptionsView.AutoWidth && m_Grid.Columns.Count > 0)
                 m_Grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
         }
@@ -329,31 +312,12 @@ namespace DevExpress.XtraTreeList.Columns
 {
     public class TreeListOptionsColumn { public bool AllowEdit = true, AllowSort = true, ReadOnly, AllowFocus = true; }
 
-    public class TreeListColumn : Component
+    public class TreeListColumn : ColumnBase
     {
-        private bool m_Visible;
-        private int m_VisibleIndex = -1;
-        public string Caption = "";
-        public string FieldName = "";
-        public string Name = "";
-        public int Width = 75;
-        public int MinWidth = 20;
-        public RepositoryItem ColumnEdit;
         public readonly TreeListOptionsColumn OptionsColumn = new TreeListOptionsColumn();
-        public readonly AppearanceObject AppearanceHeader = new AppearanceObject();
-        public readonly AppearanceObject AppearanceCell = new AppearanceObject();
 
-        public bool Visible
-        {
-            get { return m_Visible; }
-            set { m_Visible = value; if (value && m_VisibleIndex < 0) m_VisibleIndex = 0; }
-        }
-
-        public int VisibleIndex
-        {
-            get { return m_VisibleIndex; }
-            set { m_VisibleIndex = value; m_Visible = value >= 0; }
-        }
+        internal override bool Editable { get { return OptionsColumn.AllowEdit && !OptionsColumn.ReadOnly; } }
+        internal override bool Sortable { get { return OptionsColumn.AllowSort; } }
     }
 
     public class TreeListColumnCollection : CollectionBase
