@@ -27,13 +27,18 @@ namespace Bid.Tests
         }
 
         //数据库脚本放到程序目录(测试运行器目录)的上一级 Data 下
-        static formBrowse Open(Owner owner, string catalog)
+        internal static void CopyDataScripts()
         {
             string data = Path.Combine(Path.GetDirectoryName(typeof(BrowseTests).Assembly.Location), "..", "Data");
             string target = Path.Combine(new DirectoryInfo(Application.StartupPath).Parent.FullName, "Data");
             Directory.CreateDirectory(target);
             foreach (string f in Directory.GetFiles(data, "*.sql"))
                 File.Copy(f, Path.Combine(target, Path.GetFileName(f)), true);
+        }
+
+        static formBrowse Open(Owner owner, string catalog)
+        {
+            CopyDataScripts();
             formBrowse browse = formBrowse.GetInstance();
             browse.BrowseBillList(0, owner, catalog, null);
             browse.Show();

@@ -34,3 +34,28 @@ INSERT INTO BillFeeRate VALUES ('010101001', '1', '工作内容', '土方挖填�
 INSERT INTO BillFeeRate VALUES ('010101002', '1', '工作内容', '排地表水、土方开挖、运输');
 INSERT INTO BillFeeRate VALUES ('010501003', '1', '工作内容', '模板及支撑制作、安装、拆除');
 INSERT INTO BillFeeRate VALUES ('010501003', '2', '工作内容', '混凝土制作、运输、浇筑、振捣、养护');
+
+-- 项目人材机：prj_main 项目(清单编码前 9 位)，prj_zfhz 项目的人材机汇总，prj_ysmx 预算明细(规格)，prj_rcj 人材机库。
+-- rcj_attrib：1 人工，2 主材，3 机械。
+CREATE TABLE prj_main (xmbh TEXT PRIMARY KEY);
+INSERT INTO prj_main VALUES ('010501003');
+INSERT INTO prj_main VALUES ('011102003');
+
+CREATE TABLE prj_zfhz (xmbh TEXT, rcj_code TEXT, rcj_name TEXT, rcj_unit TEXT, rcj_attrib INTEGER);
+INSERT INTO prj_zfhz VALUES ('010501003', '0101001', '综合工日', '工日', 1);
+INSERT INTO prj_zfhz VALUES ('010501003', '0401031', '商品混凝土', 'm3', 2);
+INSERT INTO prj_zfhz VALUES ('010501003', '0990602', '混凝土振捣器', '台班', 3);
+INSERT INTO prj_zfhz VALUES ('011102003', '0807011', '地砖', 'm2', 2);
+
+CREATE TABLE prj_ysmx (xmbh TEXT, rcj_code TEXT, xmmx_code TEXT, xmmx_specname TEXT, xmmx_mxlx INTEGER);
+INSERT INTO prj_ysmx VALUES ('010501003', '0101001', '0101001', '', 1);
+INSERT INTO prj_ysmx VALUES ('010501003', '0401031', '0401031', 'C30', 1);
+INSERT INTO prj_ysmx VALUES ('010501003', '0990602', '0990602', '插入式', 1);
+INSERT INTO prj_ysmx VALUES ('011102003', '0807011', '0807011', '600×600', 1);
+
+CREATE TABLE prj_rcj (rcj_code TEXT PRIMARY KEY, rcj_name TEXT, rcj_specname TEXT, rcj_unit TEXT, rcj_attrib INTEGER);
+INSERT INTO prj_rcj VALUES ('0101001', '综合工日', '', '工日', 1);
+INSERT INTO prj_rcj VALUES ('0401031', '商品混凝土', 'C30', 'm3', 2);
+INSERT INTO prj_rcj VALUES ('0401032', '商品混凝土', 'C35', 'm3', 2);
+INSERT INTO prj_rcj VALUES ('0807011', '地砖', '600×600', 'm2', 2);
+INSERT INTO prj_rcj VALUES ('0990602', '混凝土振捣器', '插入式', '台班', 3);

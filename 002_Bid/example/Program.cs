@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using Bid.Common;
 using Bid.Common.Ctrls;
 using Bid.Common.Ctrls.Components;
 using Bid.Common.Ctrls.Print;
@@ -70,6 +71,18 @@ namespace Bid.Common.Ctrls.Example
                     Console.WriteLine("报表选择：清单 " + Join(f.M_SelLst) + "，项目 " + Join(f.MDT_SelLst));
                 else
                     Console.WriteLine("报表选择：取消");
+            });
+            AddButton(buttons, "人材机属性", delegate
+            {
+                DataRow sample = SampleBill();
+                RCJInfoParam param = new RCJInfoParam(sample);
+                if (formRCJProp.EditRCJProp(ref param))
+                {
+                    param.UpdateRow(sample);
+                    Console.WriteLine("人材机属性：" + sample[BillData.MajorRCJ_FIELD] + "，单价 " + sample[BillData.MMatPrice_FIELD] + "，数量 " + sample[BillData.MMatAmount_FIELD]);
+                }
+                else
+                    Console.WriteLine("人材机属性：取消");
             });
 
             //DataGrid 中的下拉列和按钮列
@@ -154,6 +167,20 @@ namespace Bid.Common.Ctrls.Example
             foreach (object o in list)
                 s += (s == "" ? "" : ",") + o;
             return s;
+        }
+
+        //清单：独立基础，主材商品混凝土 C30
+        static DataRow SampleBill()
+        {
+            BillData bd = new BillData();
+            bd.InitNewBill(30);
+            DataRow bill = bd.BillTable.NewRow();
+            bill[BillData.PageID_FIELD] = bd.PageTable.Rows[0][BillData.PageID_FIELD];
+            bill[BillData.Code_FIELD] = "010501003001";
+            bill[BillData.BillName_FIELD] = "独立基础";
+            bd.BillTable.Rows.Add(bill);
+            new RCJInfoParam("0401031", "商品混凝土", "C30", "m3", "主材", 420, 1.015, false).UpdateRow(bill);
+            return bill;
         }
 
         //项目：两个单体项目，各有清单表

@@ -72,8 +72,11 @@ namespace DevExpress.XtraEditors
 
     public class SplitterControl : Splitter { }
 
-    public class TextEdit : TextBox
+    public class TextEdit : TextBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private readonly RepositoryItemTextEdit m_Properties;
         public TextEdit() : this(new RepositoryItemTextEdit()) { }
         protected TextEdit(RepositoryItemTextEdit properties)
@@ -102,8 +105,11 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
     }
 
-    public class CheckEdit : CheckBox
+    public class CheckEdit : CheckBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public readonly RepositoryItemCheckEdit Properties = new RepositoryItemCheckEdit();
         public CheckEdit() { Properties.Owner = this; }
     }

@@ -73,11 +73,11 @@ namespace Bid.Common
         }
         public RCJInfoParam(DataRow dr)
         {
-            sName = dr["材料名称"].ToString();
-            price = ConvertType.Convert2Double(dr["材料单价"]);
-            amount = ConvertType.Convert2Double(dr["材料数量"]);
-            bFixedPrice = ConvertType.Convert2bool(dr["定价"]);
-            xmbh = dr["编码"].ToString();
+            sName = dr[BillData.MajorRCJ_FIELD].ToString();
+            price = ConvertType.Convert2Double(dr[BillData.MMatPrice_FIELD]);
+            amount = ConvertType.Convert2Double(dr[BillData.MMatAmount_FIELD]);
+            bFixedPrice = ConvertType.Convert2bool(dr[BillData.bFixedPrice_FIELD]);
+            xmbh = dr[BillData.Code_FIELD].ToString();
             
             this.code = "";
             this.specname = "";
@@ -86,16 +86,16 @@ namespace Bid.Common
             this.bDZCL = false;
 
             //查找子记录
-            DataRow[] Rows = dr.GetChildRows("RCJParentChild");
+            DataRow[] Rows = dr.GetChildRows(BillData.BillMajorRCJ_Relation);
             if (Rows != null && Rows.Length > 0)
             {
                 DataRow drRCJ = Rows[0];
-                this.code = drRCJ["编号"].ToString();
-                this.sName = drRCJ["名称"].ToString();
-                this.specname = drRCJ["规格"].ToString();
-                this.units = drRCJ["单位"].ToString();
-                this.attrib = drRCJ["材料属性"].ToString();
-                this.bDZCL = ConvertType.Convert2bool(drRCJ["需要调差"]);
+                this.code = drRCJ[BillData.MajorRCJCode_FIELD].ToString();
+                this.sName = drRCJ[BillData.MajorRCJName_FIELD].ToString();
+                this.specname = drRCJ[BillData.MajorRCJDescription_FIELD].ToString();
+                this.units = drRCJ[BillData.MajorRCJUnits_FIELD].ToString();
+                this.attrib = drRCJ[BillData.MajorRCJAttrib_FIELD].ToString();
+                this.bDZCL = ConvertType.Convert2bool(drRCJ[BillData.bDZCL_FIELD]);
             }
         }
 
@@ -117,13 +117,13 @@ namespace Bid.Common
             BillData bd = dr.Table.DataSet as BillData;
             
             //查找子记录
-            DataRow []Rows=dr.GetChildRows("RCJParentChild");
+            DataRow []Rows=dr.GetChildRows(BillData.BillMajorRCJ_Relation);
 
             string sOneHead=sName.Trim();
-            dr["材料名称"] = sOneHead+ " " + specname;
-            dr["材料单价"] = price;
-            dr["材料数量"] = amount;
-            dr["定价"] = bFixedPrice;
+            dr[BillData.MajorRCJ_FIELD] = sOneHead+ " " + specname;
+            dr[BillData.MMatPrice_FIELD] = price;
+            dr[BillData.MMatAmount_FIELD] = amount;
+            dr[BillData.bFixedPrice_FIELD] = bFixedPrice;
             if (sOneHead == "")
             {
                 foreach (DataRow childrow in Rows)
@@ -144,16 +144,16 @@ namespace Bid.Common
                     bd.MajorRCJTable.Rows.Add(wzbqdr);
                 }
                 //保存在材料机械表中
-                wzbqdr["BillRow"] = dr["BillRow"];
-                wzbqdr["编号"] = code;
-                wzbqdr["名称"] = sOneHead;
-                wzbqdr["规格"] = specname;
-                wzbqdr["单位"] = units;
-                wzbqdr["材料属性"] = attrib;
-                wzbqdr["基价"] = price;
-                wzbqdr["实际数量"] = amount;
-                wzbqdr["定价"] = bFixedPrice;
-                wzbqdr["需要调差"] = bDZCL;
+                wzbqdr[BillData.BillID_FIELD] = dr[BillData.BillID_FIELD];
+                wzbqdr[BillData.MajorRCJCode_FIELD] = code;
+                wzbqdr[BillData.MajorRCJName_FIELD] = sOneHead;
+                wzbqdr[BillData.MajorRCJDescription_FIELD] = specname;
+                wzbqdr[BillData.MajorRCJUnits_FIELD] = units;
+                wzbqdr[BillData.MajorRCJAttrib_FIELD] = attrib;
+                wzbqdr[BillData.Price_FIELD] = price;
+                wzbqdr[BillData.Amount_FIELD] = amount;
+                wzbqdr[BillData.bFixedPrice_FIELD] = bFixedPrice;
+                wzbqdr[BillData.bDZCL_FIELD] = bDZCL;
 
                 if (bDZCL)
                 {

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.IO.Compression;
+using System.Security.Cryptography;
 using System.Text;
 
 namespace Bid.Utils
@@ -133,6 +134,26 @@ namespace Bid.Utils
             using (StreamReader sr = new StreamReader(zs, Encoding.UTF8))
             {
                 return sr.ReadToEnd();
+            }
+        }
+
+        #endregion
+
+        #region //编码加密: DES(密钥、向量各取前 8 字节)后转十六进制//
+
+        public static string sat_EC(string key, string iv, string code)
+        {
+            byte[] k = new byte[8];
+            byte[] v = new byte[8];
+            byte[] kb = Encoding.UTF8.GetBytes(key);
+            byte[] vb = Encoding.UTF8.GetBytes(iv);
+            Array.Copy(kb, k, Math.Min(8, kb.Length));
+            Array.Copy(vb, v, Math.Min(8, vb.Length));
+            using (DES des = DES.Create())
+            using (ICryptoTransform t = des.CreateEncryptor(k, v))
+            {
+                byte[] data = Encoding.UTF8.GetBytes(code);
+                return BitConverter.ToString(t.TransformFinalBlock(data, 0, data.Length)).Replace("-", "");
             }
         }
 

@@ -3,15 +3,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Views.Layout;
 using System.Collections.Generic;
 using Bid.Common.Ctrls.GUI;
-using Bid.Common.Ctrls.Dao;
 
 using System.ComponentModel;
 
@@ -133,7 +130,7 @@ namespace Bid.Common.Ctrls
             this.lblSpec.Name = "lblSpec";
             this.lblSpec.Size = new System.Drawing.Size(29, 14);
             this.lblSpec.TabIndex = 21;
-            this.lblSpec.Text = "";
+            this.lblSpec.Text = "规格";
             // 
             // lblUnits
             // 
@@ -142,7 +139,7 @@ namespace Bid.Common.Ctrls
             this.lblUnits.Name = "lblUnits";
             this.lblUnits.Size = new System.Drawing.Size(29, 14);
             this.lblUnits.TabIndex = 14;
-            this.lblUnits.Text = "";
+            this.lblUnits.Text = "单位";
             // 
             // tbname
             // 
@@ -158,7 +155,7 @@ namespace Bid.Common.Ctrls
             this.lblName.Name = "lblName";
             this.lblName.Size = new System.Drawing.Size(29, 14);
             this.lblName.TabIndex = 12;
-            this.lblName.Text = "";
+            this.lblName.Text = "名称";
             // 
             // tboxcode
             // 
@@ -175,7 +172,7 @@ namespace Bid.Common.Ctrls
             this.lblCode.Name = "lblCode";
             this.lblCode.Size = new System.Drawing.Size(29, 14);
             this.lblCode.TabIndex = 10;
-            this.lblCode.Text = "";
+            this.lblCode.Text = "编码";
             this.lblCode.Visible = false;
             // 
             // btnOK
@@ -184,7 +181,7 @@ namespace Bid.Common.Ctrls
             this.btnOK.Location = new System.Drawing.Point(456, 8);
             this.btnOK.Name = "btnOK";
             this.btnOK.TabIndex = 5;
-            this.btnOK.Text = "";
+            this.btnOK.Text = "确定";
             // 
             // btnCancel
             // 
@@ -192,7 +189,7 @@ namespace Bid.Common.Ctrls
             this.btnCancel.Location = new System.Drawing.Point(456, 40);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.TabIndex = 6;
-            this.btnCancel.Text = "";
+            this.btnCancel.Text = "取消";
             // 
             // btnSelect
             // 
@@ -200,7 +197,7 @@ namespace Bid.Common.Ctrls
             this.btnSelect.Name = "btnSelect";
             this.btnSelect.Size = new System.Drawing.Size(42, 23);
             this.btnSelect.TabIndex = 7;
-            this.btnSelect.Text = "";
+            this.btnSelect.Text = "查询";
             this.btnSelect.Click += new System.EventHandler(this.OnClick_Select);
             // 
             // lblPrice
@@ -210,7 +207,7 @@ namespace Bid.Common.Ctrls
             this.lblPrice.Name = "lblPrice";
             this.lblPrice.Size = new System.Drawing.Size(29, 14);
             this.lblPrice.TabIndex = 25;
-            this.lblPrice.Text = "";
+            this.lblPrice.Text = "单价";
             // 
             // tbPrice
             // 
@@ -224,7 +221,7 @@ namespace Bid.Common.Ctrls
             // 
             this.ckDzcl.Location = new System.Drawing.Point(312, 64);
             this.ckDzcl.Name = "ckDzcl";
-            this.ckDzcl.Properties.Caption = "";
+            this.ckDzcl.Properties.Caption = "调差材料";
             this.ckDzcl.Size = new System.Drawing.Size(88, 21);
             this.ckDzcl.TabIndex = 27;
             // 
@@ -234,7 +231,7 @@ namespace Bid.Common.Ctrls
             this.btnFindDzcl.Name = "btnFindDzcl";
             this.btnFindDzcl.Size = new System.Drawing.Size(88, 23);
             this.btnFindDzcl.TabIndex = 28;
-            this.btnFindDzcl.Text = "";
+            this.btnFindDzcl.Text = "选调差材料";
             this.btnFindDzcl.Click += new System.EventHandler(this.OnClick_FindDzcl);
             // 
             // gbPriceState
@@ -248,7 +245,7 @@ namespace Bid.Common.Ctrls
             this.gbPriceState.Size = new System.Drawing.Size(200, 48);
             this.gbPriceState.TabIndex = 29;
             this.gbPriceState.TabStop = false;
-            this.gbPriceState.Text = "";
+            this.gbPriceState.Text = "价格状态";
             // 
             // rbFp
             // 
@@ -256,7 +253,7 @@ namespace Bid.Common.Ctrls
             this.rbFp.Name = "rbFp";
             this.rbFp.Size = new System.Drawing.Size(56, 24);
             this.rbFp.TabIndex = 2;
-            this.rbFp.Text = "";
+            this.rbFp.Text = "定价";
             this.rbFp.CheckedChanged += new System.EventHandler(this.OnPhaseCheckChanged);
             // 
             // rbFpNo
@@ -265,7 +262,7 @@ namespace Bid.Common.Ctrls
             this.rbFpNo.Name = "rbFpNo";
             this.rbFpNo.Size = new System.Drawing.Size(56, 24);
             this.rbFpNo.TabIndex = 1;
-            this.rbFpNo.Text = "";
+            this.rbFpNo.Text = "暂定";
             this.rbFpNo.CheckedChanged += new System.EventHandler(this.OnPhaseCheckChanged);
             // 
             // rbNotPrice
@@ -276,7 +273,7 @@ namespace Bid.Common.Ctrls
             this.rbNotPrice.Size = new System.Drawing.Size(72, 24);
             this.rbNotPrice.TabIndex = 0;
             this.rbNotPrice.TabStop = true;
-            this.rbNotPrice.Text = "";
+            this.rbNotPrice.Text = "未定价";
             this.rbNotPrice.CheckedChanged += new System.EventHandler(this.OnPhaseCheckChanged);
             // 
             // gbAttrib
@@ -290,7 +287,7 @@ namespace Bid.Common.Ctrls
             this.gbAttrib.Size = new System.Drawing.Size(176, 48);
             this.gbAttrib.TabIndex = 30;
             this.gbAttrib.TabStop = false;
-            this.gbAttrib.Text = "";
+            this.gbAttrib.Text = "属性";
             // 
             // rbG
             // 
@@ -298,7 +295,7 @@ namespace Bid.Common.Ctrls
             this.rbG.Name = "rbG";
             this.rbG.Size = new System.Drawing.Size(56, 24);
             this.rbG.TabIndex = 2;
-            this.rbG.Text = "";
+            this.rbG.Text = "人工";
             // 
             // rbJ
             // 
@@ -308,7 +305,7 @@ namespace Bid.Common.Ctrls
             this.rbJ.Size = new System.Drawing.Size(56, 24);
             this.rbJ.TabIndex = 1;
             this.rbJ.TabStop = true;
-            this.rbJ.Text = "";
+            this.rbJ.Text = "机械";
             // 
             // rbZ
             // 
@@ -316,7 +313,7 @@ namespace Bid.Common.Ctrls
             this.rbZ.Name = "rbZ";
             this.rbZ.Size = new System.Drawing.Size(72, 24);
             this.rbZ.TabIndex = 0;
-            this.rbZ.Text = "";
+            this.rbZ.Text = "主材";
             // 
             // gridControl
             // 
@@ -351,8 +348,8 @@ namespace Bid.Common.Ctrls
             // 
             // colName
             // 
-            this.colName.Caption = "";
-            this.colName.FieldName = "";
+            this.colName.Caption = "名称";
+            this.colName.FieldName = "简称";
             this.colName.MinWidth = 20;
             this.colName.Name = "colName";
             this.colName.VisibleIndex = 0;
@@ -360,8 +357,8 @@ namespace Bid.Common.Ctrls
             // 
             // colSpec
             // 
-            this.colSpec.Caption = "";
-            this.colSpec.FieldName = "";
+            this.colSpec.Caption = "规格";
+            this.colSpec.FieldName = "规格";
             this.colSpec.MinWidth = 20;
             this.colSpec.Name = "colSpec";
             this.colSpec.VisibleIndex = 1;
@@ -369,8 +366,8 @@ namespace Bid.Common.Ctrls
             // 
             // colUnits
             // 
-            this.colUnits.Caption = "";
-            this.colUnits.FieldName = "";
+            this.colUnits.Caption = "单位";
+            this.colUnits.FieldName = "单位";
             this.colUnits.MinWidth = 20;
             this.colUnits.Name = "colUnits";
             this.colUnits.VisibleIndex = 2;
@@ -381,24 +378,24 @@ namespace Bid.Common.Ctrls
             this.lblList.Location = new System.Drawing.Point(8, 144);
             this.lblList.Name = "lblList";
             this.lblList.TabIndex = 32;
-            this.lblList.Text = "";
+            this.lblList.Text = "人材机列表";
             // 
             // cbUnits
             // 
             this.cbUnits.Items.AddRange(new object[] {
-            "",
-            "",
-            "",
-            "",
-            "",
-            "",
-            "",
-            "",
-            "",
-            "",
-            "",
-            "",
-            ""});
+            "m",
+            "m2",
+            "m3",
+            "kg",
+            "t",
+            "个",
+            "套",
+            "台",
+            "块",
+            "根",
+            "樘",
+            "工日",
+            "台班"});
             this.cbUnits.Location = new System.Drawing.Point(352, 8);
             this.cbUnits.Name = "cbUnits";
             this.cbUnits.Size = new System.Drawing.Size(64, 20);
@@ -411,7 +408,7 @@ namespace Bid.Common.Ctrls
             this.lblAmount.Name = "lblAmount";
             this.lblAmount.Size = new System.Drawing.Size(29, 14);
             this.lblAmount.TabIndex = 35;
-            this.lblAmount.Text = "";
+            this.lblAmount.Text = "数量";
             // 
             // tbAmount
             // 
@@ -454,7 +451,7 @@ namespace Bid.Common.Ctrls
             this.MinimizeBox = false;
             this.Name = "formRCJProp";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "";
+            this.Text = "人材机属性";
             this.Closing += new System.ComponentModel.CancelEventHandler(this.OnClose);
             ((System.ComponentModel.ISupportInitialize)(this.tbspec)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbname)).EndInit();

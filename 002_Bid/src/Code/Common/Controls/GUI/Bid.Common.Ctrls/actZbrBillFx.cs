@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Bid.Common.Ctrls.GUI;
-using Bid.Common.Data.Table;
 using Bid.Common.Helper;
 using System.Windows.Forms;
 using System.Data;

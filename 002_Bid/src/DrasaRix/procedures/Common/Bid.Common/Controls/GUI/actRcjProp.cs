@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using Bid.Common.Database;
-using Bid.Common.Configuration;
 using Bid.Common.Helper;
 using Bid.Common.Ctrls;
 
