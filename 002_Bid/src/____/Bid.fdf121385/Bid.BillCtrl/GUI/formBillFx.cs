@@ -13,6 +13,7 @@ using Bid.Common.Data;
 using Bid.Common.Helper;
 using Bid.Common.Ctrls.GUI;
 using DevExpress.XtraGrid.Views.Base;
+using Bid.Common.Base;
 
 namespace Bid.Common.Ctrls
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Bid.Common.Ctrls.GUI;
+using Bid.Common.Data.Table;
 using Bid.Common.Helper;
 using System.Windows.Forms;
 using System.Data;
