@@ -17,24 +17,8 @@ namespace Bid.Common.Ctrls
 			txtValues = new TextBox();
 			txtValues.Multiline = true;
 			txtValues.ScrollBars = ScrollBars.Vertical;
-			txtValues.Dock = DockStyle.Fill;
-			Button btnOK = new Button();
-			btnOK.Text = "确定";
-			btnOK.DialogResult = DialogResult.OK;
-			Button btnCancel = new Button();
-			btnCancel.Text = "取消";
-			btnCancel.DialogResult = DialogResult.Cancel;
-			FlowLayoutPanel buttons = new FlowLayoutPanel();
-			buttons.Dock = DockStyle.Bottom;
-			buttons.FlowDirection = FlowDirection.RightToLeft;
-			buttons.Height = 32;
-			buttons.Controls.AddRange(new Control[] { btnCancel, btnOK });
-			Controls.Add(txtValues);
-			Controls.Add(buttons);
-			AcceptButton = btnOK;
-			CancelButton = btnCancel;
+			DialogButtons.Layout(this, txtValues);
 			ClientSize = new Size(320, 260);
-			StartPosition = FormStartPosition.CenterParent;
 		}
 
 		public static bool EditCW(cwData data, string name)

@@ -15,30 +15,14 @@ namespace Bid.Common.Ctrls
 		public formSelectDZCL()
 		{
 			gridDzcl = new DataGridView();
-			gridDzcl.Dock = DockStyle.Fill;
 			gridDzcl.ReadOnly = true;
 			gridDzcl.AllowUserToAddRows = false;
 			gridDzcl.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			gridDzcl.MultiSelect = false;
 			gridDzcl.DataSource = DZCLData.GetInstance().DZCLTable;
-			Button btnOK = new Button();
-			btnOK.Text = "确定";
-			btnOK.DialogResult = DialogResult.OK;
-			Button btnCancel = new Button();
-			btnCancel.Text = "取消";
-			btnCancel.DialogResult = DialogResult.Cancel;
-			FlowLayoutPanel buttons = new FlowLayoutPanel();
-			buttons.Dock = DockStyle.Bottom;
-			buttons.FlowDirection = FlowDirection.RightToLeft;
-			buttons.Height = 32;
-			buttons.Controls.AddRange(new Control[] { btnCancel, btnOK });
-			Controls.Add(gridDzcl);
-			Controls.Add(buttons);
-			AcceptButton = btnOK;
-			CancelButton = btnCancel;
+			DialogButtons.Layout(this, gridDzcl);
 			Text = "选择调差材料";
 			ClientSize = new Size(520, 300);
-			StartPosition = FormStartPosition.CenterParent;
 		}
 
 		public static bool SelectDZCL(ref RCJInfoParam rp)
