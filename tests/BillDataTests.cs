@@ -8,16 +8,23 @@ namespace Bid.Tests
 {
     public class BillDataTests
     {
-        [Fact]
-        public void ZipXmlData_RoundTripKeepsBills()
+        //新建一页清单，加入一条清单行
+        internal static DataRow NewBill(string code, string name)
         {
             BillData bd = new BillData();
             bd.InitNewBill(30);
             DataRow r = bd.BillTable.NewRow();
             r[BillData.PageID_FIELD] = bd.PageTable.Rows[0][BillData.PageID_FIELD];
-            r[BillData.Code_FIELD] = "010101001001";
-            r[BillData.BillName_FIELD] = "平整场地";
+            r[BillData.Code_FIELD] = code;
+            r[BillData.BillName_FIELD] = name;
             bd.BillTable.Rows.Add(r);
+            return r;
+        }
+
+        [Fact]
+        public void ZipXmlData_RoundTripKeepsBills()
+        {
+            BillData bd = (BillData)NewBill("010101001001", "平整场地").Table.DataSet;
 
             BillData copy = new BillData();
             copy.ZipXmlData = bd.ZipXmlData;

@@ -19,13 +19,7 @@ namespace Bid.Tests
         //清单：独立基础，主材商品混凝土 C30
         static DataRow SampleBill()
         {
-            BillData bd = new BillData();
-            bd.InitNewBill(30);
-            DataRow bill = bd.BillTable.NewRow();
-            bill[BillData.PageID_FIELD] = bd.PageTable.Rows[0][BillData.PageID_FIELD];
-            bill[BillData.Code_FIELD] = "010501003001";
-            bill[BillData.BillName_FIELD] = "独立基础";
-            bd.BillTable.Rows.Add(bill);
+            DataRow bill = BillDataTests.NewBill("010501003001", "独立基础");
             new RCJInfoParam("0401031", "商品混凝土", "C30", "m3", "主材", 420, 1.015, false).UpdateRow(bill);
             return bill;
         }
