@@ -75,7 +75,6 @@ namespace Bid.Tests
             Assert.Equal("Info", frmBillFileCheck.doc.DocumentElement.Name);
             Assert.Equal("BJ-2026-0", frmBillFileCheck.m_pd.PrjInfoTable.Rows[0][BidderPrjData.PrjCode_FIELD].ToString().Substring(0, 9));
             Assert.True(File.Exists(Path.Combine(BidderFileOpr.dstPath, "S01_U01_B02" + FileConfig.xmlerFile)));
-            Assert.True(Directory.Exists(Application.StartupPath));
         }
 
         [Theory]

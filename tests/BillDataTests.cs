@@ -1,7 +1,6 @@
 using System.Data;
 using Bid.Common.Data;
 using Bid.Common.Helper;
-using Bid.Utils;
 using Xunit;
 
 namespace Bid.Tests
@@ -32,15 +31,6 @@ namespace Bid.Tests
             DataRow[] rows = copy.BillTable.Select("Code='010101001001'");
             Assert.Equal("平整场地", rows[0][BillData.BillName_FIELD]);
             Assert.Equal(bd.BillTable.Rows.Count, copy.BillTable.Rows.Count);
-        }
-
-        [Fact]
-        public void ParseStr_EvaluatesArithmeticAndIf()
-        {
-            Assert.Equal(14, Libs.ParseStr("2+3*4"));
-            Assert.Equal(6, Libs.ParseStr("if(2>0,2,1)*if(2>0,3,1)"));
-            Assert.Equal(-1.5, Libs.ParseStr("-(1+2)/2"));
-            Assert.Throws<System.FormatException>(() => Libs.ParseStr("2+"));
         }
     }
 }

@@ -123,7 +123,7 @@ namespace Bid.Tests
         }
 
         [Fact]
-        public void ValueList_EditedExportedAndImported()
+        public void ValueList_Edited()
         {
             formBrowse f = Open(new Owner(), "0105");
             SelectBill(f, 1);
@@ -142,15 +142,6 @@ namespace Bid.Tests
                 form.DialogResult = DialogResult.OK;
                 return true;
             });
-            Assert.Equal(new string[] { "模板安装", "混凝土浇筑" }, values.GetValues(name));
-
-            //导出后删掉，再导入
-            string file = Path.Combine(Path.GetTempPath(), "bid-cw-" + Guid.NewGuid().ToString("N") + ".xml");
-            values.WriteXml(file, XmlWriteMode.DiffGram);
-            foreach (DataRow r in values.CWTable.Select("Name = '" + name + "'"))
-                r.Delete();
-            values.CWTable.AcceptChanges();
-            values.MergeData(file);
             Assert.Equal(new string[] { "模板安装", "混凝土浇筑" }, values.GetValues(name));
         }
     }

@@ -36,7 +36,7 @@ namespace Bid.Tests
             Gui.WhileModal(() => ok = formRCJProp.EditRCJProp(ref param[0]), f =>
             {
                 GridView gv = (GridView)Gui.Field(f, "gridView");
-                listed = gv.RowCount;
+                while (gv.GetDataRow(listed) != null) listed++;
                 gv.FocusedRowHandle = 2;
                 Gui.Call(f, "OnClick_SelectRcj", f, EventArgs.Empty);
                 ((Control)Gui.Field(f, "tbPrice")).Text = "380";

@@ -134,20 +134,12 @@ namespace DevExpress.XtraEditors
             set { Value = value; }
         }
     }
-
-    public class ChangingEventArgs : CancelEventArgs
-    {
-        public readonly object OldValue;
-        public object NewValue;
-        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-    }
 }
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, Minus, Plus, OK, Delete, Undo, Redo, Search, Clear }
+    public enum BorderStyles { Default, NoBorder, HotFlat }
+    public enum ButtonPredefines { Close, Ellipsis, Combo }
 
     public class EditorButton
     {
@@ -247,7 +239,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         public readonly EditorButtonCollection Buttons = new EditorButtonCollection();
-        public TextEditStyles TextEditStyle = TextEditStyles.Standard;
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit { }

@@ -147,20 +147,9 @@ namespace DevExpress.XtraGrid.Columns
         public int Add(GridColumn column) { column.View = View; return List.Add(column); }
         public void AddRange(GridColumn[] columns) { foreach (GridColumn c in columns) Add(c); }
     }
-
-    public class GridColumnSortInfo
-    {
-        public readonly GridColumn Column;
-        public readonly DevExpress.Data.ColumnSortOrder SortOrder;
-        public GridColumnSortInfo(GridColumn column, DevExpress.Data.ColumnSortOrder sortOrder) { Column = column; SortOrder = sortOrder; }
-    }
-
-    public class GridColumnSortInfoCollection : CollectionBase
-    {
-        public void AddRange(GridColumnSortInfo[] infos) { foreach (GridColumnSortInfo i in infos) List.Add(i); }
-    }
 }
 
+//UC_OtherProjects 引用此命名空间
 namespace DevExpress.Data
 {
     public enum ColumnSortOrder { None, Ascending, Descending }
@@ -179,27 +168,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public FocusedRowChangedEventArgs(int prev, int focused) { PrevFocusedRowHandle = prev; FocusedRowHandle = focused; }
     }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
-
-    public class CellValueChangedEventArgs : EventArgs
-    {
-        public readonly int RowHandle;
-        public readonly GridColumn Column;
-        public readonly object Value;
-        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
-    }
-    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
-
-    public class RowCellCustomDrawEventArgs : EventArgs
-    {
-        public readonly int RowHandle;
-        public readonly GridColumn Column;
-        public readonly AppearanceObject Appearance = new AppearanceObject();
-        public readonly object CellValue;
-        public string DisplayText;
-        public bool Handled;
-        public RowCellCustomDrawEventArgs(int rowHandle, GridColumn column, object value, string text) { RowHandle = rowHandle; Column = column; CellValue = value; DisplayText = text; }
-    }
-    public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
 
     public class BaseView : Component, ISupportInitialize
     {
@@ -240,7 +208,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         private DataGridView m_Grid;
         private int m_FocusedRowHandle = -1;
         public readonly GridColumnCollection Columns;
-        public readonly GridColumnSortInfoCollection SortInfo = new GridColumnSortInfoCollection();
         public readonly GridOptionsView OptionsView = new GridOptionsView();
         public readonly GridOptionsCustomization OptionsCustomization = new GridOptionsCustomization();
         public readonly GridViewAppearances Appearance = new GridViewAppearances();
@@ -249,9 +216,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RepositoryItem DefaultEdit;
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
-        public event CellValueChangedEventHandler CellValueChanged;
         public event CancelEventHandler ShowingEditor;
-        public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event EventHandler Click;
 
         public GridView() { Columns = new GridColumnCollection { View = this }; }
@@ -273,23 +238,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (ShowingEditor != null) ShowingEditor(this, ce);
                 e.Cancel = ce.Cancel;
             };
-            grid.CellValueChanged += delegate (object s, DataGridViewCellEventArgs e)
-            {
-                if (e.RowIndex >= 0 && CellValueChanged != null)
-                    CellValueChanged(this, new CellValueChangedEventArgs(e.RowIndex, (GridColumn)grid.Columns[e.ColumnIndex].Tag, grid[e.ColumnIndex, e.RowIndex].Value));
-            };
             grid.CellFormatting += delegate (object s, DataGridViewCellFormattingEventArgs e)
             {
                 if (e.RowIndex < 0) return;
                 GridColumn col = (GridColumn)grid.Columns[e.ColumnIndex].Tag;
-                RowCellCustomDrawEventArgs ce = new RowCellCustomDrawEventArgs(e.RowIndex, col, e.Value, col.GetDisplayText(e.Value));
-                if (CustomDrawCell != null) CustomDrawCell(this, ce);
-                e.Value = ce.Handled ? "" : ce.DisplayText;
+                e.Value = col.GetDisplayText(e.Value);
                 e.FormattingApplied = true;
                 AppearanceObject row = e.RowIndex % 2 == 0 ? Appearance.EvenRow : Appearance.OddRow;
-                Color back = ce.Appearance.BackColor != Color.Empty ? ce.Appearance.BackColor : row.BackColor;
-                if (back != Color.Empty) e.CellStyle.BackColor = back;
-                if (ce.Appearance.ForeColor != Color.Empty) e.CellStyle.ForeColor = ce.Appearance.ForeColor;
+                if (row.BackColor != Color.Empty) e.CellStyle.BackColor = row.BackColor;
             };
             grid.Click += delegate (object s, EventArgs e) { if (Click != null) Click(this, e); };
             grid.AllowUserToOrderColumns = false;
@@ -312,28 +268,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        public GridColumn FocusedColumn
-        {
-            get { return m_Grid == null || m_Grid.CurrentCell == null ? null : (GridColumn)m_Grid.Columns[m_Grid.CurrentCell.ColumnIndex].Tag; }
-        }
-
-        public int RowCount { get { return m_Grid == null ? 0 : m_Grid.Rows.Count; } }
-
         public DataRow GetDataRow(int rowHandle)
         {
             if (m_Grid == null || rowHandle < 0 || rowHandle >= m_Grid.Rows.Count) return null;
             DataRowView v = m_Grid.Rows[rowHandle].DataBoundItem as DataRowView;
             return v == null ? null : v.Row;
-        }
-
-        public int[] GetSelectedRows()
-        {
-            if (m_Grid == null) return new int[0];
-            ArrayList rows = new ArrayList();
-            foreach (DataGridViewRow r in m_Grid.SelectedRows) rows.Add(r.Index);
-            if (rows.Count == 0 && m_Grid.CurrentCell != null) rows.Add(m_Grid.CurrentCell.RowIndex);
-            rows.Sort();
-            return (int[])rows.ToArray(typeof(int));
         }
     }
 }

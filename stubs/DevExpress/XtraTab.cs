@@ -20,12 +20,6 @@ namespace DevExpress.XtraTab
             set { SelectedTab = value; }
         }
 
-        public int SelectedTabPageIndex
-        {
-            get { return SelectedIndex; }
-            set { SelectedIndex = value; }
-        }
-
         //不显示页签头时把页签缩到看不见
         public DefaultBoolean ShowTabHeader
         {

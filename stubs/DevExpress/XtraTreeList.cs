@@ -126,12 +126,6 @@ namespace DevExpress.XtraTreeList
             Fill();
         }
 
-        public void CollapseAll()
-        {
-            foreach (TreeListNode n in Nodes) n.CollapseAll();
-            Fill();
-        }
-
         //从数据源取出数据视图
         private DataView GetView()
         {
@@ -297,7 +291,6 @@ namespace DevExpress.XtraTreeList.Nodes
         }
 
         public void ExpandAll() { Expanded = true; foreach (TreeListNode n in Nodes) n.ExpandAll(); }
-        public void CollapseAll() { Expanded = false; foreach (TreeListNode n in Nodes) n.CollapseAll(); }
 
         internal void CollectVisible(List<TreeListNode> list)
         {

@@ -88,12 +88,6 @@ namespace System.Data.OleDb
 
         public OleDbDataReader ExecuteReader() { return new OleDbDataReader(ToSqlite().ExecuteReader()); }
 
-        public int ExecuteNonQuery()
-        {
-            using (SqliteCommand cmd = ToSqlite())
-                return cmd.ExecuteNonQuery();
-        }
-
         public void Dispose() { }
     }
 

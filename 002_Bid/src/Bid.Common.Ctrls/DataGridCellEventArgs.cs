@@ -7,12 +7,6 @@ namespace Bid.Common.Ctrls
 	/// </summary>
 	public class DataGridEnableEventArgs : EventArgs
 	{
-		/// <summary>行</summary>
-		public int Row;
-		/// <summary>列</summary>
-		public int Column;
-		/// <summary>是否可编辑</summary>
-		public bool EnableValue = true;
 	}
 
 	/// <summary>
@@ -20,11 +14,5 @@ namespace Bid.Common.Ctrls
 	/// </summary>
 	public class DataGridFormatCellEventArgs : EventArgs
 	{
-		/// <summary>行</summary>
-		public int Row;
-		/// <summary>列</summary>
-		public int Column;
-		/// <summary>显示文字</summary>
-		public string TextFormat = "";
 	}
 }

@@ -12,7 +12,7 @@ namespace Bid.Utils
     /// </summary>
     public class Libs
     {
-        #region //公式计算: + - * / ( ) 比较运算 if(条件,真值,假值)//
+        #region //公式计算: + - * / ( ) > if(条件,真值,假值)//
 
         //计算表达式的值，如 if(2>0,2,1)*3
         public static double ParseStr(string expr)
@@ -28,17 +28,10 @@ namespace Bid.Utils
         private static double ParseCompare(string s, ref int pos)
         {
             double v = ParseSum(s, ref pos);
-            string[] ops = { ">=", "<=", "<>", ">", "<", "=" };
-            foreach (string op in ops)
+            if (pos < s.Length && s[pos] == '>')
             {
-                if (string.CompareOrdinal(s, pos, op, 0, op.Length) == 0)
-                {
-                    pos += op.Length;
-                    double r = ParseSum(s, ref pos);
-                    bool b = op == ">=" ? v >= r : op == "<=" ? v <= r : op == "<>" ? v != r
-                        : op == ">" ? v > r : op == "<" ? v < r : v == r;
-                    return b ? 1 : 0;
-                }
+                pos++;
+                return v > ParseSum(s, ref pos) ? 1 : 0;
             }
             return v;
         }
