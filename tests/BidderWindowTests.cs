@@ -109,6 +109,43 @@ namespace Bid.Tests
         }
 
         [Fact]
+        public void WrongFile_LeavesTheWindowEmptyAndOpenChecksAnother()
+        {
+            //程序启动时的状态
+            frmBillFileCheck.doc = new System.Xml.XmlDocument();
+            frmBillFileCheck.m_pd = new Bid.Bidder.Data.BidderPrjData();
+            frmCheckMain main = null;
+            WhileModal(() => main = new frmCheckMain(), f =>
+            {
+                if (!(f is frmBillFileCheck))
+                    return false;
+                ((ComboBox)Field(f, "cboType")).SelectedIndex = 0;
+                ((Control)Field(f, "txtZb")).Text = BidderCheckTests.Sample("zb-tybz.zip");
+                Gui.Click((Control)Field(f, "btnCheck"));
+                return true;
+            });
+            using (main)
+            {
+                main.Show();
+                Application.DoEvents();
+                Bid.Bidder.UC.UC_Taxes taxes = (Bid.Bidder.UC.UC_Taxes)Field(main, "uC_SJ_SBGL_TvBill");
+                Assert.Equal(0, ((DataTable)Field(taxes, "m_dtData")).Rows.Count);
+
+                //文件操作 → 打开工程量清单
+                WhileModal(() => Call(main, "tsmi_OpenFile_Click", main, EventArgs.Empty), f =>
+                {
+                    if (!(f is frmBillFileCheck))
+                        return false;
+                    ((Control)Field(f, "txtZb")).Text = BidderCheckTests.Sample("zb-tybz.mcp");
+                    Call(f, "OnCheckStart", f, EventArgs.Empty);
+                    return true;
+                });
+                Assert.Contains("通过校验", ((TextBox)Field(main, "tbx_VALIDATE_INFORMATION_Msg")).Text);
+                Assert.Contains("增值税", Select(taxes.TvSJ, "建筑工程", taxes, "m_dtData", "费用名称"));
+            }
+        }
+
+        [Fact]
         public void Signing_WritesZipWithSignatureAndRefusesWrongPin()
         {
             string zip = Path.Combine(Path.GetTempPath(), "bid-test-signed.gcg");

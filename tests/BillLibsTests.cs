@@ -162,6 +162,8 @@ namespace Bid.Tests
         [Theory]
         [InlineData(123.45, "壹佰贰拾叁元肆角伍分")]
         [InlineData(-123.45, "负壹佰贰拾叁元肆角伍分")]
+        [InlineData(20030, "贰万零叁拾元整")]
+        [InlineData(123.4, "壹佰贰拾叁元肆角整")]
         public void CastToLarge_WritesAmountInCapitals(double amount, string capitals)
         {
             Assert.Equal(capitals, ConvertType.CastToLarge(amount));

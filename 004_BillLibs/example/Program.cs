@@ -21,6 +21,7 @@ namespace Bid.Common.Example
 
             BillData bd = BuildBill();
             Console.WriteLine("清单序号：" + Column(bd, BillData.Idx_FIELD));
+            Console.WriteLine("平整场地工程量(长×宽)：" + bd.BillTable.Rows[2][BillData.Amount_FIELD]);
             Console.WriteLine("标题合价：" + bd.BillTable.Rows[1][BillData.Total_FIELD] + "，页合计：" + bd.PageTable.Rows[0][BillData.PageSum_FIELD]);
 
             //按工料机重新计算单价
@@ -67,7 +68,7 @@ namespace Bid.Common.Example
             //工程量明细：长×宽
             DataRow a = bd.AmountTable.NewRow();
             a[BillData.BillID_FIELD] = rows[2][BillData.BillID_FIELD];
-            a[BillData.Factor_FIELD] = 0;
+            a[BillData.Factor_FIELD] = 1;
             a[BillData.Length_FIELD] = 40;
             a[BillData.Width_FIELD] = 30;
             a[BillData.Height_FIELD] = 1;

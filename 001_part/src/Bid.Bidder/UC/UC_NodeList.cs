@@ -68,7 +68,8 @@ namespace Bid.Bidder.UC
 
         protected override void BuildData()
         {
-            if (!m_iShow || m_pdxml == null || tvNodes.SelectedNode == null || tvNodes.SelectedNode.Tag == null)
+            //没有校验通过的数据时不生成行
+            if (!m_iShow || m_pdxml == null || m_pdxml.DocumentElement == null || tvNodes.SelectedNode == null || tvNodes.SelectedNode.Tag == null)
                 return;
             BidderPrjDataNode node = (BidderPrjDataNode)tvNodes.SelectedNode.Tag;
             string dieCode = node.NodeType == BidderPrjDataType.UnitNode ? node.ParentCode : node.NodeType == BidderPrjDataType.SingleNode ? node.Code : "";

@@ -151,6 +151,7 @@ namespace Bid.Common.Helper
             p = p.Replace("零万", "万");
             p = p.Replace("零亿", "亿");
             p = p.Replace("零分", "整");
+            p = p.Replace("零整", "整");
             p = p.Replace("零仟", "零");
             p = p.Replace("零角", "零");
             return p;

@@ -46,7 +46,7 @@ namespace Bid.Bidder.GUI
         /// <param name="sbCheckInfo">文件合法性检查错误信息</param>
         public static void BillFileCheck(StringBuilder sbCheckInfo)
         {
-            if (form==null)
+            if (form==null || form.IsDisposed)
             {
                 form = new frmBillFileCheck();
             }
