@@ -115,15 +115,22 @@ namespace Bid.Tests
             frmBillFileCheck.doc = new System.Xml.XmlDocument();
             frmBillFileCheck.m_pd = new Bid.Bidder.Data.BidderPrjData();
             frmCheckMain main = null;
+            Exception error = null;
             WhileModal(() => main = new frmCheckMain(), f =>
             {
                 if (!(f is frmBillFileCheck))
                     return false;
                 ((ComboBox)Field(f, "cboType")).SelectedIndex = 0;
                 ((Control)Field(f, "txtZb")).Text = BidderCheckTests.Sample("zb-tybz.zip");
-                Gui.Click((Control)Field(f, "btnCheck"));
+                //开始检查：压缩包不是 XML，GetQdType 抛出异常，Mono 随即关闭对话框
+                try { Call(f, "OnCheckStart", f, EventArgs.Empty); }
+                catch (TargetInvocationException e) { error = e.InnerException; }
+                f.Close();
                 return true;
             });
+            Assert.IsType<System.Xml.XmlException>(error);
+            //Mono 处理事件中的异常时还释放了对话框
+            ((Form)typeof(frmBillFileCheck).GetField("form", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Dispose();
             using (main)
             {
                 main.Show();

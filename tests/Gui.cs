@@ -64,17 +64,6 @@ namespace Bid.Tests
             return messages;
         }
 
-        //像用户一样点击按钮：鼠标消息经 Mono 的窗口过程，处理中的异常也像程序运行时一样由它处理
-        internal static void Click(Control button)
-        {
-            Type xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
-            Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
-            MethodInfo send = xplat.GetMethod("SendMessage", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public,
-                null, new Type[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
-            foreach (int m in new int[] { 0x201, 0x202 }) //WM_LBUTTONDOWN、WM_LBUTTONUP
-                send.Invoke(null, new object[] { button.Handle, Enum.ToObject(msg, m), (IntPtr)(m == 0x201 ? 1 : 0), (IntPtr)0x00050005 });
-        }
-
         internal static IEnumerable<Form> EnumerateForms()
         {
             foreach (Form f in Application.OpenForms)
