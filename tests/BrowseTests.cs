@@ -87,19 +87,36 @@ namespace Bid.Tests
             Assert.Equal("011102003", Bills(f));
         }
 
-        [Fact]
-        public void Browse_SearchFindsBillByName()
+        //点“搜索”，输入名称
+        static void Search(formBrowse f, string name)
         {
-            formBrowse f = Open(new Owner(), "0101");
             Gui.WhileModal(() => Gui.Call(f, "simpleButton5_Click", f, EventArgs.Empty), form =>
             {
                 if (!(form is formInput))
                     return false;
-                ((Control)Gui.Field(form, "rtbContext")).Text = "基础";
+                ((Control)Gui.Field(form, "rtbContext")).Text = name;
                 form.DialogResult = DialogResult.OK;
                 return true;
             });
+        }
+
+        [Fact]
+        public void Browse_SearchFindsBillByName()
+        {
+            formBrowse f = Open(new Owner(), "0101");
+            Search(f, "基础");
             Assert.Equal("010501003", Bills(f));
+
+            //没有找到：窗口仍在，不列出清单
+            Search(f, "ZZZ404");
+            Assert.Equal("", Bills(f));
+            Assert.True(f.Visible);
+            Assert.Equal("共找到0条项目！", ((Control)Gui.Field(f, "statusBar1")).Text);
+            //再选目录仍能列出清单
+            TreeView tree = (TreeView)Gui.Field(f, "treeView1");
+            tree.SelectedNode = Find(tree.Nodes, "0111");
+            Application.DoEvents();
+            Assert.Equal("011102003", Bills(f));
         }
 
         [Fact]

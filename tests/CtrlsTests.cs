@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
@@ -45,16 +44,25 @@ namespace Bid.Tests
             //模板文件在程序目录(这里是测试运行器的目录)
             string dir = System.IO.Path.GetDirectoryName(typeof(CtrlsTests).Assembly.Location);
             System.IO.File.Copy(System.IO.Path.Combine(dir, "DefaultValues.xml"), System.IO.Path.Combine(Application.StartupPath, "DefaultValues.xml"), true);
-            using (formSelMethodTemp f = new formSelMethodTemp())
+            string[] methods = null, memos = null;
+            string first = "";
+            bool ok = false;
+            //勾选两种方法后点“确定”
+            Gui.WhileModal(() => ok = formSelMethodTemp.SelectMethodTemp(out methods, out memos), f =>
             {
+                if (!(f is formSelMethodTemp))
+                    return false;
                 TreeView tv = Field<TreeView>(f, "treeView1");
-                Assert.Equal("土石方工程", tv.Nodes[0].Text);
-                Assert.Equal("一、二类土", tv.Nodes[0].Nodes[0].Nodes[0].Text);
+                first = tv.Nodes[0].Text + " " + tv.Nodes[0].Nodes[0].Nodes[0].Text;
                 tv.Nodes[1].Nodes[0].Checked = true;
-                ArrayList methods = f.SelectedMethods;
-                Assert.Equal(new object[] { "现浇混凝土基础" }, methods.ToArray());
-                Assert.Equal("泵送商品混凝土@@m3", f.SelectedMethodsUnitsMemos[0]);
-            }
+                tv.Nodes[1].Nodes[1].Checked = true;
+                Field<Button>(f, "btnOk").PerformClick();
+                return true;
+            });
+            Assert.True(ok);
+            Assert.Equal("土石方工程 一、二类土", first);
+            Assert.Equal(new string[] { "现浇混凝土基础", "模板" }, methods);
+            Assert.Equal(new string[] { "泵送商品混凝土@@m3", "复合木模板@@m2" }, memos);
         }
 
         [Fact]

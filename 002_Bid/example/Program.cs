@@ -39,6 +39,7 @@ namespace Bid.Common.Ctrls.Example
                 foreach (string s in new string[] { "分部分项", "措施项目", "其他项目" })
                 {
                     steps.Step(s);
+                    Application.DoEvents(); //让步骤窗口重绘
                     Thread.Sleep(300);
                 }
                 steps.FinishStep();

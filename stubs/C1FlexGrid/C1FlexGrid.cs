@@ -56,7 +56,6 @@ namespace C1.Win.C1FlexGrid
     {
         private readonly C1FlexGrid m_Grid;
         private readonly DataGridViewColumn m_Column;
-        private Control m_Editor;
         internal Column(C1FlexGrid grid, DataGridViewColumn column) { m_Grid = grid; m_Column = column; }
 
         public string Name { get { return m_Column == null ? "" : m_Column.DataPropertyName; } }
@@ -94,10 +93,11 @@ namespace C1.Win.C1FlexGrid
             set { if (m_Column != null) m_Column.Visible = value; else m_Grid.Grid.RowHeadersVisible = value; }
         }
 
+        //编辑控件记在表格列上，每次取列时都能取到
         public Control Editor
         {
-            get { return m_Editor; }
-            set { m_Editor = value; }
+            get { return m_Column == null ? null : m_Column.Tag as Control; }
+            set { if (m_Column != null) m_Column.Tag = value; }
         }
 
         public void Move(int index)
@@ -150,6 +150,7 @@ namespace C1.Win.C1FlexGrid
         private int m_EditRow = -1, m_EditCol = -1;
         private CellRange m_Current = new CellRange(-1, -1);
         private CurrencyManager m_Parent, m_Child;
+        private readonly BindingSource m_Rows = new BindingSource();
         public string ColumnInfo = "";
         public SelectionModeEnum SelectionMode = SelectionModeEnum.Default;
         public bool ShowCursor;
@@ -161,6 +162,7 @@ namespace C1.Win.C1FlexGrid
         {
             Grid.Dock = DockStyle.Fill;
             Grid.AutoGenerateColumns = true;
+            Grid.AllowUserToAddRows = false;
             Grid.RowHeadersWidth = 24;
             Grid.BackgroundColor = SystemColors.Window;
             Grid.CellValueChanged += delegate (object s, DataGridViewCellEventArgs e)
@@ -177,14 +179,16 @@ namespace C1.Win.C1FlexGrid
                     m_Child.Position = now.r1 - 1;
             };
             Grid.CellBeginEdit += Grid_CellBeginEdit;
-            Grid.MouseDown += delegate (object s, MouseEventArgs e) { OnMouseDown(e); };
+            //与原控件一样，鼠标按下时单元格已选中
+            Grid.CellMouseDown += delegate (object s, DataGridViewCellMouseEventArgs e) { OnMouseDown(e); };
             Controls.Add(Grid);
             m_Styles.Grid = this;
         }
 
+        //父表没有行时 Mono 取不到子行的数据管理器，按没有数据源处理
         public object DataSource
         {
-            get { return m_DataSource; }
+            get { return m_Parent != null && m_Child == null ? null : m_DataSource; }
             set { m_DataSource = value; Bind(); }
         }
 
@@ -206,18 +210,23 @@ namespace C1.Win.C1FlexGrid
             if (m_DataSource != null && m_DataMember != "" && BindingContext != null)
             {
                 m_Parent = (CurrencyManager)BindingContext[m_DataSource];
+                //父表没有行时没有子行可显示
+                if (m_Parent.Count == 0)
+                    return;
                 m_Child = (CurrencyManager)BindingContext[m_DataSource, m_DataMember];
                 m_Parent.PositionChanged += Parent_PositionChanged;
-                Grid.DataSource = m_Child.List;
+                m_Rows.DataSource = m_Child.List;
+                Grid.DataSource = m_Rows;
             }
             else
                 Grid.DataSource = m_DataSource;
         }
 
+        //只换行，保留 FlexGridEx 设好的列
         private void Parent_PositionChanged(object sender, EventArgs e)
         {
             HideEditor();
-            Grid.DataSource = m_Child.List;
+            m_Rows.DataSource = m_Child.List;
         }
 
         public CellStyleCollection Styles
@@ -241,11 +250,8 @@ namespace C1.Win.C1FlexGrid
             set { if (value >= 1 && value <= Grid.Columns.Count && Grid.Rows.Count > 0) Grid.CurrentCell = Grid[value - 1, Math.Max(0, Row - 1)]; }
         }
 
-        public bool AllowAddNew
-        {
-            get { return Grid.AllowUserToAddRows; }
-            set { Grid.AllowUserToAddRows = value; }
-        }
+        //表格自己不加空行，新行只由调用方的代码加入
+        public bool AllowAddNew;
 
         public bool AllowDelete
         {

@@ -16,6 +16,7 @@ namespace Bid.Common.Ctrls
 		{
 			txtValues = new TextBox();
 			txtValues.Multiline = true;
+			txtValues.AcceptsReturn = true;
 			txtValues.ScrollBars = ScrollBars.Vertical;
 			DialogButtons.Layout(this, txtValues);
 			ClientSize = new Size(320, 260);

@@ -589,7 +589,7 @@ namespace Bid.Common.Ctrls
             this.simpleButton4.Name = "simpleButton4";
             this.simpleButton4.Size = new System.Drawing.Size(96, 21);
             this.simpleButton4.TabIndex = 3;
-            this.simpleButton4.Text = "另保存(&E)";
+            this.simpleButton4.Text = "导入(&D)";
             this.simpleButton4.Click += new System.EventHandler(this.simpleButton4_Click);
             // 
             // simpleButton2
@@ -601,7 +601,7 @@ namespace Bid.Common.Ctrls
             this.simpleButton2.Name = "simpleButton2";
             this.simpleButton2.Size = new System.Drawing.Size(96, 21);
             this.simpleButton2.TabIndex = 2;
-            this.simpleButton2.Text = "导入(&D)";
+            this.simpleButton2.Text = "另保存(&E)";
             this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
             // 
             // simpleButton1

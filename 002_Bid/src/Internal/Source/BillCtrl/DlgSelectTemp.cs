@@ -133,6 +133,7 @@ namespace Bid.Common.Ctrls
             get
             {
                 ArrayList arrSelectedNodes = new ArrayList();
+                this.SelectedMethodsUnitsMemos.Clear();
                 GetSelectedMethodNodes(treeView1.Nodes, arrSelectedNodes, this.SelectedMethodsUnitsMemos);
                 return arrSelectedNodes;
             }
