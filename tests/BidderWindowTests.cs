@@ -22,6 +22,14 @@ namespace Bid.Tests
         static List<string> WhileModal(Action run, Func<Form, bool> handler) { return Gui.WhileModal(run, handler); }
         static string AllText(Control c) { return Gui.AllText(c); }
 
+        //在校验对话框中选检查类型和文件
+        static void ChooseFiles(Form f, int type, string zb, string tb)
+        {
+            ((ComboBox)Field(f, "cboType")).SelectedIndex = type;
+            ((Control)Field(f, "txtZb")).Text = zb;
+            ((Control)Field(f, "txtTb")).Text = tb;
+        }
+
         //启动主窗口：构造时弹出的校验对话框中选择文件并开始检查
         static frmCheckMain OpenMain(int type, string zb, string tb)
         {
@@ -30,9 +38,7 @@ namespace Bid.Tests
             {
                 if (!(f is frmBillFileCheck))
                     return false;
-                ((ComboBox)Field(f, "cboType")).SelectedIndex = type;
-                ((Control)Field(f, "txtZb")).Text = zb;
-                ((Control)Field(f, "txtTb")).Text = tb;
+                ChooseFiles(f, type, zb, tb);
                 Call(f, "OnCheckStart", f, EventArgs.Empty);
                 return true;
             });
@@ -120,8 +126,7 @@ namespace Bid.Tests
             {
                 if (!(f is frmBillFileCheck))
                     return false;
-                ((ComboBox)Field(f, "cboType")).SelectedIndex = 0;
-                ((Control)Field(f, "txtZb")).Text = BidderCheckTests.Sample("zb-tybz.zip");
+                ChooseFiles(f, 0, BidderCheckTests.Sample("zb-tybz.zip"), "");
                 //开始检查：压缩包不是 XML，GetQdType 抛出异常，Mono 随即关闭对话框
                 try { Call(f, "OnCheckStart", f, EventArgs.Empty); }
                 catch (TargetInvocationException e) { error = e.InnerException; }
@@ -143,7 +148,7 @@ namespace Bid.Tests
                 {
                     if (!(f is frmBillFileCheck))
                         return false;
-                    ((Control)Field(f, "txtZb")).Text = BidderCheckTests.Sample("zb-tybz.mcp");
+                    ChooseFiles(f, 0, BidderCheckTests.Sample("zb-tybz.mcp"), "");
                     Call(f, "OnCheckStart", f, EventArgs.Empty);
                     return true;
                 });
