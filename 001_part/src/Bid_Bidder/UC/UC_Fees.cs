@@ -75,10 +75,10 @@ namespace Bid.Bidder.UC
             this.tlFeesMX.DataMember = "";
             this.tlFeesMX.DataSource = m_dtData;
             TvGF.Nodes[0].Expand();
-            //初始选中
-            TvGF.SelectedNode = TvGF.Nodes[0];
             //整体赋值，包含各种信息
             M_xmlDoc = pdxml;
+            //初始选中
+            TvGF.SelectedNode = TvGF.Nodes[0];
         }
 
         /// <summary>
@@ -248,11 +248,11 @@ namespace Bid.Bidder.UC
                 }
                 if (nodedess.Name.ToString() == "费率(%)")
                 {
-                    dtRow["fyrate"] = getValue;
+                    dtRow["fyrate"] = string.IsNullOrEmpty(getValue) ? (object)DBNull.Value : getValue;
                 }
                 if (nodedess.Name.ToString() == "金额")
                 {
-                    dtRow["fyamount"] = getValue;
+                    dtRow["fyamount"] = string.IsNullOrEmpty(getValue) ? (object)DBNull.Value : getValue;
                 }
                 //根据递归读全部节点信息
                 if (nodedess.Name.ToString() == "保证金")
