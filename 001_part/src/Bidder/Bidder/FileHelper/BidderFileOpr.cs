@@ -73,12 +73,13 @@ namespace Bid.Bidder.FileHelper
                             else
                             {
                                 //Output other node information.
-                                if (textReader.IsEmptyElement)
+                                if (textReader.IsEmptyElement && !textReader.HasAttributes)
                                 {
                                     textWriter.WriteElementString(textReader.LocalName, textReader.NamespaceURI, textReader.Value);
                                 }
                                 else
                                 {
+                                    bool isEmpty = textReader.IsEmptyElement;
                                     //Get the attributes too.
                                     string ns = textReader.NamespaceURI;
                                     textWriter.WriteStartElement(textReader.Prefix, textReader.LocalName, ns);
@@ -95,6 +96,10 @@ namespace Bid.Bidder.FileHelper
                                                 textWriter.WriteAttributeString(sName, sValue);
                                             }
                                         }
+                                    }
+                                    if (isEmpty)
+                                    {
+                                        textWriter.WriteEndElement();
                                     }
                                 }
                             }
@@ -133,7 +138,7 @@ namespace Bid.Bidder.FileHelper
                             textWriter.WriteComment(textReader.Value);//XmlTextWriter写入注释
                             break;
                         case XmlNodeType.XmlDeclaration:
-                            textWriter.WriteString("<?xml version='1.0'?>"); //XmlTextWriter写入声明文本
+                            textWriter.WriteStartDocument(); //XmlTextWriter写入声明文本
                             break;
                         case XmlNodeType.EndElement:
 
@@ -229,8 +234,10 @@ namespace Bid.Bidder.FileHelper
                 //output them.
                 //Create "New" xl children elements and give a name to
                 //the xl files.
-                while (textReader.Read()) //textReader.Read()读取下一个XML流中的节点
+                bool skipRead = false; //ReadOuterXml后读取器已指向下一节点
+                while (skipRead || textReader.Read()) //textReader.Read()读取下一个XML流中的节点
                 {
+                    skipRead = false;
                     //Output the values of all xl nodes.
                     if (textReader.NodeType == XmlNodeType.Element) //判断节点类型
                     {
@@ -272,14 +279,17 @@ namespace Bid.Bidder.FileHelper
                        || (textReader.NodeType == XmlNodeType.Element && tNodeName == "filePrice"))
                     {
                         tBillContent = textReader.ReadOuterXml(); //读取Node节点 返回当前Node节点及其子节点的字符.
+                        skipRead = true;
                         //解析Node字符串
                         XmlDocument docTemp = new XmlDocument(); //表示XML文件,将字符串转换为xml文件
 
                         //使用XmlTextReader逐节点解析Node字符串
                         XmlTextReader Loader = new XmlTextReader(tBillContent, XmlNodeType.Document, null);
                         tTempName = "";
-                        while (Loader.Read())
+                        bool skipLoad = false;
+                        while (skipLoad || Loader.Read())
                         {
+                            skipLoad = false;
 
                             if (Loader.NodeType == XmlNodeType.Element)
                             {
@@ -294,6 +304,7 @@ namespace Bid.Bidder.FileHelper
                             if (Loader.NodeType == XmlNodeType.Element && tTempName == "Attachment")
                             {
                                 Loader.ReadOuterXml();
+                                skipLoad = true;
                                 continue;
                             }
                             else
@@ -348,12 +359,13 @@ namespace Bid.Bidder.FileHelper
                 case XmlNodeType.Element:
                     //Output any value between the element and its corresponding
                     //close tag.
-                    if (srcReader.IsEmptyElement)
+                    if (srcReader.IsEmptyElement && !srcReader.HasAttributes)
                     {
                         dstWriter.WriteElementString(ConvertElement(srcReader.LocalName), srcReader.NamespaceURI, srcReader.Value);
                     }
                     else
                     {
+                        bool isEmpty = srcReader.IsEmptyElement;
                         //Get the attributes too.
                         string ns = srcReader.NamespaceURI; //获取节点的NamespaceURI值
                         dstWriter.WriteStartElement(srcReader.Prefix, ConvertElement(srcReader.LocalName), ns);//写节点
@@ -372,7 +384,10 @@ namespace Bid.Bidder.FileHelper
                                 }
                             }
                         }
-
+                        if (isEmpty)
+                        {
+                            dstWriter.WriteEndElement();
+                        }
                     }
                     break;
                 case XmlNodeType.Text:
@@ -664,8 +679,10 @@ namespace Bid.Bidder.FileHelper
             #region 取节点值
             XmlTextReader Loader = new XmlTextReader(new StringReader(xlmdoc.OuterXml));
             Loader.XmlResolver = null; //不解析外部实体
-            while (Loader.Read())
+            bool skipRead = false; //ReadOuterXml后读取器已指向下一节点
+            while (skipRead || Loader.Read())
             {
+                skipRead = false;
                 if (Loader.NodeType == XmlNodeType.Element)
                 {
                     LocalName = Loader.LocalName;
@@ -702,6 +719,7 @@ namespace Bid.Bidder.FileHelper
                 if (dtxmID == SnCode && billNameID == UnCode && billProjectID == PnCode && Loader.NodeType == XmlNodeType.Element && LocalName == GetChild)
                 {
                     rtnStr = Loader.ReadOuterXml();
+                    skipRead = true;
 
                 }
 
@@ -812,13 +830,14 @@ namespace Bid.Bidder.FileHelper
                 case XmlNodeType.Element:
                     //Output any value between the element and its corresponding
                     //close tag.
-                    if (srcReader.IsEmptyElement)
+                    if (srcReader.IsEmptyElement && !srcReader.HasAttributes)
                     {
                         dstWriter.WriteStartElement(srcReader.Prefix, ConvertElement(srcReader.LocalName), srcReader.NamespaceURI);
                         dstWriter.WriteFullEndElement();
                     }
                     else
                     {
+                        bool isEmpty = srcReader.IsEmptyElement;
                         string ns = srcReader.NamespaceURI; //获取节点的NamespaceURI值
                         dstWriter.WriteStartElement(srcReader.Prefix, ConvertElement(srcReader.LocalName), ns);//写节点
 
@@ -843,7 +862,10 @@ namespace Bid.Bidder.FileHelper
                                 }
                             }
                         }
-
+                        if (isEmpty)
+                        {
+                            dstWriter.WriteFullEndElement();
+                        }
                     }
                     break;
                 case XmlNodeType.Text:
