@@ -185,7 +185,7 @@ namespace Bid.Bidder.Helper
                 if (!isAddedToIr)
                 {
                     Ir.Add(item);
-                    return Ir.ToArray();
+                    continue;
                 }
             }
             return Ir.ToArray();
