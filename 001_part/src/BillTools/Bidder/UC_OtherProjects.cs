@@ -561,10 +561,10 @@ namespace Bid.Bidder.UC
 			bCanSelected = true;
 			treeListCost.DataSource = table;
 
+			xmlDocument = pdxml;
 			tv.Nodes[0].Expand();
 			tv.SelectedNode = tv.Nodes[0];
 			ShowUnitProjectContent(false);
-			xmlDocument = pdxml;
         }
 		
 		public void UI_Clear()
@@ -691,7 +691,7 @@ namespace Bid.Bidder.UC
 					{
 						k += 1;
 						DataRow dr = table.NewRow();
-						dr["COL_ID"] = k.ToString();	// ID
+						dr["COL_ID"] = i.ToString() + "." + k.ToString();	// ID
 						dr["COL_PID"] = i.ToString();		// parent's ID
 						dr["NodeType"] = "";				// NodeType
 						dr["NodeName"] = xn.Name.ToString();// NodeName
