@@ -186,11 +186,13 @@ namespace Bid.Bidder.FileHelper {
             bool inBackwardOption = false;
             string forwardBillIdx = "";
             string backwardBillIdx = "";
+            bool advanced = false;
             StreamReader sr = new StreamReader(srcName);
             XmlTextReader r = new XmlTextReader(sr);
             try {
                 r.ResetState();
-                while (r.Read()) {
+                while (advanced || r.Read()) {
+                    advanced = false;
                     switch (r.NodeType) {
                         case XmlNodeType.Element:
                             //项目信息
@@ -230,6 +232,7 @@ namespace Bid.Bidder.FileHelper {
                             else if (r.LocalName == "FBFXXJ") {
                                 double a1 = 0, a2 = 0;
                                 CalcZJCS(r.ReadOuterXml(), out a2, out a1);
+                                advanced = true;
                                 dictTB["E"] = dictTB["E"] + a1;
                                 dictTB["D"] = dictTB["D"] + a2;
                             }
@@ -242,6 +245,7 @@ namespace Bid.Bidder.FileHelper {
                                 if (!r.IsEmptyElement) {
                                     XElement xele;
                                     xele = System.Xml.Linq.XNode.ReadFrom(r) as XElement;
+                                    advanced = true;
                                     IEnumerable<XElement> nodes = xele.Elements();
                                     foreach (XElement item in nodes) {
                                         if (item.Element("GCLJE") != null) {
@@ -255,6 +259,7 @@ namespace Bid.Bidder.FileHelper {
                                 if (!r.IsEmptyElement) {
                                     XElement xele;
                                     xele = System.Xml.Linq.XNode.ReadFrom(r) as XElement;
+                                    advanced = true;
                                     IEnumerable<XElement> nodes = xele.Elements();
                                     foreach (XElement item in nodes) {
                                         if (item.Element("GCLJE") != null) {
@@ -268,6 +273,7 @@ namespace Bid.Bidder.FileHelper {
                                 if (!r.IsEmptyElement) {
                                     XElement xele;
                                     xele = System.Xml.Linq.XNode.ReadFrom(r) as XElement;
+                                    advanced = true;
                                     IEnumerable<XElement> nodes = xele.Elements();
                                     foreach (XElement item in nodes) {
                                         if (item.Element("HJ") != null) {
@@ -281,6 +287,7 @@ namespace Bid.Bidder.FileHelper {
                                 if (!r.IsEmptyElement) {
                                     XElement xele;
                                     xele = System.Xml.Linq.XNode.ReadFrom(r) as XElement;
+                                    advanced = true;
                                     IEnumerable<XElement> nodes = xele.Elements();
                                     foreach (XElement item in nodes) {
                                         if (item.Element("ZJCS") != null) {
@@ -294,6 +301,7 @@ namespace Bid.Bidder.FileHelper {
                                 if (!r.IsEmptyElement) {
                                     XElement xele;
                                     xele = System.Xml.Linq.XNode.ReadFrom(r) as XElement;
+                                    advanced = true;
                                     IEnumerable<XElement> nodes = xele.Elements();
                                     foreach (XElement item in nodes) {
                                         if (item.Element("JE") != null) {
@@ -307,6 +315,7 @@ namespace Bid.Bidder.FileHelper {
                                 if (!r.IsEmptyElement) {
                                     XElement xele;
                                     xele = System.Xml.Linq.XNode.ReadFrom(r) as XElement;
+                                    advanced = true;
                                     IEnumerable<XElement> nodes = xele.Elements();
                                     foreach (XElement item in nodes) {
                                         if (item.Element("CSJE") != null) {
@@ -318,6 +327,7 @@ namespace Bid.Bidder.FileHelper {
 
                             else if (r.LocalName == "QD") {//清单内容
                                 double qdsxhj = CalcQDXHJ(r.ReadOuterXml());
+                                advanced = true;
                                 if (inOption) {
                                     dictTB["B"] = dictTB["B"] + qdsxhj;
                                 }
