@@ -607,14 +607,14 @@ namespace Bid.Bidder.FileHelper
 
                             break;
                         case XmlNodeType.EndElement:
-                            if (reader.LocalName == "clitem")
+                            if (!startcheck && reader.LocalName == "clitem")
                             {
                                 curTempCheckCl = null;
                             }
-                            else if (reader.LocalName == "clitem")
+                            else if (startcheck && curCheckCl != null && reader.LocalName == "clitem")
                             {
                                 //比较数据
-                                if (curCheckCl.ZGPrice != curCheckCl.RCJPrice || curCheckCl.ZGTotal != curCheckCl.RCJTotal)
+                                if (curCheckCl.ZGPrice != 0 && curCheckCl.ZGPrice != curCheckCl.RCJPrice || curCheckCl.ZGTotal != 0 && curCheckCl.ZGTotal != curCheckCl.RCJTotal)
                                 {
                                     checkok = false;
                                 }
