@@ -627,10 +627,12 @@ namespace Bid.Bidder.GUI
             while (m.Success)
             {
                 strReplaceId = System.Guid.NewGuid().ToString();
-                str = str.Remove(m.Index, m.Length);
-                str = str.Insert(m.Index, strReplaceId);
+                int valueStart = m.Value.IndexOf('>') + 1;
+                int valueLength = m.Value.LastIndexOf('<') > valueStart ? m.Value.LastIndexOf('<') - valueStart : m.Length - valueStart;
+                str = str.Remove(m.Index + valueStart, valueLength);
+                str = str.Insert(m.Index + valueStart, strReplaceId);
 
-                m = System.Text.RegularExpressions.Regex.Match(str, FindGUID);
+                m = new System.Text.RegularExpressions.Regex(FindGUID).Match(str, m.Index + m.Length - valueLength + strReplaceId.Length);
             }
             System.IO.File.WriteAllText(dstName, str);
         }
