@@ -145,6 +145,7 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
         public int Add(GridColumn column) { column.View = View; return List.Add(column); }
+        public GridColumn Add() { GridColumn column = new GridColumn(); Add(column); return column; }
         public void AddRange(GridColumn[] columns) { foreach (GridColumn c in columns) Add(c); }
     }
 }

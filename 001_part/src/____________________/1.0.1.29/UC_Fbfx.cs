@@ -1869,11 +1869,11 @@ namespace Bid.Bidder.UC
                 if (node.Name.ToString() == "是否负值")
                     row["NEGATIVE"] = value;
                 if (node.Name.ToString() == "工程量")
-                    row["QUANTITY"] = value;
+                    row["QUANTITY"] = value == "" ? (object)System.DBNull.Value : value;
                 if (node.Name.ToString() == "综合单价")
-                    row["UNITPRICE"] = value;
+                    row["UNITPRICE"] = value == "" ? (object)System.DBNull.Value : value;
                 if (node.Name.ToString() == "合价")
-                    row["PRICE"] = value;
+                    row["PRICE"] = value == "" ? (object)System.DBNull.Value : value;
                 if (node.Name.ToString() == "计量单位")
                     row["BASEUNIT"] = value;
                 if (node.Name.ToString() == "项目特征")
@@ -1961,6 +1961,10 @@ namespace Bid.Bidder.UC
             int index = 0;
             foreach (System.Xml.XmlElement node in root.FirstChild.ChildNodes)
             {
+                if (node.Name.ToString() == "二次分析")
+                    continue;
+                if (index >= gv.Columns.Count)
+                    gv.Columns.Add();
                 gv.Columns[index].Caption = node.Name.ToString();
                 gv.Columns[index].FieldName = node.Name.ToString();
                 gv.Columns[index].Visible = true;
@@ -1972,6 +1976,8 @@ namespace Bid.Bidder.UC
             {
                 System.Data.DataColumn ecfxColumn = new System.Data.DataColumn("二次分析", System.Type.GetType("System.String"));
                 dt.Columns.Add(ecfxColumn);
+                if (index >= gv.Columns.Count)
+                    gv.Columns.Add();
                 gv.Columns[index].Caption = "二次分析";
                 gv.Columns[index].FieldName = "二次分析";
                 gv.Columns[index].Visible = false;
