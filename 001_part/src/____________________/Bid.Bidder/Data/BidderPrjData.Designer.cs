@@ -787,7 +787,8 @@ namespace Bid.Bidder.Data
                         }
                         catch (Exception)
                         {
-                            ;
+                            strReader.Close();
+                            throw;
                         }
                         strReader.Close();
                     }
