@@ -204,12 +204,26 @@ namespace Bid.Common.Ctrls.Print
             RefrushTree(e.Node, e.Node.Checked);
         }
 
+        //按先序取下一个节点(含折叠节点)
+        private static TreeNode NextTreeNode(TreeNode node)
+        {
+            if (node.Nodes.Count > 0)
+                return node.FirstNode;
+            while (node != null)
+            {
+                if (node.NextNode != null)
+                    return node.NextNode;
+                node = node.Parent;
+            }
+            return null;
+        }
+
         private void btnAccept_Click(object sender, System.EventArgs e)
         {
             bool bAdd = false;
 
             TreeNode selectNode=null;
-            selectNode= this.treeView1.TopNode;
+            selectNode= this.treeView1.Nodes.Count > 0 ? this.treeView1.Nodes[0] : null;
             while(selectNode!=null)
             {
                 bool bMDT = selectNode.Parent == null;
@@ -227,7 +241,7 @@ namespace Bid.Common.Ctrls.Print
                     bAdd = true;
                 }
 
-                selectNode = selectNode.NextVisibleNode;
+                selectNode = NextTreeNode(selectNode);
             }
             if (bAdd)
             {
