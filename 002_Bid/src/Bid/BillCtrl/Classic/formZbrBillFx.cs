@@ -876,6 +876,7 @@ namespace Bid.Common.Ctrls.GUI {
             this.Name = "formZbrBillFx";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Платёжный документ (Cost)";
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.formZbrBillFx_Closing);
             ((System.ComponentModel.ISupportInitialize)(this.repTextEdit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repComboBox)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repCheckEdit)).EndInit();
