@@ -284,7 +284,7 @@ namespace Bid.Common.Ctrls.Print
                 }
                 else
                 {
-                    cnd = string.Format("dh = '{0}'", "dh");
+                    cnd = string.Format("dh = '{0}'", 0);
                     rs = savedata.prjOther.Select(cnd);
                 }
                 foreach (DataRow r in rs)
