@@ -83,7 +83,7 @@ namespace Bid.Common.Ctrls
                 index = 1;
             }
 
-            string BillCode6 = BillCode.Substring( 0, 9 + index );
+            string BillCode6 = BillCode.Substring( 0, Math.Min( 9 + index, BillCode.Length ) );
             DataSet dsofCatalog = formBrowse.da.GetBillDataByCatalogID( 1, BillCode6 );
             DataRow dr;
             if ((dsofCatalog.Tables[ "Bill" ].Rows.Count > 0))
@@ -295,10 +295,10 @@ namespace Bid.Common.Ctrls
                 switch (quesResult)
                 {
                     case DialogResult.No:
+                        e.Cancel = true;
                         break;
                     case DialogResult.Yes:
-                        IsYes = true;
-                        DialogResult = DialogResult.OK;
+                        DialogResult = DialogResult.Cancel;
                         break;
                     case DialogResult.Cancel:
                         e.Cancel = true;
@@ -313,7 +313,8 @@ namespace Bid.Common.Ctrls
             {
                 if ((checkBoxBzfwlBscs.Checked) || (checkBoxBSCS.Checked))
                 {
-                    if ((tb_ProjGLF.Text != "") && (System.Convert.ToDouble( tb_ProjGLF.Text ) != 0) && (tb_ManagerRateUnit.Text.Trim() != ""))
+                    double projGlf;
+                    if ((tb_ProjGLF.Text != "") && double.TryParse( tb_ProjGLF.Text, out projGlf ) && (projGlf != 0) && (tb_ManagerRateUnit.Text.Trim() != ""))
                     {
                         if ((textBoxBaseManagerRate.Text == "") || (System.Convert.ToDouble( textBoxBaseManagerRate.Text ) == 0))
                         {
