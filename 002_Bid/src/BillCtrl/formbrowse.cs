@@ -144,6 +144,10 @@ namespace Bid.Common.Ctrls
         private void dataGrid1_PositionChanged(object sender, EventArgs e)
         {
             CurrencyManager cm = (CurrencyManager)this.dataGrid1.BindingContext[dataGrid1.DataSource, dataGrid1.DataMember];
+            if (cm.Count == 0)
+            {
+                return;
+            }
             DataRow r = ((DataRowView)cm.Current).Row;
             this.CheckedBill(r);
             CheckedBillWithExclude(r);
@@ -871,8 +875,14 @@ namespace Bid.Common.Ctrls
                     if (code.Length >= 9) 
                     {
                         if (code.Length >= 12)
-                        this.ceBillName.Text = code.Substring(code.Length - 3, 3);
-                        code = code.Substring(0,code.Length-3);
+                        {
+                            this.ceBillName.Text = code.Substring(code.Length - 3, 3);
+                            code = code.Substring(0,code.Length-3);
+                        }
+                        else
+                        {
+                            this.ceBillName.Text = "";
+                        }
                     }
                     else
                     {
