@@ -474,8 +474,20 @@ namespace Bid.Common.Ctrls.Print
             {
                 components.Dispose();
             }
-            Directory.Delete(GetTemp(), true);
-            base.Dispose(disposing);
+            try
+            {
+                Directory.Delete(GetTemp(), true);
+            }
+            catch (IOException)
+            {
+            }
+            catch (UnauthorizedAccessException)
+            {
+            }
+            finally
+            {
+                base.Dispose(disposing);
+            }
         }
 		#endregion
 
