@@ -55,7 +55,7 @@ namespace Bid.Common.Ctrls.GUI
             //参数3 显示
             string  sqlRG=string.Format("{0}='{1}'","sName","人工费");
             string  sqlCL=string.Format("{0}<>'{1}'", "sName","人工费");
-            string sqlJX = string.Format("{0}='{1}'", "sName", "人工费");
+            string sqlJX = string.Format("{0}='{1}'", "sName", "机械费");
 
             (_view.gcRg.BindingContext[_view.gcRg.DataSource,
                    _view.gcRg.DataMember].List as DataView).RowFilter = sqlRG;
@@ -127,7 +127,7 @@ namespace Bid.Common.Ctrls.GUI
                         return;
                     }
                     int iXX=0;
-                    while (findRow == null)
+                    while (findRow != null)
                     {
                         iXX++;
                         newCode = string.Format("{0}{1}", code, iXX);
@@ -261,7 +261,7 @@ namespace Bid.Common.Ctrls.GUI
 
                     bManual = ConvertType.Convert2bool(r["bManual"]);
                     //只删除 人为增加账目
-                    if (bManual == false)
+                    if (bManual == true)
                         _view.bd.BillRCJ.Rows.Remove(r);
                 }
             }//end for
