@@ -37,13 +37,13 @@ namespace Bid.Common.Ctrls.Components
             add { myCheckReadOnly += value; }
             remove { myCheckReadOnly -= value; }
         }
-        private bool CheckReadOnly_isReadOnly(CurrencyManager cm)
+        private bool CheckReadOnly_isReadOnly(CurrencyManager cm, int rowNum)
         {
             if (myCheckReadOnly == null)
             {
                 return false;
             }
-            return myCheckReadOnly(this, (cm.Current as DataRowView).Row);
+            return myCheckReadOnly(this, (cm.List[rowNum] as DataRowView).Row);
         }
 
         public string ButtonText
@@ -70,7 +70,7 @@ namespace Bid.Common.Ctrls.Components
         protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum, Brush backBrush, Brush foreBrush, bool alignToRight)
         {
             g.FillRectangle(backBrush, bounds);
-            if (!CheckReadOnly_isReadOnly(source))
+            if (!CheckReadOnly_isReadOnly(source, rowNum))
             {
                 StringFormat format = new StringFormat();
                 format.Alignment = StringAlignment.Center;
@@ -85,7 +85,7 @@ namespace Bid.Common.Ctrls.Components
         protected override void Edit(CurrencyManager source, int rowNum, Rectangle bounds, bool readOnly, string instantText, bool cellIsVisible)
         {
             currentCM = source;
-            if (CheckReadOnly_isReadOnly(source))
+            if (CheckReadOnly_isReadOnly(source, rowNum))
             {
                 return;
             }
