@@ -27,6 +27,7 @@ namespace Bid.Common.Ctrls.Print
 		protected override void OnBeginPrint(System.Drawing.Printing.PrintEventArgs ev) 
 		{
 			base.OnBeginPrint(ev);
+			noPrinted = 0;
 			mPrintFont = new Font("宋体", 12); 
 		}		 
 
@@ -49,7 +50,7 @@ namespace Bid.Common.Ctrls.Print
 				noPrinted++;
 			} 
 			//如果还有内容在本页无法打印，应再次打印
-			if(noPrinted < strPrintText.Length-1) 
+			if(noPrinted < strPrintText.Length) 
 			{ 
 				ev.HasMorePages = true; 
 			} 
