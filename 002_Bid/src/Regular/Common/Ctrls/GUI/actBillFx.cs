@@ -136,9 +136,11 @@ namespace Bid.Common.Ctrls.GUI
                     //有选择行
                     if (iii != null)
                     {
+                        List<DataRow> rows = new List<DataRow>();
                         foreach (int i in iii)
+                            rows.Add(gv.GetDataRow(i));
+                        foreach (DataRow r in rows)
                         {
-                            DataRow r = gv.GetDataRow(i);
                             bool bImport = Bid.Common.Helper.ConvertType.Convert2bool(r["计价"]);
                             if (!bImport)
                                 _view.bd.BillRCJ.Rows.Remove(r);
@@ -163,9 +165,11 @@ namespace Bid.Common.Ctrls.GUI
                     //有选择行
                     if (ii != null)
                     {
+                        List<DataRow> rows = new List<DataRow>();
                         foreach (int i in ii)
+                            rows.Add(gv.GetDataRow(i));
+                        foreach (DataRow r in rows)
                         {
-                            DataRow r = gv.GetDataRow(i);
                             _view.bd.BillDe.Rows.Remove(r);
                         }
                     }
@@ -185,9 +189,11 @@ namespace Bid.Common.Ctrls.GUI
         public void RemoveRows(GridView gv)
         {
             int[] ii = gv.GetSelectedRows();
+            List<DataRow> rows = new List<DataRow>();
             foreach (int i in ii)
+                rows.Add(gv.GetDataRow(i));
+            foreach (DataRow r in rows)
             {
-                DataRow r = gv.GetDataRow(i);
                 _view.bd.BillRCJ.Rows.Remove(r);
             }
 
@@ -201,6 +207,8 @@ namespace Bid.Common.Ctrls.GUI
             if (_view.bd.HasChanges(DataRowState.Modified)
                 || _view.bd.HasChanges(DataRowState.Deleted)
                 || _view.bd.HasChanges(DataRowState.Added)
+                || _view.bd.BillRCJ.Rows.Count != _view.BillRow.GetChildRows("BillParent").Length
+                || _view.bd.BillDe.Rows.Count != _view.BillRow.GetChildRows("BillDe").Length
                 )
                 return true;
 
