@@ -84,7 +84,8 @@ namespace Bid.Common.Ctrls
             }
             foreach (DataRow row in ConditionGroup.Rows)
             {
-                if (billName.IndexOf(row["ExcludeBillName"].ToString()) != -1)
+                string excludeName = row["ExcludeBillName"].ToString();
+                if (excludeName.Length > 0 && billName.IndexOf(excludeName) != -1)
                 {
                     return true;
                 }
