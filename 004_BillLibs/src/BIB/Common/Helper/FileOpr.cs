@@ -52,12 +52,13 @@ namespace Bid.Common.Helper
                                 {
                                     FileMerging1(srcPath, reader, dtxmID, dtgcID, dwgcID, false);
                                 }
-                                else if (reader.IsEmptyElement)
+                                else if (reader.IsEmptyElement && !reader.HasAttributes)
                                 {
                                     writer.WriteElementString(reader.LocalName, reader.NamespaceURI, reader.Value);
                                 }
                                 else
                                 {
+                                    bool isEmpty = reader.IsEmptyElement;
                                     string curns = reader.NamespaceURI;
                                     writer.WriteStartElement(reader.Prefix, reader.LocalName, curns);
                                     if (reader.HasAttributes)
@@ -77,7 +78,10 @@ namespace Bid.Common.Helper
 
                                         }
                                     }
-
+                                    if (isEmpty)
+                                    {
+                                        writer.WriteEndElement();
+                                    }
 
 
                                 }
@@ -207,12 +211,13 @@ namespace Bid.Common.Helper
                                 {
                                     FileMerging1(dstPath, reader, dtxmID, dtgcID, dwgcID, true);
                                 }
-                                else if (reader.IsEmptyElement)
+                                else if (reader.IsEmptyElement && !reader.HasAttributes)
                                 {
                                     writer.WriteElementString(reader.LocalName, reader.NamespaceURI, reader.Value);
                                 }
                                 else
                                 {
+                                    bool isEmpty = reader.IsEmptyElement;
                                     string curns = reader.NamespaceURI;
                                     writer.WriteStartElement(reader.Prefix, reader.LocalName, curns);
                                     if (reader.HasAttributes)
@@ -232,7 +237,10 @@ namespace Bid.Common.Helper
 
                                         }
                                     }
-
+                                    if (isEmpty)
+                                    {
+                                        writer.WriteEndElement();
+                                    }
 
 
                                 }
