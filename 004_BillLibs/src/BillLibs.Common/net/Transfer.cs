@@ -52,7 +52,7 @@ namespace Bid.Common.Net
             fti.fileName = fn;
             if (!File.Exists(fn))
                 return false;
-            FileStream fs = new FileStream(fn, FileMode.Open);
+            FileStream fs = new FileStream(fn, FileMode.Open, FileAccess.Read, FileShare.Read);
             fti.Length = (int)fs.Length;
             fti.Offset = 0;
             fs.Close();
