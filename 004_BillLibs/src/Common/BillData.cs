@@ -2295,9 +2295,9 @@ namespace Bid.Common.Data
         public static void MoveMBJSJ(BillData srcbd, BillData dstbd)
         {
             //删除目标数据中的模板和脚手架
-            foreach (DataRow r in dstbd.BillTable.Rows)
+            foreach (DataRow r in dstbd.BillTable.Select("", ""))
             {
-                string s = r[Units_FIELD].ToString();
+                string s = r[BillAttrib_FIELD].ToString();
                 if (IsMb(s) || IsJsj(s))
                 {
                     r.Delete();
@@ -2314,13 +2314,14 @@ namespace Bid.Common.Data
 
             DataRow dr = srcbd.BillTable.NewRow();
 
-            foreach (DataRow r in srcbd.BillTable.Rows)
+            foreach (DataRow r in srcbd.BillTable.Select("", ""))
             {
-                string s = r[Units_FIELD].ToString();
+                string s = r[BillAttrib_FIELD].ToString();
                 if (IsMb(s))
                 {
                     DataRow r2;
                     r2 = dstbd.BillTable.NewRow();
+                    dstbd.BillTable.Rows.Add(r2);
 
                     DeepCopyBillData(r, r2);
                     DeepCopyBillData(dr, r);
@@ -2335,13 +2336,14 @@ namespace Bid.Common.Data
             drm[BillAttrib_FIELD] = "H";
             dstbd.BillTable.Rows.Add(drm);
 
-            foreach (DataRow r in srcbd.BillTable.Rows)
+            foreach (DataRow r in srcbd.BillTable.Select("", ""))
             {
-                string s = r[Units_FIELD].ToString();
+                string s = r[BillAttrib_FIELD].ToString();
                 if (IsJsj(s))
                 {
                     DataRow r2;
                     r2 = dstbd.BillTable.NewRow();
+                    dstbd.BillTable.Rows.Add(r2);
                     DeepCopyBillData(r, r2);
                     DeepCopyBillData(dr, r);
                     r.Delete();
@@ -2764,7 +2766,7 @@ namespace Bid.Common.Data
         {
             DataRow[] drs = bd.BillTable.Select("bNeedFx is null", "");
             foreach (DataRow r in drs)
-                r["bFx"] = r["bNeedFx"];
+                r["bNeedFx"] = r["bFx"];
 
             bd.FileVersion = 2;
         }
@@ -2890,7 +2892,7 @@ namespace Bid.Common.Data
             int bid = (int)billrow["BillId"];
 
             BillData bd = (BillData)billrow.Table.DataSet;
-            double S1 = ConvertToDouble(bd.BillRCJ.Compute("sum(total)", string.Format("bMajor=0 and billid={0}", bid)));
+            double S1 = ConvertToDouble(bd.BillRCJ.Compute("sum(" + BillRCJTotal_FIELD + ")", string.Format(BillRCJbMajor_FIELD + "=false and billid={0}", bid)));
             double S2 = CalcHlp.Dot2(ConvertToDouble(billrow[GLF_FIELD]));
             double S3 = CalcHlp.Dot2(ConvertToDouble(billrow[LR_FIELD]));
             double S4 = CalcHlp.Dot2(ConvertToDouble(billrow[SJ_FIELD]));
@@ -2941,6 +2943,8 @@ namespace Bid.Common.Data
                         string pc = r[PageFooter_FIELD].ToString();
                         idx = pc.IndexOf("/");
                         idx2 = pc.IndexOf("#");
+                        if (idx <= idx2)
+                            continue;
                         s = pc.Substring(0, idx2 + 1);
                         rep = pc.Substring(idx2 + 1, idx - idx2 - 1);
                         k = int.Parse(rep);
