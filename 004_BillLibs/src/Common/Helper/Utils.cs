@@ -105,7 +105,7 @@ namespace Bid.Common.Helper
                         File.Delete(destFile);
                     }
 
-                    swrt = new StreamWriter(destFile, false, defaultCode);
+                    swrt = new StreamWriter(destFile, false, System.Text.Encoding.UTF8);
                     if (srd.Peek() > 0)
                     {
                         string temp = srd.ReadLine();
@@ -114,8 +114,11 @@ namespace Bid.Common.Helper
                         {
                             swrt.WriteLine("<?xml version=\"1.0\" encoding=\"utf-8\" ?>");
                         }
-                        temp = temp.Replace("?>", " encoding=\"utf-8\" ?>")
-                            .Replace("UTF-8", "UTF-8");
+                        if (Regex.IsMatch(temp, @"encoding\s*="))
+                            temp = Regex.Replace(temp, @"encoding\s*=\s*[""'][^""']*[""']", "encoding=\"utf-8\"");
+                        else
+                            temp = temp.Replace("?>", " encoding=\"utf-8\" ?>")
+                                .Replace("UTF-8", "UTF-8");
                         swrt.WriteLine(temp);
                     }
 
