@@ -107,8 +107,10 @@ namespace Bid.Bidder.FileHelper
             {
                 reader.ResetState();
 
-                while (reader.Read())
+                bool advanced = false; //ReadOuterXml、ReadFrom后读取器已指向下一节点
+                while (advanced || reader.Read())
                 {
+                    advanced = false;
                     switch (reader.NodeType)
                     {
                         case XmlNodeType.Element:
@@ -156,6 +158,7 @@ namespace Bid.Bidder.FileHelper
                                 double curAmount = 0;
                                 double curTotalProce = 0;
                                 CalcZJCS(reader.ReadOuterXml(), out curTotalProce, out curAmount);
+                                advanced = true;
 
                                 dicTotal["ljzg"] = dicTotal["ljzg"] + curAmount;
                                 dicTotal["zgrgzj"] = dicTotal["zgrgzj"] + curTotalProce;
@@ -172,6 +175,7 @@ namespace Bid.Bidder.FileHelper
                                 if (!reader.IsEmptyElement)
                                 {
                                     XElement xbills = XNode.ReadFrom(reader) as XElement;
+                                    advanced = true;
                                     foreach (XElement xjj in xbills.Elements())
                                     {
                                         if (xjj.Element("hjxz") != null)
@@ -186,6 +190,7 @@ namespace Bid.Bidder.FileHelper
                                 if (!reader.IsEmptyElement)
                                 {
                                     XElement xbills = XNode.ReadFrom(reader) as XElement;
+                                    advanced = true;
                                     foreach (XElement xjj in xbills.Elements())
                                     {
                                         if (xjj.Element("hjxz") != null)
@@ -200,6 +205,7 @@ namespace Bid.Bidder.FileHelper
                                 if (!reader.IsEmptyElement)
                                 {
                                     XElement xbills = XNode.ReadFrom(reader) as XElement;
+                                    advanced = true;
                                     foreach (XElement xjj in xbills.Elements())
                                     {
                                         if (xjj.Element("AJLNAME") != null)
@@ -214,6 +220,7 @@ namespace Bid.Bidder.FileHelper
                                 if (!reader.IsEmptyElement)
                                 {
                                     XElement xbills = XNode.ReadFrom(reader) as XElement;
+                                    advanced = true;
                                     foreach (XElement xjj in xbills.Elements())
                                     {
                                         if (xjj.Element("MBGJXMBM") != null)
@@ -228,6 +235,7 @@ namespace Bid.Bidder.FileHelper
                                 if (!reader.IsEmptyElement)
                                 {
                                     XElement xbills = XNode.ReadFrom(reader) as XElement;
+                                    advanced = true;
                                     foreach (XElement flitem in xbills.Elements())
                                     {
                                         if (flitem.Element("gljmc") != null)
@@ -242,6 +250,7 @@ namespace Bid.Bidder.FileHelper
                                 if (!reader.IsEmptyElement)
                                 {
                                     XElement xbills = XNode.ReadFrom(reader) as XElement;
+                                    advanced = true;
                                     foreach (XElement qtxmitem in xbills.Elements())
                                     {
                                         if (qtxmitem.Element("jldw") != null)
@@ -254,6 +263,7 @@ namespace Bid.Bidder.FileHelper
                             else if (reader.LocalName == "qdgcfbhj")
                             {
                                 double tempQDGCFBHJForZBF = CalcQDXHJ(reader.ReadOuterXml());
+                                advanced = true;
                                 if (hastotal)
                                 {
                                     dicTotal["zgrgs"] = dicTotal["zgrgs"] + tempQDGCFBHJForZBF;
@@ -1043,9 +1053,11 @@ namespace Bid.Bidder.FileHelper
             AQWMCSTotal = 0;
             double zjcs = 0;
             bool isaqwmbase = false;
+            bool advanced = false;
             XmlTextReader reader = new XmlTextReader(new System.IO.StringReader(strXML));
-            while (reader.Read())
+            while (advanced || reader.Read())
             {
+                advanced = false;
                 if (reader.NodeType == XmlNodeType.Element && reader.LocalName == "aqwmfytreerow" && !reader.IsEmptyElement)
                 {
                     isaqwmbase = true;
@@ -1056,6 +1068,7 @@ namespace Bid.Bidder.FileHelper
                     if (reader.LocalName == "jltreerow" || reader.LocalName == "jlbomitem")
                     {
                         zjcs = CalcZJCSNode(reader.ReadOuterXml());
+                        advanced = true;
                         ZJCSTotal = ZJCSTotal + zjcs;
                         if (isaqwmbase)
                         {
@@ -1084,9 +1097,11 @@ namespace Bid.Bidder.FileHelper
             bool childs = false;
             string firstTreenode = "";
             string strNode = "";
+            bool advanced = false;
             XmlTextReader reader = new XmlTextReader(new System.IO.StringReader(strXML));
-            while (reader.Read())
+            while (advanced || reader.Read())
             {
+                advanced = false;
                 if (reader.NodeType == XmlNodeType.Element)
                 {
                     strNode = reader.LocalName;
@@ -1104,6 +1119,7 @@ namespace Bid.Bidder.FileHelper
                         {
                             childs = true;
                             totalquantity += CalcZJCSNode(reader.ReadOuterXml());
+                            advanced = true;
                         }
                     }
                 }
@@ -1158,7 +1174,7 @@ namespace Bid.Bidder.FileHelper
             }
             else
             {
-                return reader.ReadElementString();
+                return reader.ReadString();
             }
         }
     }

@@ -1038,7 +1038,7 @@ namespace Bid.Bidder.FileHelper
             }
             else 
             {
-                return reader.ReadElementString();
+                return reader.ReadString();
             }
         }
 
