@@ -97,13 +97,13 @@ namespace Bid.Bidder.UC
 
             tlBill.DataSource = dtGzGL;
 
+            m_pdxml = pdxml;
             if (tvBill.Nodes.Count > 0)
             {
                 tvBill.Nodes[0].Expand();
                 tvBill.SelectedNode = tvBill.Nodes[0];
 
             }
-            m_pdxml = pdxml;
         }
 
         public override void UI_Clear()
@@ -236,17 +236,17 @@ namespace Bid.Bidder.UC
 
                 if (node.Name.ToString() == "QUANTITY")
                 {
-                    drow_gzGL["QUANTITY"] = InnerText;
+                    drow_gzGL["QUANTITY"] = InnerText == "" ? (object)DBNull.Value : InnerText;
                 }
 
                 if (node.Name.ToString() == "UNITPRICE")
                 {
-                    drow_gzGL["UNITPRICE"] = InnerText;
+                    drow_gzGL["UNITPRICE"] = InnerText == "" ? (object)DBNull.Value : InnerText;
                 }
 
                 if (node.Name.ToString() == "PRICE")
                 {
-                    drow_gzGL["PRICE"] = InnerText;
+                    drow_gzGL["PRICE"] = InnerText == "" ? (object)DBNull.Value : InnerText;
                 }
 
                 if (node.Name.ToString() == "BASEUNIT")
