@@ -28,13 +28,17 @@ namespace Bid.Tests
             return Path.Combine(Samples, name);
         }
 
-        //在示例文件中替换文字，另存为临时文件
-        internal static string Changed(string name, string from, string to)
+        //在示例文件中替换文字(依次给出原文和新文字)，另存为临时文件
+        internal static string Changed(string name, params string[] fromTo)
         {
             string text = File.ReadAllText(Sample(name));
-            Assert.Contains(from, text);
+            for (int i = 0; i < fromTo.Length; i += 2)
+            {
+                Assert.Contains(fromTo[i], text);
+                text = text.Replace(fromTo[i], fromTo[i + 1]);
+            }
             string path = Path.Combine(Path.GetTempPath(), "bid-test-" + Guid.NewGuid().ToString("N") + Path.GetExtension(name));
-            File.WriteAllText(path, text.Replace(from, to));
+            File.WriteAllText(path, text);
             return path;
         }
 
@@ -89,6 +93,28 @@ namespace Bid.Tests
             Assert.Contains("通过校验", msg);
             Assert.Equal(type, frmBillFileCheck.checkType);
             Assert.NotEmpty(frmBillFileCheck.m_pd.TbInfoTable.Rows);
+        }
+
+        //元素之间没有换行和缩进的文件
+        [Theory]
+        [InlineData(0, "zb-tybz.mcp", "")]
+        [InlineData(1, "zb-slbz.zip", "tb-slbz.BTCP")]
+        public void Check_PassesOnFilesWrittenOnOneLine(int type, string tender, string bid)
+        {
+            string msg = type == 0
+                ? RunCheck(type, Changed(tender, "\n", "", "  ", ""), "")
+                : RunCheck(type, Sample(tender), Changed(bid, "\n", "", "  ", ""));
+
+            Assert.Contains("通过校验", msg);
+        }
+
+        [Fact]
+        public void TenderCheck_FailsWhereTheSetPriceDiffersFromTheMaterialPrice()
+        {
+            string msg = RunCheck(0, Changed("zb-tybz.mcp", "<jsclsl>0.02</jsclsl>", "<jsclsl>0.02</jsclsl><fbfsdj>90.0</fbfsdj>"), "");
+
+            Assert.Contains("工程量清单不一致", msg);
+            Assert.Null(frmBillFileCheck.doc);
         }
 
         [Fact]

@@ -114,6 +114,28 @@ namespace Bid.Tests
             }
         }
 
+        //空的工程量、金额和自闭合的造价元素
+        [Fact]
+        public void Tabs_ShowEmptyAmountsAndSelfClosingTotals()
+        {
+            string tender = BidderCheckTests.Changed("zb-slbz.mcp", "<工程量>56</工程量>", "<工程量></工程量>",
+                "<QUANTITY>96</QUANTITY>", "<QUANTITY></QUANTITY>", "<金额>1400.00</金额>", "<金额></金额>",
+                "></Column_COLUMNPROJECT>", " />");
+            using (frmCheckMain main = OpenMain(0, tender, ""))
+            {
+                Assert.Contains("420000.00", Column((DataTable)Field(Field(main, "uC_ProjectCost1"), "mydt"), "Total"));
+
+                Bid.Bidder.UC.UC_Fbfx fbfx = (Bid.Bidder.UC.UC_Fbfx)Field(main, "uC_Fbfx_1");
+                Assert.Contains("独立基础", Select(fbfx.TvBill, "010501003001", fbfx, "dtBill", "LOCTEXT"));
+
+                Bid.Bidder.UC.UC_Csxm csxm = (Bid.Bidder.UC.UC_Csxm)Field(main, "uC_Csxm_SBGL_TvBill");
+                Assert.Contains("基础模板", Select(csxm.TvBill, "010501003001", csxm, "dtGzGL", "LOCTEXT"));
+
+                Bid.Bidder.UC.UC_Fees fees = (Bid.Bidder.UC.UC_Fees)Field(main, "uC_Gfdj_SBGL_TvBill");
+                Assert.Equal("|1800.00|", Select(fees.TvGF, "装饰工程", fees, "m_dtData", "fyamount"));
+            }
+        }
+
         [Fact]
         public void WrongFile_LeavesTheWindowEmptyAndOpenChecksAnother()
         {

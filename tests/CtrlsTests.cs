@@ -82,6 +82,8 @@ namespace Bid.Tests
                 f.Show();
                 building.Checked = true;
                 Assert.True(building.Nodes[1].Checked);
+                //折叠的分支中勾选的清单也要返回
+                building.Collapse();
                 f.GetType().GetMethod("btnAccept_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
                 Assert.Equal(new object[] { 11, 12 }, f.M_SelLst.ToArray());
                 Assert.Equal(new object[] { 1 }, f.MDT_SelLst.ToArray());
@@ -149,6 +151,18 @@ namespace Bid.Tests
             int pages = preview.GetPreviewPageInfo().Length;
             Assert.InRange(pages, 2, 4);
             Assert.Equal(130, (int)typeof(Bid.Common.Ctrls.Print.StringPrintDocument).GetField("noPrinted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(doc));
+
+            //预览后再打印，仍从第一行起
+            doc.Print();
+            Assert.Equal(pages, preview.GetPreviewPageInfo().Length);
+
+            //页面只容一行时，最后剩下的一行另起一页
+            Bid.Common.Ctrls.Print.StringPrintDocument two = new Bid.Common.Ctrls.Print.StringPrintDocument("第1行\n第2行");
+            two.PrintController = preview;
+            int height = two.DefaultPageSettings.PaperSize.Height;
+            two.DefaultPageSettings.Margins = new System.Drawing.Printing.Margins(100, 100, 100, height - 110);
+            two.Print();
+            Assert.Equal(2, preview.GetPreviewPageInfo().Length);
         }
     }
 }
