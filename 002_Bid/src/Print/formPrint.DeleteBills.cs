@@ -28,7 +28,7 @@ namespace Bid.Common.Ctrls.Print
             }
             if (e.Node.Parent == null)
             {
-                PfErA3Xl7V.Enabled = (Ir0Mp1JeRD.Dtxm.Rows.Count == 0);
+                PfErA3Xl7V.Enabled = (pd.Dtxm.Rows.Count == 0);
                 W37rddHRFN.Enabled = false;
                 Ty8rLClaJq.Enabled = false;
                 fj8red3t6K.Enabled = false;
@@ -127,29 +127,29 @@ namespace Bid.Common.Ctrls.Print
 
         private void btn_FBGC_checkall_Click(object sender, EventArgs e)
         {
-            XARxp0pMGC(this.eJr6vpdRci, true);
+            SetCheckBoxes(this.eJr6vpdRci, true);
         }
 
         private void btn_FBGC_uncheckall_Click(object sender, EventArgs e)
         {
-            XARxp0pMGC(this.eJr6vpdRci, false);
+            SetCheckBoxes(this.eJr6vpdRci, false);
         }
 
         private void btn_DSF_checkall_Click(object sender, EventArgs e)
         {
-            XARxp0pMGC(this.TDprSuRD2a, true);
+            SetCheckBoxes(this.TDprSuRD2a, true);
         }
 
         private void btn_DSF_uncheckall_Click(object sender, EventArgs e)
         {
-            XARxp0pMGC(this.TDprSuRD2a, false);
+            SetCheckBoxes(this.TDprSuRD2a, false);
         }
 
         private bool delbill_nonexp(TreeView tv)
         {
             int dh; int mc;
-            J7gxlHny41(tv, out dh, out mc);
-            PrjData savedata = (PrjData)Ir0Mp1JeRD.Copy();
+            tv_dh_mc(tv, out dh, out mc);
+            PrjData savedata = (PrjData)pd.Copy();
             string cnd = "";
             DataRow[] rs;
             try
@@ -201,7 +201,7 @@ namespace Bid.Common.Ctrls.Print
             {
                 return;
             }
-            if (Ir0Mp1JeRD.Dtxm.Rows.Count > 0)
+            if (pd.Dtxm.Rows.Count > 0)
             {
                 if (tv.SelectedNode.ImageIndex == 0)
                 {
@@ -217,7 +217,7 @@ namespace Bid.Common.Ctrls.Print
             {
                 mc = tv.SelectedNode.Tag.ToString();
             }
-            DataRow[] rs = Ir0Mp1JeRD.prjBillData.Select(string.Format("{0} = '{1}'", "mc", mc.Replace("'", "''")));
+            DataRow[] rs = pd.prjBillData.Select(string.Format("{0} = '{1}'", "mc", mc.Replace("'", "''")));
             if (rs.Length > 0)
             {
                 mc = rs[0]["tzbh"].ToString();
@@ -228,7 +228,7 @@ namespace Bid.Common.Ctrls.Print
         {
             int dh; string mc;
             this.tv_dh_mc(tv, out dh, out mc);
-            PrjData savedata = (PrjData)Ir0Mp1JeRD.Copy();
+            PrjData savedata = (PrjData)pd.Copy();
             string cnd = "";
             DataRow[] rs;
             try
@@ -271,8 +271,8 @@ namespace Bid.Common.Ctrls.Print
         private bool delbill_zc(TreeView tv)
         {
             int dh; int mc;
-            J7gxlHny41(tv, out dh, out mc);
-            PrjData savedata = (PrjData)Ir0Mp1JeRD.Copy();
+            tv_dh_mc(tv, out dh, out mc);
+            PrjData savedata = (PrjData)pd.Copy();
             string cnd = "";
             DataRow[] rs;
             try
@@ -304,8 +304,8 @@ namespace Bid.Common.Ctrls.Print
         private bool delbill_prjotherCost(TreeView tv)
         {
             int dh; int mc;
-            J7gxlHny41(tv, out dh, out mc);
-            PrjData savedata = (PrjData)Ir0Mp1JeRD.Copy();
+            tv_dh_mc(tv, out dh, out mc);
+            PrjData savedata = (PrjData)pd.Copy();
             string cnd = "";
             DataRow[] rs;
             try
@@ -347,14 +347,14 @@ namespace Bid.Common.Ctrls.Print
 
         private bool delbill(bool delflag, TreeView tv)
         {
-            PrjData savedata = (PrjData)Ir0Mp1JeRD.Copy();
+            PrjData savedata = (PrjData)pd.Copy();
             BillData bd = new BillData();
             try
             {
                 if (delflag == false)
                 {
                     int dh; int mc;
-                    J7gxlHny41(tv, out dh, out mc);
+                    tv_dh_mc(tv, out dh, out mc);
 
                     string cnd = "";
                     DataRow[] rs;

@@ -9,15 +9,15 @@ namespace Bid.Common.Ctrls.Print
         {
             string reportName = checkBox.Tag.ToString();
             string dataFile = "";
-            if (aP6x9cAqMY(checkBox, out reportName, out dataFile))
+            if (PrepareReport(checkBox, out reportName, out dataFile))
             {
                 Bid.Utils.Libs.Print(Handle, System.Windows.Forms.Application.StartupPath, dataFile, reportName);
-                if ((object)checkBox == (object)LsyM8SOSlI && Ir0Mp1JeRD.Dtxm.Rows.Count > 0)
+                if ((object)checkBox == (object)LsyM8SOSlI && pd.Dtxm.Rows.Count > 0)
                 {
                     reportName = YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28570);
                     Bid.Utils.Libs.Print(Handle, System.Windows.Forms.Application.StartupPath, dataFile, reportName);
                 }
-                else if ((object)checkBox == (object)TY7Mjja5cW && Ir0Mp1JeRD.Dtxm.Rows.Count > 5 && dataFile == BAMhkYdZAO())
+                else if ((object)checkBox == (object)TY7Mjja5cW && pd.Dtxm.Rows.Count > 5 && dataFile == BAMhkYdZAO())
                 {
                     reportName = YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28502);
                     Bid.Utils.Libs.Print(Handle, System.Windows.Forms.Application.StartupPath, dataFile, reportName);
@@ -30,14 +30,14 @@ namespace Bid.Common.Ctrls.Print
             string reportName = checkBox.Tag.ToString();
             if ((object)checkBox == (object)TY7Mjja5cW || (object)checkBox == (object)l8bMhWRLKQ || (object)checkBox == (object)yYOMRXXu6O)
             {
-                if (Ir0Mp1JeRD.Dtxm.Rows.Count <= 0 && (object)checkBox == (object)TY7Mjja5cW)
+                if (pd.Dtxm.Rows.Count <= 0 && (object)checkBox == (object)TY7Mjja5cW)
                 {
                     reportName = YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(11250);
                 }
                 Bid.Utils.Libs.Print(Handle, System.Windows.Forms.Application.StartupPath, BAMhkYdZAO(), reportName);
                 if ((object)checkBox == (object)TY7Mjja5cW)
                 {
-                    if (Ir0Mp1JeRD.Dtxm.Rows.Count > 5)
+                    if (pd.Dtxm.Rows.Count > 5)
                     {
                         reportName = YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28502);
                         Bid.Utils.Libs.Print(Handle, System.Windows.Forms.Application.StartupPath, BAMhkYdZAO(), reportName);
@@ -45,7 +45,7 @@ namespace Bid.Common.Ctrls.Print
                 }
                 else
                 {
-                    foreach (System.Data.DataRow sectionRow in Ir0Mp1JeRD.Dtxm.Rows)
+                    foreach (System.Data.DataRow sectionRow in pd.Dtxm.Rows)
                     {
                         int sectionCode = (int)sectionRow[YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(10934)];
                         string filePath = GetPrintFilePath(checkBox, sectionCode);
@@ -60,7 +60,7 @@ namespace Bid.Common.Ctrls.Print
                 {
                     treeView = imMraTKUua;
                 }
-                CBshLA32ON(true, treeView);
+                delbill(true, treeView);
             }
             else
             {
@@ -107,7 +107,7 @@ namespace Bid.Common.Ctrls.Print
             {
                 if ((object)checkBox == (object)TY7Mjja5cW || (object)checkBox == (object)l8bMhWRLKQ || (object)checkBox == (object)yYOMRXXu6O)
                 {
-                    ret = System.IO.Path.Combine(zsxh5ZkLWL(), sectionCode.ToString() + YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28604));
+                    ret = System.IO.Path.Combine(GetTemp(), sectionCode.ToString() + YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28604));
                 }
             }
             return ret;
@@ -116,7 +116,7 @@ namespace Bid.Common.Ctrls.Print
         private string GetSectionFilePath(int sectionCode)
         {
             string path = BAMhkYdZAO();
-            path = System.IO.Path.Combine(zsxh5ZkLWL(), sectionCode.ToString() + YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28604));
+            path = System.IO.Path.Combine(GetTemp(), sectionCode.ToString() + YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28604));
             return path;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -224,7 +224,7 @@ namespace Bid.Common.Ctrls.Print
                         rows = bill.BillTable.Select(YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28810), "");
                         foreach (System.Data.DataRow row in rows)
                         {
-                            System.Data.DataTable priceTable = Ir0Mp1JeRD.prjRCJPrice;
+                            System.Data.DataTable priceTable = pd.prjRCJPrice;
                             string filterFormat = YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(590);
                             object[] filterArgs = new object[4];
                             filterArgs[0] = YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28832);
@@ -283,11 +283,11 @@ namespace Bid.Common.Ctrls.Print
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void WriteSectionFiles()
         {
-            foreach (System.Data.DataRow sectionRow in Ir0Mp1JeRD.Dtxm.Rows)
+            foreach (System.Data.DataRow sectionRow in pd.Dtxm.Rows)
             {
-                Bid.Common.Data.PrjData sectionData = (Bid.Common.Data.PrjData)Ir0Mp1JeRD.Copy();
+                Bid.Common.Data.PrjData sectionData = (Bid.Common.Data.PrjData)pd.Copy();
                 System.Data.DataRow infoRow = sectionData.prjInfo.Rows[0];
-                infoRow[YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(27972)] = Ir0Mp1JeRD.PrjName + YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(860) + sectionRow[YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(11002)].ToString();
+                infoRow[YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(27972)] = pd.PrjName + YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(860) + sectionRow[YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(11002)].ToString();
                 infoRow[YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(27990)] = sectionRow[YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28014)];
                 infoRow[YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28040)] = sectionRow[YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28068)];
                 infoRow[YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28098)] = sectionRow[YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28124)];
@@ -305,7 +305,7 @@ namespace Bid.Common.Ctrls.Print
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SavePrintData()
         {
-            Ir0Mp1JeRD.WriteXml(BAMhkYdZAO(), System.Data.XmlWriteMode.DiffGram);
+            pd.WriteXml(BAMhkYdZAO(), System.Data.XmlWriteMode.DiffGram);
             bool written = false;
             System.Collections.ArrayList controls = new System.Collections.ArrayList();
             FJSxADdoaw(whcMGVGou3, controls);
@@ -344,7 +344,7 @@ namespace Bid.Common.Ctrls.Print
             }
             if (!written)
             {
-                Bid.Common.Data.PrjData projectData = (Bid.Common.Data.PrjData)Ir0Mp1JeRD.Copy();
+                Bid.Common.Data.PrjData projectData = (Bid.Common.Data.PrjData)pd.Copy();
                 RemoveOtherSections(0, ref projectData);
                 projectData.AcceptChanges();
                 projectData.WriteXml(BAMhkYdZAO(), System.Data.XmlWriteMode.DiffGram);
@@ -465,8 +465,8 @@ namespace Bid.Common.Ctrls.Print
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ProjectTree_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
         {
-            xiH6itbPii.Visible = Ir0Mp1JeRD.Dtxm.Rows.Count > 0;
-            if (Ir0Mp1JeRD.Dtxm.Rows.Count == 0)
+            xiH6itbPii.Visible = pd.Dtxm.Rows.Count > 0;
+            if (pd.Dtxm.Rows.Count == 0)
             {
                 return;
             }

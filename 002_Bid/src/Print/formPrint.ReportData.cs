@@ -59,7 +59,7 @@ namespace Bid.Common.Ctrls.Print
         }
         private String TempDataFile
         {
-            get { return Path.Combine(this.zsxh5ZkLWL(), YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(27932)); }
+            get { return Path.Combine(this.GetTemp(), YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(27932)); }
         }
         private void WriteDtxm(PrjData data, Int32 dtxmId, String fileName)
         {
@@ -129,7 +129,7 @@ namespace Bid.Common.Ctrls.Print
             dtxmId = -1;
             if (box == this.TY7Mjja5cW || box == this.l8bMhWRLKQ || box == this.yYOMRXXu6O)
             {
-                PrjData data = (PrjData)this.Ir0Mp1JeRD.Copy();
+                PrjData data = (PrjData)this.pd.Copy();
                 if (data.Dtxm.Rows.Count > 0)
                 {
                     if (formSelectDtxm.SelectDtxm(data, out isAll, out dtxmId))
@@ -158,7 +158,7 @@ namespace Bid.Common.Ctrls.Print
         }
         private Boolean WriteSelectedBillData()
         {
-            PrjData data = (PrjData)this.Ir0Mp1JeRD.Copy();
+            PrjData data = (PrjData)this.pd.Copy();
             try
             {
                 SelectKind kind;
@@ -202,7 +202,7 @@ namespace Bid.Common.Ctrls.Print
         }
         private Boolean WriteSelectedDtxm(ref String reportName, ref String fileName)
         {
-            PrjData data = (PrjData)this.Ir0Mp1JeRD.Copy();
+            PrjData data = (PrjData)this.pd.Copy();
             try
             {
                 Boolean isAll;
@@ -258,7 +258,7 @@ namespace Bid.Common.Ctrls.Print
         private Boolean WriteCurrentDtxm(ref String fileName, Boolean setInfo)
         {
             Int32 dtxmId = this.GetSelectedDtxmId();
-            PrjData data = (PrjData)this.Ir0Mp1JeRD.Copy();
+            PrjData data = (PrjData)this.pd.Copy();
             if (dtxmId == -1)
             {
                 this.WriteDtxm(data, 0, fileName, setInfo);
@@ -272,11 +272,11 @@ namespace Bid.Common.Ctrls.Print
         }
         private Boolean WriteMethodData(ref String fileName)
         {
-            PrjData data = this.Ir0Mp1JeRD;
-            if (this.Ir0Mp1JeRD.Dtxm.Rows.Count > 0)
+            PrjData data = this.pd;
+            if (this.pd.Dtxm.Rows.Count > 0)
             {
                 Int32 dtxmId = this.GetSelectedDtxmId();
-                data = (PrjData)this.Ir0Mp1JeRD.Copy();
+                data = (PrjData)this.pd.Copy();
                 if (dtxmId == -1)
                 {
                     DataRow[] rows = data.prjMethod.Select(String.Format(YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28320), YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28384)), "");
@@ -319,7 +319,7 @@ namespace Bid.Common.Ctrls.Print
             {
                 return;
             }
-            if (this.Ir0Mp1JeRD.Dtxm.Rows.Count > 0)
+            if (this.pd.Dtxm.Rows.Count > 0)
             {
                 if (tree.SelectedNode.ImageIndex == 0)
                 {
@@ -337,7 +337,7 @@ namespace Bid.Common.Ctrls.Print
             Int32 dtxmId;
             Int32 billId;
             this.GetSelectedIds(tree, out dtxmId, out billId);
-            PrjData data = (PrjData)this.Ir0Mp1JeRD.Copy();
+            PrjData data = (PrjData)this.pd.Copy();
             try
             {
                 String filter = "";
@@ -392,7 +392,7 @@ namespace Bid.Common.Ctrls.Print
                 if (box == this.TY7Mjja5cW)
                 {
                     Int32 dtxmId = this.GetSelectedDtxmId();
-                    if (this.Ir0Mp1JeRD.Dtxm.Rows.Count == 0)
+                    if (this.pd.Dtxm.Rows.Count == 0)
                         reportName = YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(11250);
                     else if (dtxmId != -1)
                         reportName = YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28502);
@@ -404,7 +404,7 @@ namespace Bid.Common.Ctrls.Print
             }
             else if (box == this.yS4MDOEkHq)
             {
-                PrjData data = (PrjData)this.Ir0Mp1JeRD.Copy();
+                PrjData data = (PrjData)this.pd.Copy();
                 this.iboxnktDdj(ref data);
                 data.WriteXml(this.TempDataFile, XmlWriteMode.DiffGram);
                 data.Dispose();
@@ -594,7 +594,7 @@ namespace Bid.Common.Ctrls.Print
                 {
                     tree = this.oREPvWpb7n;
                 }
-                if (!this.CBshLA32ON(false, tree))
+                if (!this.delbill(false, tree))
                 {
                     return false;
                 }
@@ -621,20 +621,20 @@ namespace Bid.Common.Ctrls.Print
             }
             else if (box == this.u8APAQxu8U || box == this.NtpPzWBM3L)
             {
-                if (this.Ir0Mp1JeRD.prjInfo.Rows.Count > 0)
+                if (this.pd.prjInfo.Rows.Count > 0)
                 {
-                    DataRow infoRow = this.Ir0Mp1JeRD.prjInfo.Rows[0];
+                    DataRow infoRow = this.pd.prjInfo.Rows[0];
                     Double amount = (Double)infoRow[YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28152)];
                     amount = Double.Parse(string.Format(YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28546), amount / 10000)) * 10000;
                     String oldText = infoRow[YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28190)].ToString();
                     infoRow[YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28190)] = ConvertType.CastToLarge(amount);
-                    this.Ir0Mp1JeRD.WriteXml(this.TempDataFile, XmlWriteMode.DiffGram);
+                    this.pd.WriteXml(this.TempDataFile, XmlWriteMode.DiffGram);
                     infoRow[YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28190)] = oldText;
                 }
             }
             else
             {
-                this.Ir0Mp1JeRD.WriteXml(this.TempDataFile, XmlWriteMode.DiffGram);
+                this.pd.WriteXml(this.TempDataFile, XmlWriteMode.DiffGram);
             }
             return true;
         }
@@ -645,12 +645,12 @@ namespace Bid.Common.Ctrls.Print
             if (this.PrepareReport(box, out reportName, out fileName))
             {
                 Libs.Preview(this.Handle, Application.StartupPath, fileName, reportName);
-                if (box == this.LsyM8SOSlI && this.Ir0Mp1JeRD.Dtxm.Rows.Count > 0)
+                if (box == this.LsyM8SOSlI && this.pd.Dtxm.Rows.Count > 0)
                 {
                     reportName = YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28570);
                     Libs.Preview(this.Handle, Application.StartupPath, fileName, reportName);
                 }
-                else if (box == this.TY7Mjja5cW && this.Ir0Mp1JeRD.Dtxm.Rows.Count > 5 && fileName == this.TempDataFile)
+                else if (box == this.TY7Mjja5cW && this.pd.Dtxm.Rows.Count > 5 && fileName == this.TempDataFile)
                 {
                     reportName = YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28502);
                     Libs.Preview(this.Handle, Application.StartupPath, fileName, reportName);

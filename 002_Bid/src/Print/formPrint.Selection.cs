@@ -17,7 +17,7 @@ namespace Bid.Common.Ctrls.Print
     {
         private bool CalFirstSum(TreeView tv)
         {
-            PrjData TempDt=(PrjData)Ir0Mp1JeRD.Copy();
+            PrjData TempDt=(PrjData)pd.Copy();
             BillData curData=new BillData();
             try
             {
@@ -126,7 +126,7 @@ namespace Bid.Common.Ctrls.Print
         }	
         private void menuFirstSum_Click(object sender, System.EventArgs e)
         {
-            formReportSelect frm = new formReportSelect(Ir0Mp1JeRD);
+            formReportSelect frm = new formReportSelect(pd);
             frm.ShowDialog();
             if (frm.DialogResult == DialogResult.OK)
             {
@@ -342,7 +342,7 @@ namespace Bid.Common.Ctrls.Print
 
             if (iSubProject != -1 || iBill!=-1)
             {
-                foreach (DataRow  r in Ir0Mp1JeRD.prjBillData.Rows)
+                foreach (DataRow  r in pd.prjBillData.Rows)
                 {
                     if (iSubProject == -1 || iBill != -1)
                     {
@@ -494,7 +494,7 @@ namespace Bid.Common.Ctrls.Print
             //项目
             if(is0Level)
             {
-                ROqtG6tZ9k.Enabled = (Ir0Mp1JeRD.Dtxm.Rows.Count==0);
+                ROqtG6tZ9k.Enabled = (pd.Dtxm.Rows.Count==0);
                 CHUt0VHb4l.Enabled = false;
                 acRtPfW7Kv.Enabled = false;
                 oPMtiXyFE7.Enabled = false;
@@ -550,7 +550,7 @@ namespace Bid.Common.Ctrls.Print
 
             if (iSubProject != -1 || iBill!=-1)
             {
-                foreach (DataRow  r in Ir0Mp1JeRD.prjBillData.Rows)
+                foreach (DataRow  r in pd.prjBillData.Rows)
                 {
                     if (iSubProject == -1 || iBill != -1)
                     {
