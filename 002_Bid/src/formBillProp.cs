@@ -13,7 +13,6 @@ namespace Bid.Common.Ctrls
     using System;
     using System.ComponentModel;
     using System.Data;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
     public partial class formBillProp : Form, IRcjView, IZbrBillFxView
@@ -182,7 +181,6 @@ namespace Bid.Common.Ctrls
         private BillData billData;
         private string defaultValue;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public formBillProp()
         {
             this.billCode = "";
@@ -195,7 +193,6 @@ namespace Bid.Common.Ctrls
             this.zbrBillFx = new actZbrBillFx(this);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
@@ -205,7 +202,6 @@ namespace Bid.Common.Ctrls
             base.Dispose(disposing);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool EditBillProp(DataRow dr)
         {
             instance.txtBillName.Focus();
@@ -230,7 +226,6 @@ namespace Bid.Common.Ctrls
             return true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool EditBillProp(DataRow dr, ref bool bHasMb)
         {
             instance.txtBillName.Focus();
@@ -249,7 +244,6 @@ namespace Bid.Common.Ctrls
             return true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool EditBillProp(DataRow dr, int pgidx)
         {
             instance.tabMain.SelectedIndex = pgidx;
@@ -258,12 +252,10 @@ namespace Bid.Common.Ctrls
 
         public string BillCode
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.billCode;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.billCode = value;
@@ -271,7 +263,6 @@ namespace Bid.Common.Ctrls
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaveAll()
         {
             this.SaveGridData();
@@ -279,13 +270,11 @@ namespace Bid.Common.Ctrls
             this.SaveZbrFx();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaveZbrFx()
         {
             this.zbrBillFx.Save();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaveRcjProp()
         {
             RCJInfoParam paramObj = new RCJInfoParam(this.GetBillRow());
@@ -294,7 +283,6 @@ namespace Bid.Common.Ctrls
             this.zbrBillFx.UpdateZCRow(this);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaveGridData()
         {
             for (int i = this.characterData.Rows.Count - 1; i >= 0; i--)
@@ -352,7 +340,6 @@ namespace Bid.Common.Ctrls
             this.applyAll = (this.chkApplyAll.Checked && this.chkApplyAll.Checked);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private DataRow GetCharacterRow()
         {
             if (this.gridCharacter.DataSource == null)
@@ -367,7 +354,6 @@ namespace Bid.Common.Ctrls
             return (manager.Current as DataRowView).Row;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private DataRow GetWorkInfoRow()
         {
             if (this.gridWorkInfo.DataSource == null)
@@ -382,7 +368,6 @@ namespace Bid.Common.Ctrls
             return (manager.Current as DataRowView).Row;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnCharacterValueChanged(object sender, EventArgs e)
         {
             DataRow row = this.GetCharacterRow();
@@ -400,7 +385,6 @@ namespace Bid.Common.Ctrls
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private int GetKindNo(string name)
         {
             int kindNo = 0;
@@ -446,13 +430,11 @@ namespace Bid.Common.Ctrls
             return kindNo;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private SpecialData SpData()
         {
             return formBrowse.GetInstance().spData;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool RefreshCharacterValueList(object sender, EventArgs e)
         {
             DataRow row = this.GetCharacterRow();
@@ -499,7 +481,6 @@ namespace Bid.Common.Ctrls
             return true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnCharacterGridRangeChanged(object sender, RangeEventArgs e)
         {
             if ((this.cboCharacterValue != null) && (this.cboCharacterValue.DropDownStyle == ComboBoxStyle.DropDownList))
@@ -508,7 +489,6 @@ namespace Bid.Common.Ctrls
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnWorkInfoValueChanged(object sender, EventArgs e)
         {
             DataRow row = this.GetWorkInfoRow();
@@ -526,7 +506,6 @@ namespace Bid.Common.Ctrls
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnCharacterValueDropDown(object sender, EventArgs e)
         {
             if (!this.RefreshCharacterValueList(sender, e))
@@ -549,7 +528,6 @@ namespace Bid.Common.Ctrls
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnWorkInfoValueDropDown(object sender, EventArgs e)
         {
             DataRow row = this.GetWorkInfoRow();

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Bid.Component.Properties;
 
@@ -39,13 +38,11 @@ namespace Bid.Component
 
         ButtonState state;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private ButtonState GetState()
         {
             return state;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetState(ButtonState value)
         {
             if (state != value)
@@ -71,35 +68,30 @@ namespace Bid.Component
                 }
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnMouseLeave(EventArgs e)
         {
             base.OnMouseLeave(e);
             SetState(ButtonState.Normal);
             Invalidate();
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnMouseHover(EventArgs e)
         {
             base.OnMouseHover(e);
             SetState(ButtonState.Active);
             Invalidate();
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
             SetState(ButtonState.Normal);
             Invalidate();
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
             SetState(ButtonState.Press);
             Invalidate();
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnEnabledChanged(EventArgs e)
         {
             base.OnEnabledChanged(e);
@@ -114,7 +106,6 @@ namespace Bid.Component
                 Invalidate();
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnPaint(PaintEventArgs pevent)
         {
             if (DesignMode == false)

@@ -25,7 +25,6 @@ namespace Bid.Bidder.FileHelper
         /// <param name="tb">投标文件路径</param>
         /// <param name="sb">报告字符</param>
         /// <returns>是否通过</returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual bool CheckZBVsTB(string zb, string tb, StringBuilder sb)
         {
             bool isOk = true;
@@ -68,7 +67,6 @@ namespace Bid.Bidder.FileHelper
         /// <param name="srcName">路径</param>
         /// <param name="sb">报告字符</param>
         /// <returns>是否通过</returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual bool CheckTotal(string srcName, StringBuilder sb)
         {
             IDictionary<string, double> dicOrgTotal = new Dictionary<string, double>();
@@ -360,7 +358,6 @@ namespace Bid.Bidder.FileHelper
         /// <param name="srcName">路径</param>
         /// <param name="sb">报告字符</param>
         /// <returns>是否通过</returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual bool CheckSameGUID(string srcName, StringBuilder sb)
         {
             IDictionary<string, int> uuitems = new Dictionary<string, int>();
@@ -479,7 +476,6 @@ namespace Bid.Bidder.FileHelper
         /// <param name="srcName">路径</param>
         /// <param name="sb">报告字符</param>
         /// <returns>是否通过</returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual bool CheckZGCL(string srcName, StringBuilder sb)
         {
             List<Zgcl> curCheckClD = new List<Zgcl>();
@@ -714,7 +710,6 @@ namespace Bid.Bidder.FileHelper
         /// <param name="tb">投标文件路径</param>
         /// <param name="sb">报告字符</param>
         /// <returns>是否通过</returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual bool CheckZBYQGLJ(string zb, string tb, StringBuilder sb)
         {
             return true;
@@ -726,7 +721,6 @@ namespace Bid.Bidder.FileHelper
         /// <param name="srcName">路径</param>
         /// <param name="sb">报告字符</param>
         /// <returns>是否通过</returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual bool CheckQDCL(string srcName, StringBuilder sb)
         {
             List<Zgcl> checkClD = new List<Zgcl>();
@@ -849,7 +843,6 @@ namespace Bid.Bidder.FileHelper
         /// <param name="zb">招标文件路径</param>
         /// <param name="errMsg">错误原因</param>
         /// <returns>是否通过</returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual bool SignCheck(string zb, out string errMsg)
         {
             XmlTextReader reader = null;
@@ -997,7 +990,6 @@ namespace Bid.Bidder.FileHelper
         /// </summary>
         /// <param name="strXML">当前xml内容</param>
         /// <returns>数量 * 单价</returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected virtual double CalcQDXHJ(string strXML)
         {
             double total = 0;
@@ -1046,7 +1038,6 @@ namespace Bid.Bidder.FileHelper
         /// <param name="strXML">当前xml内容</param>
         /// <param name="ZJCSTotal">章节总数（包括措施）</param>
         /// <param name="AQWMCSTotal">章节总数（措施）</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected virtual void CalcZJCS(string strXML, out double ZJCSTotal, out double AQWMCSTotal)
         {
             ZJCSTotal = 0;
@@ -1089,7 +1080,6 @@ namespace Bid.Bidder.FileHelper
         /// </summary>
         /// <param name="strXML">当前xml内容</param>
         /// <returns>计算值</returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected virtual double CalcZJCSNode(string strXML)
         {
             double billquantity = 0;
@@ -1144,7 +1134,6 @@ namespace Bid.Bidder.FileHelper
         /// <param name="dicTotal">正确比率</param>
         /// <param name="dicOrgTotal">里的比率</param>
         /// <param name="sb">打印字符</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected void PrintTotal(IDictionary<string, double> dicTotal, IDictionary<string, double> dicOrgTotal, StringBuilder sb)
         {
             sb.AppendLine("data in XML Data File:");
@@ -1165,7 +1154,6 @@ namespace Bid.Bidder.FileHelper
         /// </summary>
         /// <param name="reader">当前节点</param>
         /// <returns>换回信息</returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected string GetCurrElementValue(XmlReader reader)
         {
             if (reader.IsEmptyElement)

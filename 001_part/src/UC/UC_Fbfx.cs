@@ -264,7 +264,6 @@ namespace Bid.Bidder.UC
         /// 清理资源
         /// </summary>
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -276,7 +275,6 @@ namespace Bid.Bidder.UC
         /// <summary>
         /// 初始化界面
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
@@ -1723,7 +1721,6 @@ namespace Bid.Bidder.UC
         /// <summary>
         /// 构造方法
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public UC_Fbfx()
         {
             m_pdxml = new System.Xml.XmlDocument();
@@ -1740,14 +1737,12 @@ namespace Bid.Bidder.UC
         /// </summary>
         public System.Windows.Forms.TreeView TvBill
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return tvBill; }
         }
         /// <summary>
         /// 类似加载文件
         /// </summary>
         /// <param name="pdxml">文档对象</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual void InitUI_Bill(System.Xml.XmlDocument pdxml, bool isDlbj = false)
         {
             dtBill = new System.Data.DataTable();
@@ -1777,7 +1772,6 @@ namespace Bid.Bidder.UC
         /// <summary>
         /// 界面清除，用于切换目录树时使用
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual void UI_Clear()
         {
             Bid.Common.Helper.ConvertType.prepareNode(tvBill.Nodes, 0);
@@ -1793,7 +1787,6 @@ namespace Bid.Bidder.UC
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected virtual void tvBill_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
         {
             if (e.Node == null)
@@ -1805,7 +1798,6 @@ namespace Bid.Bidder.UC
             tlBill.ExpandAll();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void LoadDlbj(System.Xml.XmlDocument pdxml, string xml)
         {
             this.InitUI_Bill(pdxml, true);
@@ -1827,7 +1819,6 @@ namespace Bid.Bidder.UC
         /// <summary>
         /// 组装数据
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void BuildData()
         {
             if (!this.isInited)
@@ -1850,7 +1841,6 @@ namespace Bid.Bidder.UC
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AddBillRow(System.Xml.XmlNodeList nodes, string parentCode)
         {
             string value = "";
@@ -1892,7 +1882,6 @@ namespace Bid.Bidder.UC
         /// 控制特征内容面板是否可见
         /// </summary>
         /// <param name="visible">是否可见</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected void SetTzNrData(bool visible, string value)
         {
             gcTzNr.Visible = visible;
@@ -1902,7 +1891,6 @@ namespace Bid.Bidder.UC
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual void tlBill_FocusedNodeChanged(object sender, DevExpress.XtraTreeList.FocusedNodeChangedEventArgs e)
         {
             if (e.Node != null)
@@ -1935,7 +1923,6 @@ namespace Bid.Bidder.UC
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Element2Data(DevExpress.XtraGrid.Views.Grid.GridView gv, System.Data.DataTable dt, string xml)
         {
             dt.Clear();
@@ -2014,7 +2001,6 @@ namespace Bid.Bidder.UC
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tlBill_CustomDrawNodeCell(object sender, DevExpress.XtraTreeList.CustomDrawNodeCellEventArgs e)
         {
             if (e.Node.Selected)
@@ -2029,7 +2015,6 @@ namespace Bid.Bidder.UC
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tlBill_ShowingEditor(object sender, System.ComponentModel.CancelEventArgs e)
         {
             e.Cancel = true;
@@ -2039,7 +2024,6 @@ namespace Bid.Bidder.UC
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual void tvBill_BeforeSelect(object sender, System.Windows.Forms.TreeViewCancelEventArgs e)
         {
             if (e.Node.Nodes.Count > 0)
@@ -2054,7 +2038,6 @@ namespace Bid.Bidder.UC
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tvBill_DrawNode(object sender, System.Windows.Forms.DrawTreeNodeEventArgs e)
         {
             System.Drawing.Color foreColor, backColor;
@@ -2080,7 +2063,6 @@ namespace Bid.Bidder.UC
         /// 获取父编码
         /// </summary>
         /// <returns>父编码</returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private string GetParentCode()
         {
             if (tvBill.SelectedNode != null)
@@ -2097,7 +2079,6 @@ namespace Bid.Bidder.UC
         /// 获取父编码
         /// </summary>
         /// <returns>父编码</returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private string GetSelectedParentCode()
         {
             if (tvBill.SelectedNode != null)
@@ -2114,7 +2095,6 @@ namespace Bid.Bidder.UC
         /// 获取数据文件名
         /// </summary>
         /// <returns>数据文件名</returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private string GetDataFileName()
         {
             if (tvBill.SelectedNode != null)
@@ -2131,7 +2111,6 @@ namespace Bid.Bidder.UC
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void gvDe_ShowingEditor(object sender, System.ComponentModel.CancelEventArgs e)
         {
             e.Cancel = true;
@@ -2141,7 +2120,6 @@ namespace Bid.Bidder.UC
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void gvGLJ_ShowingEditor(object sender, System.ComponentModel.CancelEventArgs e)
         {
             e.Cancel = true;
@@ -2151,7 +2129,6 @@ namespace Bid.Bidder.UC
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void gvGZNR_ShowingEditor(object sender, System.ComponentModel.CancelEventArgs e)
         {
             e.Cancel = true;
@@ -2161,7 +2138,6 @@ namespace Bid.Bidder.UC
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void gvXMTZ_ShowingEditor(object sender, System.ComponentModel.CancelEventArgs e)
         {
             e.Cancel = true;
@@ -2171,12 +2147,10 @@ namespace Bid.Bidder.UC
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tlZJCS_ShowingEditor(object sender, System.ComponentModel.CancelEventArgs e)
         {
             e.Cancel = true;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void gvGLJ_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
             if (e.FocusedRowHandle >= 0)

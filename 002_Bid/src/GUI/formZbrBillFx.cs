@@ -85,14 +85,12 @@ namespace Bid.Common.Ctrls.GUI {
         private bool needFx;
         private DataRow billRow;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public formZbrBillFx() {
             InitializeComponent();
             this.billData = new BillData();
             this.act = new actZbrBillFx(this);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing) {
             if (disposing) {
                 if ((this.components != null)) {
@@ -103,7 +101,6 @@ namespace Bid.Common.Ctrls.GUI {
             base.Dispose(disposing);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent() {
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(formZbrBillFx));
             this.colJxBcSum = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -905,72 +902,60 @@ namespace Bid.Common.Ctrls.GUI {
         }
 
         public BillData bd {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return this.billData;
             }
         }
 
         public DevExpress.XtraGrid.GridControl gcRg {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return this.gridRg;
             }
         }
 
         public DevExpress.XtraGrid.GridControl gcCl {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return this.gridCl;
             }
         }
 
         public DevExpress.XtraGrid.GridControl gcJx {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return this.gridJx;
             }
         }
 
         public string GLF {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return this.teNext.Text;
             }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.teNext.Text = value;
             }
         }
 
         public string LR {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return this.teLast.Text;
             }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.teLast.Text = value;
             }
         }
 
         public string SJ {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return this.teFileName.Text;
             }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.teFileName.Text = value;
             }
         }
 
         public string Attrib {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return this.tabControl.SelectedTab.Text;
             }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 if ((value == this.Attrib)) {
                     return;
@@ -985,25 +970,21 @@ namespace Bid.Common.Ctrls.GUI {
         }
 
         public bool bNeedFx {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 if ((this.billData.BillRCJ.Rows.Count > 0)) {
                     return true;
                 }
                 return this.needFx;
             }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.needFx = value;
             }
         }
 
         public DataRow BillRow {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return this.billRow;
             }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.billRow = value;
                 DataRow drsI = this.billRow;
@@ -1013,7 +994,6 @@ namespace Bid.Common.Ctrls.GUI {
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void DoBillFx(DataRow currentBillRow) {
             formZbrBillFx frm = frmBillFx;
             frm.act.UpdateUI(currentBillRow);
@@ -1022,7 +1002,6 @@ namespace Bid.Common.Ctrls.GUI {
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void formZbrBillFx_Closing(object sender, CancelEventArgs e) {
             if (((this.DialogResult == DialogResult.Cancel) 
                         && this.act.ValueChanged())) {
@@ -1041,7 +1020,6 @@ namespace Bid.Common.Ctrls.GUI {
         }
 
         public static formZbrBillFx frmBillFx {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 if ((instance == null)) {
                     instance = new formZbrBillFx();
@@ -1050,17 +1028,14 @@ namespace Bid.Common.Ctrls.GUI {
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnAdd_Click(object sender, System.EventArgs e) {
             this.act.Add();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnRemove_Click(object sender, System.EventArgs e) {
             this.act.Remove();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tabControl_SelectedIndexChanged(object sender, System.EventArgs e) {
             if ((this.tabControl.SelectedIndex == 3)) {
                 this.btnAdd.Enabled = false;

@@ -4,7 +4,6 @@ namespace Bid.Common.Ctrls.Print
 {
     public partial class formPrint : XtraForm
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void PrintWithResolvedFile(System.Windows.Forms.CheckBox checkBox)
         {
             string reportName = checkBox.Tag.ToString();
@@ -24,7 +23,6 @@ namespace Bid.Common.Ctrls.Print
                 }
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void PrintReport(System.Windows.Forms.CheckBox checkBox)
         {
             string reportName = checkBox.Tag.ToString();
@@ -67,7 +65,6 @@ namespace Bid.Common.Ctrls.Print
                 Bid.Utils.Libs.Print(Handle, System.Windows.Forms.Application.StartupPath, BAMhkYdZAO(), reportName);
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ReportGroupButton_Click(object sender, System.EventArgs e)
         {
             DevExpress.XtraEditors.SimpleButton button = (DevExpress.XtraEditors.SimpleButton)sender;
@@ -83,7 +80,6 @@ namespace Bid.Common.Ctrls.Print
                 }
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ReportPageButton_Click(object sender, System.EventArgs e)
         {
             DevExpress.XtraEditors.SimpleButton button = (DevExpress.XtraEditors.SimpleButton)sender;
@@ -99,7 +95,6 @@ namespace Bid.Common.Ctrls.Print
                 }
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private string GetPrintFilePath(System.Windows.Forms.CheckBox checkBox, int sectionCode)
         {
             string ret = BAMhkYdZAO();
@@ -112,14 +107,12 @@ namespace Bid.Common.Ctrls.Print
             }
             return ret;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private string GetSectionFilePath(int sectionCode)
         {
             string path = BAMhkYdZAO();
             path = System.IO.Path.Combine(GetTemp(), sectionCode.ToString() + YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28604));
             return path;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RemoveOtherSections(int sectionCode, ref Bid.Common.Data.PrjData data)
         {
             for (int index = data.prjOther.Rows.Count - 1; index >= 0; index--)
@@ -149,7 +142,6 @@ namespace Bid.Common.Ctrls.Print
                 }
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool StripBillResources(ref Bid.Common.Data.PrjData data)
         {
             Bid.Common.Data.BillData bill = new Bid.Common.Data.BillData();
@@ -193,7 +185,6 @@ namespace Bid.Common.Ctrls.Print
                 bill.Dispose();
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool StripBillResourcesByPriceState(ref Bid.Common.Data.PrjData data, int priceMode)
         {
             Bid.Common.Data.BillData bill = new Bid.Common.Data.BillData();
@@ -280,7 +271,6 @@ namespace Bid.Common.Ctrls.Print
                 bill.Dispose();
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void WriteSectionFiles()
         {
             foreach (System.Data.DataRow sectionRow in pd.Dtxm.Rows)
@@ -302,7 +292,6 @@ namespace Bid.Common.Ctrls.Print
                 sectionData.Dispose();
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SavePrintData()
         {
             pd.WriteXml(BAMhkYdZAO(), System.Data.XmlWriteMode.DiffGram);
@@ -351,7 +340,6 @@ namespace Bid.Common.Ctrls.Print
                 projectData.Dispose();
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void PrintButton_Click(object sender, System.EventArgs e)
         {
             SavePrintData();
@@ -419,12 +407,10 @@ namespace Bid.Common.Ctrls.Print
                 }
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void CloseButton_Click(object sender, System.EventArgs e)
         {
             Close();
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SearchButton_Click(object sender, System.EventArgs e)
         {
             DevExpress.XtraEditors.SimpleButton button = (DevExpress.XtraEditors.SimpleButton)sender;
@@ -438,7 +424,6 @@ namespace Bid.Common.Ctrls.Print
                 }
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ModeRadio_CheckedChanged(object sender, System.EventArgs e)
         {
             if (lhFMA1BN4w.Checked)
@@ -458,11 +443,9 @@ namespace Bid.Common.Ctrls.Print
                 OA3MIlTrX6.Tag = YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(29114);
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnUnusedEvent(object sender, System.EventArgs e)
         {
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ProjectTree_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
         {
             xiH6itbPii.Visible = pd.Dtxm.Rows.Count > 0;
@@ -521,17 +504,14 @@ namespace Bid.Common.Ctrls.Print
                 }
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ToggleCheckBox_Click(object sender, System.EventArgs e)
         {
             Wl5MQOuKGv.Checked = !Wl5MQOuKGv.Checked;
             Wl5MQOuKGv.Update();
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnUnusedClick(object sender, System.EventArgs e)
         {
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ResourceTree_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
         {
             if (e.Node == null)

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 
 namespace Bid.Component.Progress
 {
@@ -11,26 +10,19 @@ namespace Bid.Component.Progress
 
         public object Argument
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return this.m_Argument; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             private set { this.m_Argument = value; }
         }
         public object Result
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return this.m_Result; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { this.m_Result = value; }
         }
         public bool Cancel
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return this.m_Cancel; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { this.m_Cancel = value; }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public AsyncTaskArgs(object arg)
         {
             this.m_Cancel = false;

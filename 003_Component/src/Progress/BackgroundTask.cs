@@ -1,27 +1,22 @@
 using System;
 using System.Threading;
-using System.Runtime.CompilerServices;
 namespace Bid.Component.Progress
 {
     public class BackgroundTask
     {
         public TaskHandle TaskHandler
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
         private IProgressView progress;
         public IProgressView ProgressView
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return progress;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 if (value == null)
@@ -34,7 +29,6 @@ namespace Bid.Component.Progress
         private bool cancelRequested = false;
         public bool CancellationPending
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return cancelRequested;
@@ -44,7 +38,6 @@ namespace Bid.Component.Progress
         private bool running = false;
         public bool IsRunning
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return running;
@@ -54,7 +47,6 @@ namespace Bid.Component.Progress
         private int _Max;
         private int current;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public BackgroundTask()
         {
             progress = NullProgressView.View;
@@ -62,7 +54,6 @@ namespace Bid.Component.Progress
             _Max = 1;
             running = false;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public BackgroundTask(TaskHandle task, IProgressView progressView)
         {
             progress = NullProgressView.View;
@@ -73,12 +64,10 @@ namespace Bid.Component.Progress
             ProgressView = progressView;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void Run(object argument)
         {
 			InternalRun(argument, true, -1);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void RunAsync(object argument)
         {
 			InternalRun(argument, false, 0);
@@ -86,7 +75,6 @@ namespace Bid.Component.Progress
         private object lockObject;
         SynchronizationContext syncContext;
         Thread workerThread;
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InternalRun(object argument, bool wait, int milliseconds)
         {
             lock (lockObject)
@@ -114,7 +102,6 @@ namespace Bid.Component.Progress
                 workerThread.Join(milliseconds);
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void DoWork(object arg)
         {
             AsyncTaskArgs args = new AsyncTaskArgs(arg);
@@ -147,7 +134,6 @@ namespace Bid.Component.Progress
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SendProgressStart(AsyncTaskArgs args)
         {
             if (syncContext != null)
@@ -166,7 +152,6 @@ namespace Bid.Component.Progress
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SendProgressCompleted(bool canceled, object result, Exception error)
         {
             if (syncContext != null)
@@ -184,7 +169,6 @@ namespace Bid.Component.Progress
                 }, null);
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetMax(int max, object state)
         {
             this._Max = max;
@@ -206,7 +190,6 @@ namespace Bid.Component.Progress
                 }, 0);
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void Step(object state)
         {
             this.current++;
@@ -228,12 +211,10 @@ namespace Bid.Component.Progress
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ReportProgress(int percent)
         {
             ReportProgress(percent, null);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ReportProgress(int percent, object state)
         {
             if (syncContext != null)
@@ -254,7 +235,6 @@ namespace Bid.Component.Progress
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void TryCancel()
         {
             lock (lockObject)
@@ -267,7 +247,6 @@ namespace Bid.Component.Progress
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void Cancel()
         {
 			TryCancel();

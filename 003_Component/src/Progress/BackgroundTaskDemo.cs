@@ -1,11 +1,9 @@
-using System.Runtime.CompilerServices;
 using System.Threading;
 using Bid.Component.Progress;
 namespace Bid.Component.Progress
 {
     public class BackgroundTaskDemo
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void Run()
         {
             new Bid.Component.Progress.BackgroundTask

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Drawing;
 using Bid.Component.Properties;
@@ -13,15 +12,12 @@ namespace Bid.Component.Progress
 
         public bool EnforcedCancelled
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return this.m_EnforcedCancelled; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { this.m_EnforcedCancelled = value; }
         }
 
         #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ProgressDialog()
         {
             this.m_EnforcedCancelled = true;
@@ -36,13 +32,11 @@ namespace Bid.Component.Progress
 
         #region IProgressView 成员
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void Started(Bid.Component.Progress.BackgroundTask task, Bid.Component.Progress.AsyncTaskArgs args)
         {
             this.m_Task = task;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ProgressChanged(int percent, object data)
         {
             this.userProcessBar1.Value = percent;
@@ -51,7 +45,6 @@ namespace Bid.Component.Progress
             this.lblMsg.Text = string.Format("正在打开,已经完成{0}%。(若数据多，20%后速度会变快) ", percent);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void Completed(bool cancelled, object result, Exception error)
         {
             if (cancelled)
@@ -74,7 +67,6 @@ namespace Bid.Component.Progress
 
         #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
@@ -94,7 +86,6 @@ namespace Bid.Component.Progress
         private UserProcessBar userProcessBar1;
         public System.Windows.Forms.Label lblMsg;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -210,7 +201,6 @@ namespace Bid.Component.Progress
         #region 显示控制
         /// <summary> 绘制边框。
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ProgressDialog_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
@@ -228,7 +218,6 @@ namespace Bid.Component.Progress
             e.Graphics.DrawLine(new System.Drawing.Pen(System.Drawing.Color.FromArgb(0x0b, 0x63, 0x9c), 1), new System.Drawing.Point(this.ClientSize.Width - 3, 2), new System.Drawing.Point(this.ClientSize.Width - 3, this.ClientSize.Height - 3));
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Form_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left && e.Clicks == 1)

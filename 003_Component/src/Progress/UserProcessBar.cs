@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Bid.Component.Properties;
-using System.Runtime.CompilerServices;
 
 namespace Bid.Component.Progress
 {
@@ -19,7 +18,6 @@ namespace Bid.Component.Progress
         private int PreValue = 0;
         #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
@@ -30,7 +28,6 @@ namespace Bid.Component.Progress
         }
 
         #region 界面
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
@@ -62,7 +59,6 @@ namespace Bid.Component.Progress
             this.ResumeLayout(false);
 
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public UserProcessBar()
         {
             this.InitializeComponent();
@@ -76,9 +72,7 @@ namespace Bid.Component.Progress
         #region Value 属性
         public int Value
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return this.CurrentValue; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.PreValue = this.CurrentValue;
@@ -101,7 +95,6 @@ namespace Bid.Component.Progress
 
         #region 绘制
         #region RoundedRectanglePath 函数
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private System.Drawing.Drawing2D.GraphicsPath RoundedRectanglePath(System.Drawing.Rectangle rect, int dia, bool RightEdgeArc)
         {
             System.Drawing.Drawing2D.GraphicsPath p = new System.Drawing.Drawing2D.GraphicsPath();
@@ -113,7 +106,6 @@ namespace Bid.Component.Progress
         #endregion
 
         #region 进度条
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ProgressBarV2_Paint(object sender, PaintEventArgs e)
         {
             int w = this.pictureBox1.Width;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Xml;
 using System.ComponentModel;
 using System.Collections;
-using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using System.Drawing;
 using Bid.Common.Helper;
@@ -291,7 +290,6 @@ namespace Bid.Common.Data
         /// </summary>
         public int FileVersion
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 if (BillDataProperty.Rows.Count > 0)
@@ -299,7 +297,6 @@ namespace Bid.Common.Data
                 else
                     return 0;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 if (BillDataProperty.Rows.Count == 0)
@@ -312,7 +309,6 @@ namespace Bid.Common.Data
         //数据规则相关//
 
         //撤消相应的规则级联动作
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void DisconnectRules()
         {
             //规则数据集事件
@@ -324,7 +320,6 @@ namespace Bid.Common.Data
         }
 
         //规则三：工程量表更新节点工程量
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void TableAmountRowChanged(object sender, DataRowChangeEventArgs e)
         {
             #region//工程量明细公式结果计算//
@@ -404,14 +399,12 @@ namespace Bid.Common.Data
         }
 
         //允许清单变化时更新其它相应表
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void EnableUpdateBillTable()
         {
             m_bBillChanging = true;
         }
 
         //更新清单序号
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdateBillIdx(DataRow pRow)
         {
             int n = 65;
@@ -479,7 +472,6 @@ namespace Bid.Common.Data
         //更新小计合计
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private Data.Rules.BillStructNode FindParentNode(int minidx, Hashtable lstNode)
         {
             //先确定比本级小的上级
@@ -506,7 +498,6 @@ namespace Bid.Common.Data
             return r;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private Data.Rules.BillStructNode BuildStructTree(DataTable dt)
         {
 
@@ -563,7 +554,6 @@ namespace Bid.Common.Data
             return root;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void PruneNodes(Data.Rules.BillStructNode node)
         {
             for (int n = node.Count - 1; n >= 0; n--)
@@ -578,7 +568,6 @@ namespace Bid.Common.Data
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private Bid.Common.Data.Rules.BillStructNode BuildStructTreeForRow(DataTable bt, DataRow pRow)
         {
             Bid.Common.Data.Rules.BillStructNode root = new Bid.Common.Data.Rules.BillStructNode(null);
@@ -646,7 +635,6 @@ namespace Bid.Common.Data
             return root;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdateHeaderSum(DataTable bt)
         {
             Bid.Common.Data.Rules.BillStructNode root = BuildStructTree(bt);
@@ -654,7 +642,6 @@ namespace Bid.Common.Data
             root.Dispose();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void UpdateHeaderSum(DataTable bt, DataRow dr)
         {
             Bid.Common.Data.Rules.BillStructNode root = BuildStructTreeForRow(bt, dr);
@@ -663,7 +650,6 @@ namespace Bid.Common.Data
         }
 
         //级别列改变时更新链表.
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void BillTable_ColumnChanging(object sender, DataColumnChangeEventArgs e)
         {
             if (!m_bBillChanging)
@@ -758,19 +744,16 @@ namespace Bid.Common.Data
 
         public bool bUpdateHeadSum
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return m_bUpdateHeadSum;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 m_bUpdateHeadSum = value;
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsBidRowMatch(bool b, object o)
         {
             if (b)
@@ -789,7 +772,6 @@ namespace Bid.Common.Data
             return false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private double SumPageTotals(bool b)
         {
             double s = 0;
@@ -808,7 +790,6 @@ namespace Bid.Common.Data
         /// </summary>
         public double BillZbrSum
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return SumPageTotals(true);
@@ -820,7 +801,6 @@ namespace Bid.Common.Data
         /// </summary>
         public double BillBidSum
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return SumPageTotals(false);
@@ -829,12 +809,10 @@ namespace Bid.Common.Data
 
         public bool bUpdateBillTable
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return m_bBillChanging;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 if (m_bBillChanging != value)
@@ -865,7 +843,6 @@ namespace Bid.Common.Data
         //规则三结束//
 
         //规则四：清单节点变化引发清单汇总表变化//
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void BillTable_RowChanged(object sender, DataRowChangeEventArgs e)
         {
             if (!m_bBillChanging)
@@ -897,13 +874,11 @@ namespace Bid.Common.Data
         //规则四：清单节点变化引发清单汇总表变化结束//
 
         //数据集数据动作方法//
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void BeginUpdate()
         {
             this.m_BeginCount++;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void EndUpdate()
         {
             this.m_BeginCount--;
@@ -917,7 +892,6 @@ namespace Bid.Common.Data
 
         #region //数据集结构构造方法
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitTables()
         {
             InitBillDataProperty();
@@ -939,7 +913,6 @@ namespace Bid.Common.Data
 
         #region//表结构构造方法内部所调用的方法//
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitYssTable()
         {
             /// <summary>
@@ -1011,14 +984,12 @@ namespace Bid.Common.Data
 
         public DataTable YssTable
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return Tables[YssTable_TABLE];
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitBillDe()
         {
             /// <summary>
@@ -1100,7 +1071,6 @@ namespace Bid.Common.Data
 
         public DataTable BillDe
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return Tables[BillDE_TABLE];
@@ -1108,7 +1078,6 @@ namespace Bid.Common.Data
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitBillRCJ()
         {
             /// <summary>
@@ -1216,14 +1185,12 @@ namespace Bid.Common.Data
 
         public DataTable BillRCJ
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return Tables[BillRCJ_TABLE];
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitBillRCJZB()
         {
             /// <summary>
@@ -1297,14 +1264,12 @@ namespace Bid.Common.Data
 
         public DataTable BillRCJZB
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return Tables[BillRCJZB_TABLE];
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitBillFee()
         {
             /// <summary>
@@ -1360,7 +1325,6 @@ namespace Bid.Common.Data
 
         public DataTable BillFee
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return Tables[BillFee_TABLE];
@@ -1368,7 +1332,6 @@ namespace Bid.Common.Data
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitBillDataProperty()
         {
             /// <summary>
@@ -1407,7 +1370,6 @@ namespace Bid.Common.Data
 
         #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitPageData()
         {
             /// <summary>
@@ -1461,7 +1423,6 @@ namespace Bid.Common.Data
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitBillData()
         {
             /// <summary>
@@ -1643,7 +1604,6 @@ namespace Bid.Common.Data
             dr.Nested = true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitAmountData()
         {
             /// <summary>
@@ -1699,7 +1659,6 @@ namespace Bid.Common.Data
             dr.Nested = true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitCharacterData()
         {
             /// <summary>
@@ -1735,7 +1694,6 @@ namespace Bid.Common.Data
             dr.Nested = true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitWorkInfoData()
         {
             /// <summary>
@@ -1772,7 +1730,6 @@ namespace Bid.Common.Data
             dr.Nested = true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitMajorRcjInfoData()
         {
             /// <summary>
@@ -1851,7 +1808,6 @@ namespace Bid.Common.Data
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitHeadData()
         {
             /// <summary>
@@ -1914,7 +1870,6 @@ namespace Bid.Common.Data
         #region//数据规则构造//
 
         //总的规则连接函数
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void ConnectRules()
         {
             //配置规则事件
@@ -1930,13 +1885,11 @@ namespace Bid.Common.Data
 
         //构造方法//
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         ~BillData()
         {
             this.Clear();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public BillData()
         {
             m_bUpdateHeadSum = true;
@@ -1953,7 +1906,6 @@ namespace Bid.Common.Data
 
         //数据集初始化//
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public BillData(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
@@ -1968,7 +1920,6 @@ namespace Bid.Common.Data
         //账表头上的数据
         public DataTable PageTable
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return Tables["PageData"];
@@ -1978,7 +1929,6 @@ namespace Bid.Common.Data
         //账表数据
         public DataTable BillTable
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return Tables[BillData_TABLE];
@@ -1987,7 +1937,6 @@ namespace Bid.Common.Data
 
         public DataTable AmountTable
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return Tables[AmountData_TABLE];
@@ -1996,7 +1945,6 @@ namespace Bid.Common.Data
 
         public DataTable CharacterTable
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return Tables[CharacterData_TABLE];
@@ -2005,7 +1953,6 @@ namespace Bid.Common.Data
 
         public DataTable WorkInfoTable
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return Tables[WorkInfo_TABLE];
@@ -2014,7 +1961,6 @@ namespace Bid.Common.Data
 
         public DataTable MajorRCJTable
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return Tables[MajorRCJInfo_TABLE];
@@ -2023,7 +1969,6 @@ namespace Bid.Common.Data
 
         public DataTable HeadTable
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return Tables[HeadData_TABLE];
@@ -2032,7 +1977,6 @@ namespace Bid.Common.Data
 
         public int PageCount
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.BillTable.Rows.Count / this.PageSize;
@@ -2041,7 +1985,6 @@ namespace Bid.Common.Data
 
         public DataTable BillDataProperty
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return Tables[BillDataProperty_TABLE];
@@ -2050,12 +1993,10 @@ namespace Bid.Common.Data
 
         public int PageSize
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return (int)this.BillDataProperty.Rows[0]["PageSize"];
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 if (this.BillDataProperty.Rows.Count < 1)
@@ -2070,13 +2011,11 @@ namespace Bid.Common.Data
 
         public string BillCode
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 string ret = this.BillDataProperty.Rows[0]["BillCode"].ToString();
                 return ret;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 if (this.BillDataProperty.Rows.Count < 1)
@@ -2090,7 +2029,6 @@ namespace Bid.Common.Data
 
         public string BillMemo
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 try
@@ -2102,7 +2040,6 @@ namespace Bid.Common.Data
                     return "";
                 }
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 if (this.BillDataProperty.Rows.Count < 1)
@@ -2116,7 +2053,6 @@ namespace Bid.Common.Data
 
         public bool IsDistributed
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 try
@@ -2128,7 +2064,6 @@ namespace Bid.Common.Data
                     return false;
                 }
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 if (this.BillDataProperty.Rows.Count < 1)
@@ -2141,12 +2076,10 @@ namespace Bid.Common.Data
 
         public string BillFileName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return BillDataProperty.Rows[0]["BillFileName"].ToString();
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 if (this.BillDataProperty.Rows.Count < 1)
@@ -2175,7 +2108,6 @@ namespace Bid.Common.Data
 
         #region//计算表单合计值//
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static string JoinDescription(string topName, string name)
         {
             string ret = topName;
@@ -2191,7 +2123,6 @@ namespace Bid.Common.Data
             return ret;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public double GetPartSum(string partName, string partFooter)
         {
             double S = 0;
@@ -2218,7 +2149,6 @@ namespace Bid.Common.Data
             return S;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string[] GetPartNames()
         {
             ArrayList a = new ArrayList();
@@ -2240,7 +2170,6 @@ namespace Bid.Common.Data
             return ss;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetBillDescription(DataRow billrow)
         {
             string ret = "";
@@ -2266,7 +2195,6 @@ namespace Bid.Common.Data
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public double GetPartBidSum(string partName, string partFooter)
         {
             double S = 0;
@@ -2291,7 +2219,6 @@ namespace Bid.Common.Data
 
         #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void MoveMBJSJ(BillData srcbd, BillData dstbd)
         {
             //删除目标数据中的模板和脚手架
@@ -2354,7 +2281,6 @@ namespace Bid.Common.Data
 
 
         //重新计算合计值
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ReCalc()
         {
             foreach (DataRow r in BillTable.Rows)
@@ -2372,7 +2298,6 @@ namespace Bid.Common.Data
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static XmlReader CreateSafeReader(System.IO.TextReader reader)
         {
             XmlReaderSettings settings = new XmlReaderSettings();
@@ -2381,7 +2306,6 @@ namespace Bid.Common.Data
             return XmlReader.Create(reader, settings);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void LoadFromZipString(string data)
         {
             this.Clear();
@@ -2411,7 +2335,6 @@ namespace Bid.Common.Data
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void InitNewBill(int pageSize)
         {
             this.PageSize = pageSize;
@@ -2442,7 +2365,6 @@ namespace Bid.Common.Data
 
         //数据深度拷贝方法//
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void DeepCopyBillData(DataRow srcr, DataRow dstr)
         {
             dstr[BillIdx_FIELD] = srcr[BillIdx_FIELD];
@@ -2633,7 +2555,6 @@ namespace Bid.Common.Data
 
         //数据格式相关方法//
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsMb(object o)
         {
             string s;
@@ -2641,7 +2562,6 @@ namespace Bid.Common.Data
             return s.IndexOf("K", 0, s.Length) >= 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsJsj(object o)
         {
             string s;
@@ -2649,7 +2569,6 @@ namespace Bid.Common.Data
             return s.IndexOf("H", 0, s.Length) >= 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void NewPage()
         {
             DataRow pageRow = PageTable.NewRow();
@@ -2671,7 +2590,6 @@ namespace Bid.Common.Data
 
         //索引强制设定//
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetHeadIdx(string HeadID)
         {
             #region //建索引//
@@ -2699,7 +2617,6 @@ namespace Bid.Common.Data
         /// </summary>
         public double BillSum
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return BillPartSum;
@@ -2711,7 +2628,6 @@ namespace Bid.Common.Data
         /// </summary>
         public double BillPartSum
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 double BillTotal = 0;
@@ -2728,7 +2644,6 @@ namespace Bid.Common.Data
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private double SafeToDouble(object o)
         {
             double ret = 0;
@@ -2744,12 +2659,10 @@ namespace Bid.Common.Data
 
         public string ZipXmlData
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return Libs.do_ZipStr(this.XmlData);
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.Clear();
@@ -2761,7 +2674,6 @@ namespace Bid.Common.Data
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ConvertbNeedFx(BillData bd)
         {
             DataRow[] drs = bd.BillTable.Select("bNeedFx is null", "");
@@ -2771,7 +2683,6 @@ namespace Bid.Common.Data
             bd.FileVersion = 2;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void CheckBillHeader(BillData bd)
         {
             //分布模式下不检查//
@@ -2799,14 +2710,12 @@ namespace Bid.Common.Data
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void UpdateFormat(BillData bd)
         {
             if (bd.FileVersion < 2)
                 ConvertbNeedFx(bd);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void UpdateFormat(ref string data)
         {
             if (data.IndexOf("BillFileVersion") == -1)
@@ -2821,7 +2730,6 @@ namespace Bid.Common.Data
 
         public string XmlData
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 using (System.IO.StringWriter ms = new System.IO.StringWriter())
@@ -2830,7 +2738,6 @@ namespace Bid.Common.Data
                     return ms.ToString();
                 }
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.Clear();
@@ -2852,7 +2759,6 @@ namespace Bid.Common.Data
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ClearMB()
         {
             for (int i = this.BillTable.Rows.Count - 1; i >= 0; i--)
@@ -2868,7 +2774,6 @@ namespace Bid.Common.Data
         //静态方法
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static double ConvertToDouble(object o)
         {
             if (o == System.DBNull.Value)
@@ -2886,7 +2791,6 @@ namespace Bid.Common.Data
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static double GetBillFxTotal(DataRow billrow)
         {
             int bid = (int)billrow["BillId"];
@@ -2901,7 +2805,6 @@ namespace Bid.Common.Data
             return S1 + S2 + S3 + S4;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string NewPageFooter(BillData bd, string partName)
         {
             string safePartName = partName == null ? "" : partName.Replace("'", "''");
@@ -2958,7 +2861,6 @@ namespace Bid.Common.Data
         }
 
         //输出数据集结构
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Main()
         {
             BillData bd = new BillData();
@@ -2972,7 +2874,6 @@ namespace Bid.Common.Data
         }
 
         //全部重新计算工料机合价及清单单价
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void FullReCalc()
         {
             foreach (DataRow r in BillRCJ.Rows)
@@ -3015,7 +2916,6 @@ namespace Bid.Common.Data
         }
 
         //重排模板行号
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void RefreshMBRowNum(DataTable tb, string prefix, out int idx)
         {
             idx = 1;
@@ -3042,7 +2942,6 @@ namespace Bid.Common.Data
 
         private static readonly string[] RowNumGroup3Codes = { "", "", "", "", "", "", "", "", "", "", "" };
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool ContainsAnyCode(string billcode, string[] codes)
         {
             foreach (string code in codes)
@@ -3054,7 +2953,6 @@ namespace Bid.Common.Data
         }
 
         //按清单编码分类取得行号
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetRowNum(string billcode, string prefix, ref int idx1, ref int idx2, ref int idx3, ref int idx4)
         {
             string ret = "";
@@ -3080,7 +2978,6 @@ namespace Bid.Common.Data
         //清单行按排序码排序,未排序的按清单编号排序
         internal class RowOrderComparer : IComparer
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             public int Compare(object x, object y)
             {
                 DataRow r1 = x as DataRow;
