@@ -11,12 +11,12 @@ namespace Bid.Common.Ctrls.Print
             if (PrepareReport(checkBox, out reportName, out dataFile))
             {
                 Bid.Utils.Libs.Print(Handle, System.Windows.Forms.Application.StartupPath, dataFile, reportName);
-                if ((object)checkBox == (object)LsyM8SOSlI && pd.Dtxm.Rows.Count > 0)
+                if (checkBox == LsyM8SOSlI && pd.Dtxm.Rows.Count > 0)
                 {
                     reportName = YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28570);
                     Bid.Utils.Libs.Print(Handle, System.Windows.Forms.Application.StartupPath, dataFile, reportName);
                 }
-                else if ((object)checkBox == (object)TY7Mjja5cW && pd.Dtxm.Rows.Count > 5 && dataFile == BAMhkYdZAO())
+                else if (checkBox == TY7Mjja5cW && pd.Dtxm.Rows.Count > 5 && dataFile == BAMhkYdZAO())
                 {
                     reportName = YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28502);
                     Bid.Utils.Libs.Print(Handle, System.Windows.Forms.Application.StartupPath, dataFile, reportName);
@@ -26,14 +26,14 @@ namespace Bid.Common.Ctrls.Print
         private void PrintReport(System.Windows.Forms.CheckBox checkBox)
         {
             string reportName = checkBox.Tag.ToString();
-            if ((object)checkBox == (object)TY7Mjja5cW || (object)checkBox == (object)l8bMhWRLKQ || (object)checkBox == (object)yYOMRXXu6O)
+            if (checkBox == TY7Mjja5cW || checkBox == l8bMhWRLKQ || checkBox == yYOMRXXu6O)
             {
-                if (pd.Dtxm.Rows.Count <= 0 && (object)checkBox == (object)TY7Mjja5cW)
+                if (pd.Dtxm.Rows.Count <= 0 && checkBox == TY7Mjja5cW)
                 {
                     reportName = YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(11250);
                 }
                 Bid.Utils.Libs.Print(Handle, System.Windows.Forms.Application.StartupPath, BAMhkYdZAO(), reportName);
-                if ((object)checkBox == (object)TY7Mjja5cW)
+                if (checkBox == TY7Mjja5cW)
                 {
                     if (pd.Dtxm.Rows.Count > 5)
                     {
@@ -51,10 +51,10 @@ namespace Bid.Common.Ctrls.Print
                     }
                 }
             }
-            else if ((object)checkBox == (object)AYYr6laash || (object)checkBox == (object)W37rddHRFN)
+            else if (checkBox == AYYr6laash || checkBox == W37rddHRFN)
             {
                 System.Windows.Forms.TreeView treeView = e3rrIpoxWx;
-                if ((object)checkBox == (object)W37rddHRFN)
+                if (checkBox == W37rddHRFN)
                 {
                     treeView = imMraTKUua;
                 }
@@ -73,9 +73,9 @@ namespace Bid.Common.Ctrls.Print
             FJSxADdoaw(whcMGVGou3, controls);
             foreach (System.Windows.Forms.Control control in controls)
             {
-                if ((object)control is System.Windows.Forms.CheckBox && control.Name == YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28592) + tag)
+                if (control is System.Windows.Forms.CheckBox && control.Name == YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28592) + tag)
                 {
-                    VUvxXgv7AD((System.Windows.Forms.CheckBox)(object)control);
+                    VUvxXgv7AD((System.Windows.Forms.CheckBox)control);
                     break;
                 }
             }
@@ -88,9 +88,9 @@ namespace Bid.Common.Ctrls.Print
             FJSxADdoaw(EVk6adyEAn, controls);
             foreach (System.Windows.Forms.Control control in controls)
             {
-                if ((object)control is System.Windows.Forms.CheckBox && control.Name == YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28592) + tag)
+                if (control is System.Windows.Forms.CheckBox && control.Name == YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28592) + tag)
                 {
-                    VUvxXgv7AD((System.Windows.Forms.CheckBox)(object)control);
+                    VUvxXgv7AD((System.Windows.Forms.CheckBox)control);
                     break;
                 }
             }
@@ -100,7 +100,7 @@ namespace Bid.Common.Ctrls.Print
             string ret = BAMhkYdZAO();
             if (sectionCode != -1)
             {
-                if ((object)checkBox == (object)TY7Mjja5cW || (object)checkBox == (object)l8bMhWRLKQ || (object)checkBox == (object)yYOMRXXu6O)
+                if (checkBox == TY7Mjja5cW || checkBox == l8bMhWRLKQ || checkBox == yYOMRXXu6O)
                 {
                     ret = System.IO.Path.Combine(GetTemp(), sectionCode.ToString() + YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28604));
                 }
@@ -300,11 +300,11 @@ namespace Bid.Common.Ctrls.Print
             FJSxADdoaw(whcMGVGou3, controls);
             foreach (System.Windows.Forms.Control control in controls)
             {
-                if ((object)control is System.Windows.Forms.CheckBox)
+                if (control is System.Windows.Forms.CheckBox)
                 {
-                    if (((System.Windows.Forms.CheckBox)(object)control).Checked && !written)
+                    if (((System.Windows.Forms.CheckBox)control).Checked && !written)
                     {
-                        if ((object)control == (object)TY7Mjja5cW || (object)control == (object)l8bMhWRLKQ || (object)control == (object)yYOMRXXu6O)
+                        if (control == TY7Mjja5cW || control == l8bMhWRLKQ || control == yYOMRXXu6O)
                         {
                             WriteSectionFiles();
                             written = true;
@@ -317,11 +317,11 @@ namespace Bid.Common.Ctrls.Print
             {
                 foreach (System.Windows.Forms.Control control in t5IMKv9Gi0.Controls)
                 {
-                    if ((object)control is System.Windows.Forms.CheckBox)
+                    if (control is System.Windows.Forms.CheckBox)
                     {
-                        if (((System.Windows.Forms.CheckBox)(object)control).Checked && !written)
+                        if (((System.Windows.Forms.CheckBox)control).Checked && !written)
                         {
-                            if ((object)control == (object)TY7Mjja5cW || (object)control == (object)l8bMhWRLKQ || (object)control == (object)yYOMRXXu6O)
+                            if (control == TY7Mjja5cW || control == l8bMhWRLKQ || control == yYOMRXXu6O)
                             {
                                 WriteSectionFiles();
                                 written = true;
@@ -348,61 +348,61 @@ namespace Bid.Common.Ctrls.Print
             FJSxADdoaw(whcMGVGou3, controls);
             foreach (System.Windows.Forms.Control control in controls)
             {
-                if ((object)control is System.Windows.Forms.CheckBox)
+                if (control is System.Windows.Forms.CheckBox)
                 {
-                    if (((System.Windows.Forms.CheckBox)(object)control).Checked && ((System.Windows.Forms.CheckBox)(object)control).Enabled)
+                    if (((System.Windows.Forms.CheckBox)control).Checked && ((System.Windows.Forms.CheckBox)control).Enabled)
                     {
-                        PrintReport((System.Windows.Forms.CheckBox)(object)control);
+                        PrintReport((System.Windows.Forms.CheckBox)control);
                     }
                 }
             }
             foreach (System.Windows.Forms.Control control in t5IMKv9Gi0.Controls)
             {
-                if ((object)control is System.Windows.Forms.CheckBox)
+                if (control is System.Windows.Forms.CheckBox)
                 {
-                    if (((System.Windows.Forms.CheckBox)(object)control).Checked && ((System.Windows.Forms.CheckBox)(object)control).Enabled)
+                    if (((System.Windows.Forms.CheckBox)control).Checked && ((System.Windows.Forms.CheckBox)control).Enabled)
                     {
-                        PrintReport((System.Windows.Forms.CheckBox)(object)control);
+                        PrintReport((System.Windows.Forms.CheckBox)control);
                     }
                 }
             }
             foreach (System.Windows.Forms.Control control in eJr6vpdRci.Controls)
             {
-                if ((object)control is System.Windows.Forms.CheckBox)
+                if (control is System.Windows.Forms.CheckBox)
                 {
-                    if (((System.Windows.Forms.CheckBox)(object)control).Checked && ((System.Windows.Forms.CheckBox)(object)control).Enabled)
+                    if (((System.Windows.Forms.CheckBox)control).Checked && ((System.Windows.Forms.CheckBox)control).Enabled)
                     {
-                        PrintReport((System.Windows.Forms.CheckBox)(object)control);
+                        PrintReport((System.Windows.Forms.CheckBox)control);
                     }
                 }
             }
             foreach (System.Windows.Forms.Control control in TDprSuRD2a.Controls)
             {
-                if ((object)control is System.Windows.Forms.CheckBox)
+                if (control is System.Windows.Forms.CheckBox)
                 {
-                    if (((System.Windows.Forms.CheckBox)(object)control).Checked && ((System.Windows.Forms.CheckBox)(object)control).Enabled)
+                    if (((System.Windows.Forms.CheckBox)control).Checked && ((System.Windows.Forms.CheckBox)control).Enabled)
                     {
-                        PrintReport((System.Windows.Forms.CheckBox)(object)control);
+                        PrintReport((System.Windows.Forms.CheckBox)control);
                     }
                 }
             }
             foreach (System.Windows.Forms.Control control in ARPPtBWwMG.Controls)
             {
-                if ((object)control is System.Windows.Forms.CheckBox)
+                if (control is System.Windows.Forms.CheckBox)
                 {
-                    if (((System.Windows.Forms.CheckBox)(object)control).Checked && ((System.Windows.Forms.CheckBox)(object)control).Enabled)
+                    if (((System.Windows.Forms.CheckBox)control).Checked && ((System.Windows.Forms.CheckBox)control).Enabled)
                     {
-                        PrintReport((System.Windows.Forms.CheckBox)(object)control);
+                        PrintReport((System.Windows.Forms.CheckBox)control);
                     }
                 }
             }
             foreach (System.Windows.Forms.Control control in WuSt6Z2kCf.Controls)
             {
-                if ((object)control is System.Windows.Forms.CheckBox)
+                if (control is System.Windows.Forms.CheckBox)
                 {
-                    if (((System.Windows.Forms.CheckBox)(object)control).Checked && ((System.Windows.Forms.CheckBox)(object)control).Enabled)
+                    if (((System.Windows.Forms.CheckBox)control).Checked && ((System.Windows.Forms.CheckBox)control).Enabled)
                     {
-                        PrintReport((System.Windows.Forms.CheckBox)(object)control);
+                        PrintReport((System.Windows.Forms.CheckBox)control);
                     }
                 }
             }
@@ -417,9 +417,9 @@ namespace Bid.Common.Ctrls.Print
             string tag = ((System.Windows.Forms.Control)button).Tag.ToString();
             foreach (System.Windows.Forms.Control control in t5IMKv9Gi0.Controls)
             {
-                if ((object)control is System.Windows.Forms.CheckBox && control.Name == YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28878) + tag)
+                if (control is System.Windows.Forms.CheckBox && control.Name == YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28878) + tag)
                 {
-                    VUvxXgv7AD((System.Windows.Forms.CheckBox)(object)control);
+                    VUvxXgv7AD((System.Windows.Forms.CheckBox)control);
                     break;
                 }
             }
@@ -487,12 +487,12 @@ namespace Bid.Common.Ctrls.Print
             }
             foreach (System.Windows.Forms.Control button in t5IMKv9Gi0.Controls)
             {
-                if ((object)button is DevExpress.XtraEditors.SimpleButton)
+                if (button is DevExpress.XtraEditors.SimpleButton)
                 {
                     string tag = button.Tag.ToString();
                     foreach (System.Windows.Forms.Control control in t5IMKv9Gi0.Controls)
                     {
-                        if ((object)control is System.Windows.Forms.CheckBox)
+                        if (control is System.Windows.Forms.CheckBox)
                         {
                             if (control.Name == YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(28878) + tag)
                             {
@@ -520,7 +520,7 @@ namespace Bid.Common.Ctrls.Print
             }
             foreach (System.Windows.Forms.Control control in eJr6vpdRci.Controls)
             {
-                if ((object)control is System.Windows.Forms.CheckBox)
+                if (control is System.Windows.Forms.CheckBox)
                 {
                     ((System.Windows.Forms.CheckBox)control).Enabled = true;
                 }
@@ -549,12 +549,12 @@ namespace Bid.Common.Ctrls.Print
             }
             foreach (System.Windows.Forms.Control button in eJr6vpdRci.Controls)
             {
-                if ((object)button is DevExpress.XtraEditors.SimpleButton)
+                if (button is DevExpress.XtraEditors.SimpleButton)
                 {
                     string tag = button.Tag.ToString();
                     foreach (System.Windows.Forms.Control control in eJr6vpdRci.Controls)
                     {
-                        if ((object)control is System.Windows.Forms.CheckBox)
+                        if (control is System.Windows.Forms.CheckBox)
                         {
                             if (control.Name == YHCdOoJ70l82Zlhs5L.fqYeDnSb07UkE8uhiV.indWBxemGu(29304) + tag)
                             {
