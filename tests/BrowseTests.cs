@@ -160,6 +160,22 @@ namespace Bid.Tests
                 return true;
             });
             Assert.Equal(new string[] { "模板安装", "混凝土浇筑" }, values.GetValues(name));
+
+            //在特征“描述”格中输入后用鼠标点“添加”：值归入该特征
+            FlexGridEx.FlexGridEx grid = (FlexGridEx.FlexGridEx)Gui.Field(f, "flexGrid2");
+            grid.Row = 1;
+            for (int c = 1; c < grid.Cols.Count; c++)
+                if (grid.Cols[c].Name == "CharacterValue")
+                    grid.Col = c;
+            grid.StartEditing();
+            foreach (DataRow r in values.CWTable.Select("Value = '5km'"))
+                r.Delete();
+            ((ComboBox)Gui.Field(f, "cbCharacter")).Text = "5km";
+            Button add = (Button)Gui.Field(f, "simpleButton3");
+            foreach (int msg in new int[] { 0x201, 0x202 }) //WM_LBUTTONDOWN、WM_LBUTTONUP
+                Gui.Call(add, "WndProc", Message.Create(add.Handle, msg, (IntPtr)1, (IntPtr)0x000A000A));
+            DataRowView character = (DataRowView)((CurrencyManager)grid.BindingContext[grid.DataSource, grid.DataMember]).Current;
+            Assert.Contains("5km", values.GetValues(character["CharacterName"].ToString()));
         }
     }
 }

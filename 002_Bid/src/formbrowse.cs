@@ -611,6 +611,7 @@ namespace Bid.Common.Ctrls
             // simpleButton1
             // 
             this.simpleButton1.AutoSize = false;
+            this.simpleButton1.AllowFocus = false;
             this.simpleButton1.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(134)));
             this.simpleButton1.Image = null;
             this.simpleButton1.Location = new System.Drawing.Point(120, 0);
@@ -623,6 +624,7 @@ namespace Bid.Common.Ctrls
             // simpleButton3
             // 
             this.simpleButton3.AutoSize = false;
+            this.simpleButton3.AllowFocus = false;
             this.simpleButton3.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(134)));
             this.simpleButton3.Image = null;
             this.simpleButton3.Location = new System.Drawing.Point(8, 0);

@@ -19,6 +19,17 @@ namespace DevExpress.XtraEditors
     {
         public readonly AppearanceObject Appearance;
         public SimpleButton() { Appearance = new AppearanceObject(this); }
+
+        //为 false 时鼠标点击不取得焦点，焦点留在原控件上；热键和 PerformClick 照常
+        public bool AllowFocus = true;
+
+        protected override void WndProc(ref Message m)
+        {
+            bool keep = m.Msg == 0x201 && !AllowFocus; //WM_LBUTTONDOWN
+            if (keep) SetStyle(ControlStyles.Selectable, false);
+            base.WndProc(ref m);
+            if (keep) SetStyle(ControlStyles.Selectable, true);
+        }
     }
 
     public class LabelControl : Label
