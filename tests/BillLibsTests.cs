@@ -72,6 +72,12 @@ namespace Bid.Tests
             }
             //无系数时为 长×高，有系数时为 系数×长×宽×高：4×2 + 2×1×1×1.5
             Assert.Equal(11.0, (double)rows[2][BillData.Amount_FIELD]);
+            //还未填写的明细行没有合计，其它行改动后清单工程量照样更新
+            DataRow blank = bd.AmountTable.NewRow();
+            blank[BillData.BillID_FIELD] = rows[2][BillData.BillID_FIELD];
+            bd.AmountTable.Rows.Add(blank);
+            bd.AmountTable.Rows[0][BillData.Height_FIELD] = 3;
+            Assert.Equal(15.0, (double)rows[2][BillData.Amount_FIELD]);
 
             foreach (object[] rcj in new object[][] { new object[] { "综合工日", 1.2, 120.0 }, new object[] { "预拌混凝土C30", 1.01, 460.0 } })
             {

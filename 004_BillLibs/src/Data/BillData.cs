@@ -376,7 +376,7 @@ namespace Bid.Common.Data
 
                         if (e.Row != r)
                         {
-                            S += (double)r["AmountSum"];
+                            S += r.IsNull("AmountSum") ? 0 : (double)r["AmountSum"];
                         }
                         else
                         {
